@@ -1,0 +1,13 @@
+namespace SolneLio.Active_Administrator.Common
+{
+	/// <summary>
+	/// The three members are separate choices: the container list alone, everything except it, or
+	/// all of it.
+	/// </summary>
+	public enum SecurityTabRefresh : int
+	{
+		All,
+		ContainerListOnly,
+		AllExceptContainerList
+	}
+}

@@ -1,0 +1,16 @@
+namespace SolneLio.Active_Administrator.Common
+{
+	/// <summary>
+	/// DontCare is 0 and places no limit on how many items are selected.
+	/// </summary>
+	public enum SelectedItemsEnum : int
+	{
+		DontCare,
+		ExactlyOneRequired,
+		ExactlyTwoRequired,
+		/// <summary>
+		/// Unlike ExactlyTwoRequired, this also accepts more than two selections.
+		/// </summary>
+		TwoOrMoreRequired,
+	}
+}

@@ -1,0 +1,27 @@
+using SolneLio.ActiveAdministrator.AAHelper;
+
+namespace SolneLio.Active_Administrator.Group_Policy.UI
+{
+    class CST_ViewUserConfigurationLogAction : CSTAction
+    {
+        CWGPEventComputerNode _cwGPEventComputerNode;
+
+        public CST_ViewUserConfigurationLogAction()
+        {
+            _cwGPEventComputerNode = GetCWGPEventComputerNode();
+        }
+
+        /// <summary>
+        /// Does nothing when no node has been selected.
+        /// </summary>
+        public override void Execute()
+        {
+            if (_cwGPEventComputerNode == null)
+            {
+                return;
+            }
+
+            _cwGPEventComputerNode.ViewUserfile();
+        }
+    }
+}

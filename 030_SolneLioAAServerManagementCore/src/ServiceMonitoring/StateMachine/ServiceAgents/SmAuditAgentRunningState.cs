@@ -1,0 +1,60 @@
+using System;
+using System.Diagnostics;
+using System.Net.Mail;
+using System.ServiceProcess;
+using SolneLio.AA.Server.Management.Core.Instrumentation;
+
+namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.ServiceAgents
+{
+  public class SmAuditAgentRunningState : SmAuditAgentState
+  {
+    public SmAuditAgentRunningState(string computerName, SmServiceContext context)
+      : base(computerName, context)
+    {
+    }
+
+    protected override void ExecuteCore()
+    {
+      this.DoTimeGapQuery();
+      if (this.TimeGapExceeded)
+        this.OnTimeGapExceeded();
+      this.DoServiceQuery();
+    }
+
+    protected override void OnServiceStopped()
+    {
+      ServiceStartMode startupMode = this.GetStartupMode();
+      // Only an automatic-start service counts as stopped; any other start mode marks the agent
+      // unavailable.
+      if (startupMode == ServiceStartMode.Automatic)
+      {
+        // While FirstPass is set, no event or email is raised, but the state still moves to
+        // Stopped.
+        if (!SmServiceMonitor.FirstPass)
+        {
+          string serviceAgentStoppedSubject = this.GetServiceAgentStoppedSubject();
+          // The subject alone becomes the email subject; str, with details appended when
+          // SendDetails is set, is both event text and email body.
+          string str = serviceAgentStoppedSubject;
+          if (SmServiceMonitorPolicyContext.ActivePolicy.SendDetails)
+          {
+            SmServiceConfigurationDesc serviceDescription = SmServiceConfigurationDesc.GetServiceDescription(this.ComputerName, SERVICE_AGENT_NAME);
+            string verboseMessage = this.DoFormatVerboseMessage(serviceDescription);
+            str = string.Format("{0} {1}", (object) str, (object) verboseMessage);
+          }
+          AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", str, EventLogEntryType.Warning, 1013);
+          if (SmServiceMonitorPolicyContext.ActivePolicy.EmailAddresses.Count > 0)
+          {
+            MailPriority priority = SmServiceMonitorPolicyContext.ActivePolicy.AuditAgentStoppedPriority;
+            this.DoSendNotifications(serviceAgentStoppedSubject, str, priority);
+            // Updated only when recipients exist.
+            this.Context.LastNotificationSent = DateTime.UtcNow;
+          }
+        }
+        this.Context.SetQueryState(SmQueryStates.Stopped);
+      }
+      else
+        this.Context.SetQueryState(SmQueryStates.Unvailable);
+    }
+  }
+}

@@ -1,0 +1,20 @@
+namespace SolneLio.AA.ServerManagement {
+	partial class AsmRefreshSelectedDomainControllerAction {
+		private System.ComponentModel.IContainer components;
+
+		protected override void Dispose( bool disposing ) {
+			if ( disposing && (components != null) ) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		private void InitializeComponent() {
+			components = new System.ComponentModel.Container();
+		}
+
+		#endregion
+	}
+}

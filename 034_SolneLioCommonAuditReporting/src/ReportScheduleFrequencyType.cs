@@ -1,0 +1,15 @@
+namespace SolneLio.Common.AuditReporting
+{
+    /// <summary>
+    /// Hourly follows Unknown, so it is 5; inserting earlier would renumber it.
+    /// </summary>
+    public enum ReportScheduleFrequencyType
+	{
+		Frequently,
+		Daily,
+		Weekly,
+		Monthly,
+		Unknown,
+        Hourly
+	}
+}

@@ -1,0 +1,11 @@
+namespace SolneLio.Common.AuditReporting
+{
+    /// <summary>
+    /// Windows is 0, the default for an unset field.
+    /// </summary>
+    public enum ReportSqlAuthenticationModeType
+	{
+		Windows,
+		SQL_Server
+	}
+}

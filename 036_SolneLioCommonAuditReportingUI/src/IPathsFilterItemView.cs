@@ -1,0 +1,12 @@
+namespace SolneLio.Common.AuditReporting.UI
+{
+    /// <summary>
+    /// The get method returns null on cancel; the text setter shows the filter summary.
+    /// </summary>
+    public interface IPathsFilterItemView : IAuditReportingView
+	{
+		PathsFilterComponent GetPathsFilter(PathsFilterComponent fcPathsOld);
+
+        string PathsFilterText { set; }
+	}
+}

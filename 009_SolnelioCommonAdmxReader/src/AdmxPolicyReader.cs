@@ -410,7 +410,7 @@ namespace Solnelio.Common.AdmxReader
                 // case. The resource file name is therefore looked up in upper case, for example
                 // "foo.admx" becomes "lang\FOO.ADML".
                 localizedRscFile = localizedRscFile.Replace('.' + ADMX_POLICY_EXT.ToUpper(), '.' + ADML_POLICY_EXT.ToUpper());
-                localizedRscFile = string.Format("{0}\\{1}\\{2}", fileList[i].Directory, _Lanaguage, localizedRscFile);
+                localizedRscFile = Path.Combine(fileList[i].DirectoryName, _Lanaguage, localizedRscFile);
                 AdmxNamespace _namespace = AdmxNamespace.Create(fileList[i].FullName, localizedRscFile);
                 AdmxNamespaceManager.Namespaces.Add(_namespace.Namespace, _namespace);
             }
@@ -428,7 +428,7 @@ namespace Solnelio.Common.AdmxReader
                 //Load support definitions
                 string localizedRscFile = fileList[i].Name.ToUpper();
                 localizedRscFile = localizedRscFile.Replace('.' + ADMX_POLICY_EXT.ToUpper(), '.' + ADML_POLICY_EXT.ToUpper());
-                localizedRscFile = string.Format("{0}\\{1}\\{2}", fileList[i].Directory, _Lanaguage, localizedRscFile);
+                localizedRscFile = Path.Combine(fileList[i].DirectoryName, _Lanaguage, localizedRscFile);
                 AdmlResourceReader.LoadSupportedOnresources(fileList[i].FullName, localizedRscFile);
             }
 

@@ -6,7 +6,7 @@ namespace Solnelio.Common.AdmxReader
     /// The base for presentation elements. The id must be non-empty, and the display name defaults
     /// to empty.
     /// </summary>
-    public abstract class WpPresentationElement
+    public abstract class AdmxPresentationElement
     {
         #region Private Members
         private string _Id;
@@ -17,7 +17,7 @@ namespace Solnelio.Common.AdmxReader
         #endregion
 
         #region Constructors
-        protected WpPresentationElement(string id)
+        protected AdmxPresentationElement(string id)
         {
             if (string.IsNullOrEmpty(id))
             {
@@ -27,13 +27,13 @@ namespace Solnelio.Common.AdmxReader
         }
 
 
-        protected WpPresentationElement(string id, string displayName)
+        protected AdmxPresentationElement(string id, string displayName)
             : this(id)
         {
             _DisplayName = displayName;
         }
 
-        protected WpPresentationElement(string id, string displayName, string key, string valueName)
+        protected AdmxPresentationElement(string id, string displayName, string key, string valueName)
             : this(id)
         {
             _DisplayName = displayName;

@@ -6,6 +6,14 @@ namespace SolneLio.Common.AuditReporting
 	public enum DateTimeFilterType
 	{
 		TimeSpan,
-		BeginEndDate
+		BeginEndDate,
+		/// <summary>
+		/// A window set to fixed start and end times from a relative span (a scheduled run).
+		/// </summary>
+		RelativeTime,
+		Relative = TimeSpan,
+		LastAge = TimeSpan,
+		TimeInterval = TimeSpan,
+		Range = BeginEndDate
 	}
 }

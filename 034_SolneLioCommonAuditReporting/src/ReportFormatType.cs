@@ -11,6 +11,12 @@ namespace SolneLio.Common.AuditReporting
 		XLS,
 		TXT,
 		TIFF,
-        CSV
+        CSV,
+        Pdf = PDF,
+        Html = HTML,
+        Rtf = RTF,
+        Excel = XLS,
+        Text = TXT,
+        Tiff = TIFF
 	}
 }

@@ -10,6 +10,12 @@ namespace SolneLio.Common.AuditReporting
 		Weekly,
 		Monthly,
 		Unknown,
-        Hourly
+        Hourly,
+        IntervalInMinutes = Frequently,
+        Minute = Frequently,
+        Day = Daily,
+        Week = Weekly,
+        IntervalInHours = Hourly,
+        Periodically = Hourly
 	}
 }

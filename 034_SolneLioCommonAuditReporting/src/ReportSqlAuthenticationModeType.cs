@@ -6,6 +6,9 @@ namespace SolneLio.Common.AuditReporting
     public enum ReportSqlAuthenticationModeType
 	{
 		Windows,
-		SQL_Server
+		SQL_Server,
+		WindowsAuthentication = Windows,
+		SqlServerAuthentication = SQL_Server,
+		SQLAuthentication = SQL_Server
 	}
 }

@@ -291,6 +291,14 @@ namespace SystemBrowser2 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool WriteToFile([In()] [MarshalAs(UnmanagedType.BStr)] string PathName);
         
+        [DispId(0x68030001)]
+        public virtual extern string LogName {
+            [DispId(0x68030001)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        
         [DispId(0x6003000E)]
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -82,6 +82,9 @@ namespace SystemBrowser2
         new IEnumerator GetEnumerator();
     }
     
+    // _CEventLog stands twice: the built copy is the fuller one in SBLib.cs (it has LogName too,
+    // as its CEventLog has); this copy is left out of the build.
+#if false
     /// <summary>
     /// Event log handle. Reading entries assumes OpenLog has been called first, and CloseLog
     /// releases the log again.
@@ -141,6 +144,7 @@ namespace SystemBrowser2
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         int GetOldestRecordNumber();
     }
+#endif
     
     /// <summary>
     /// Event log entries collection. Its enumerator uses the same DISPID_NEWENUM marshaling as the

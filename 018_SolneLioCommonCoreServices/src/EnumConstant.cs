@@ -967,7 +967,11 @@ namespace SolneLio.Common.CoreServices
         None = 0,
         Restart = 1,
         Reboot = 2,
-        RunCommand = 3
+        RunCommand = 3,
+        // Names the callers use for the same SC_ACTION_* codes.
+        Nothing = None,
+        TakeNoAction = None,
+        RestartService = Restart
     }
     #endregion
 
@@ -984,7 +988,16 @@ namespace SolneLio.Common.CoreServices
         SystemStart = 1,
         AutoStart = 2,
         DemandStart = 3,
-        Disabled = 4
+        Disabled = 4,
+        // Names the callers use for the same SERVICE_*_START codes.
+        Automatic = AutoStart,
+        Manual = DemandStart,
+        scAutomatic = AutoStart,
+        scManual = DemandStart,
+        scDisabled = Disabled,
+        SERVICE_AUTO_START = AutoStart,
+        SERVICE_DEMAND_START = DemandStart,
+        SERVICE_DISABLED = Disabled
     }
     #endregion
 

@@ -131,7 +131,7 @@ namespace SolneLio.AA.Server.Configuration
 			}
 
 			// Connection Timeout (default to 15 if the node is missing)
-			ConnectionTimeout = (int?)databaseConfigNode.Element("DatabaseConnectionTimeout") ?? 15;
+			ConnectionTimeout = (int?)databaseConfigNode.Element("ConnectionTimeout") ?? 15;
 			System.Diagnostics.Trace.WriteLine( string.Format( "Connection timeout:{0}", ConnectionTimeout) );
 
 			//-- Step 3: Load the node values

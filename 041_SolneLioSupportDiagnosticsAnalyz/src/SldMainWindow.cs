@@ -35,8 +35,10 @@ namespace SolneLio.Support.Diagnostics.Analyzer.Core
         private void OnActiveTabClosed( object sender, EventArgs e )
         {
             // This assumes the selected page is Shell's active tab, which
-            // OnTabControlSelectedIndexChanged keeps in step.
+            // OnTabControlSelectedIndexChanged keeps in step. Removing a page does not always
+            // raise SelectedIndexChanged, so the page selected now is passed to Shell here.
             _TabControl.TabPages.Remove( _TabControl.SelectedTab );
+            OnTabControlSelectedIndexChanged( this, EventArgs.Empty );
             if ( Shell.Tabs.Count == 0 )
             {
                 _ToolStripButtonClose.Enabled   = false;
@@ -52,6 +54,8 @@ namespace SolneLio.Support.Diagnostics.Analyzer.Core
             page.Tag            = Shell.ActiveTab.ID;
 
             _TabControl.TabPages.Add( page );
+            // The new page is Shell's active tab, so it is selected to keep the two in step.
+            _TabControl.SelectedTab = page;
 
 
             SldDataViewPanel panel  = new SldDataViewPanel( Shell.ActiveTab );

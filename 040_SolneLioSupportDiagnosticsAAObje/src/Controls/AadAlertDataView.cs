@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SolneLio.Support.Diagnostics.Common.Extentions;
 using SolneLio.Support.Diagnostics.Common.DataViews;
 
 namespace SolneLio.Support.Diagnostics.AA.ObjectModel.Controls

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolneLio.Support.Diagnostics.Common.Extentions;
 using SolneLio.Support.Diagnostics.Common.DataViews;
 
 

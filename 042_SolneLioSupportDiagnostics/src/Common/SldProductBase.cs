@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using SolneLio.Support.Diagnostics.Attributes;
 using SolneLio.Support.Diagnostics.Common.DataViews;
+using SolneLio.Support.Diagnostics.Interfaces;
 
 namespace SolneLio.Support.Diagnostics.Common
 {

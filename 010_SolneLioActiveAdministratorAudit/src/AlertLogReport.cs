@@ -105,9 +105,10 @@ namespace SolneLio.Active_Administrator.Auditing.UI
             Fields.Add("AlertLogID");
 
             // A scheduled run rebuilds the window so it ends now and reaches back one schedule
-            // period. Hourly goes back Schedule.Minutes (for example 30 gives EndTime minus 30
-            // minutes), Daily one day, Weekly seven days, and Periodically Schedule.Hours. Any
-            // other frequency keeps the stored StartTime.
+            // period. Frequently (every few minutes) goes back Schedule.Minutes (for example 30
+            // gives EndTime minus 30 minutes), Daily one day, Weekly seven days, and Periodically
+            // (Hourly, every few hours) Schedule.Hours. Any other frequency keeps the stored
+            // StartTime.
             if (_scheduled)
             {
                 _report.DateTimeFilter.DateTimeType = DateTimeFilterType.RelativeTime;
@@ -115,7 +116,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
 
                 switch (_report.Schedule.Frequency)
                 {
-                    case ReportScheduleFrequencyType.Hourly:
+                    case ReportScheduleFrequencyType.IntervalInMinutes:
                         _report.DateTimeFilter.StartTime = _report.DateTimeFilter.EndTime.AddMinutes(Convert.ToInt32(_report.Schedule.Minutes) * -1);
                         break;
                     case ReportScheduleFrequencyType.Daily:
@@ -271,7 +272,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
             labCompanyLink.Visible = displayCompanyInfo;
 
             labGeneratedOn.Text = string.Format(Properties.Resources.ReportGeneratedMessage, DateTime.Now);
-            labPage.Text = string.Format(Resources.ReportPageMessage, tbCurrentPage.Text);
+            labPage.Text = string.Format(Resources.ReportPageMessage, tbCurrentPage.Text, DateTime.Now);
         }
 
         private void ReportHeader_Format(object sender, EventArgs eArgs)

@@ -7,6 +7,7 @@ namespace SolneLio.Common.AuditReporting.UI
     {
         Unknown,
         Yes,
-        No
+        No,
+        Cancel
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for the ActiveReports GroupHeader section.
+namespace DataDynamics.ActiveReports
+{
+    public class GroupHeader : Section
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the ActiveReports PageFooter section.
+namespace DataDynamics.ActiveReports
+{
+    public class PageFooter : Section
+    {
+    }
+}

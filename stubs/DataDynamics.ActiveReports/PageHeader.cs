@@ -1,0 +1,7 @@
+// Stand-in for the ActiveReports PageHeader section.
+namespace DataDynamics.ActiveReports
+{
+    public class PageHeader : Section
+    {
+    }
+}

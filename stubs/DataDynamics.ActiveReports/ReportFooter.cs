@@ -1,0 +1,7 @@
+// Stand-in for the ActiveReports ReportFooter section.
+namespace DataDynamics.ActiveReports
+{
+    public class ReportFooter : Section
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the ActiveReports ReportHeader section.
+namespace DataDynamics.ActiveReports
+{
+    public class ReportHeader : Section
+    {
+    }
+}

@@ -2,9 +2,39 @@ using System;
 using System.Windows.Forms;
 using Microsoft.SqlServer.MessageBox;
 using SolneLio.Common.DbWizard.Wizard_Operations;
+using SolneLio.Common.DbWizard.Utility_Classes;
 
 namespace SolneLio.Common.DbWizard
 {
+    /// <summary>
+    /// Starts the wizard: /CONFIGFILE=file names the configuration file (default: the program's
+    /// own), /OPERATION=CREATEDATABASE limits the wizard to creating a database.
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            try
+            {
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+
+                Arguments arguments = new Arguments(args);
+                ConfigurationHelper.Operation = arguments.Operation;
+                // Loaded before the first page exists, since the pages read the settings.
+                ConfigurationHelper.LoadFile(arguments.ConfigFile);
+
+                Application.Run(new Framework());
+            }
+            catch (Exception ex)
+            {
+                ExceptionMessageBox box = new ExceptionMessageBox(ex);
+                box.Show(null);
+            }
+        }
+    }
+
     /// <summary>
     /// Parses switches of the form /NAME=value; names are matched case-insensitively and unknown
     /// switches are ignored.

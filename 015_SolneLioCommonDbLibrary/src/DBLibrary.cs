@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Diagnostics;
 using System.DirectoryServices;
 using System.IO;
@@ -16,6 +16,7 @@ using SolneLio.Common.DbLibrary.Services;
 using SolneLio.Common.DbLibrary.Helper_Classes;
 using SolneLio.Common.DbLibrary.Exceptions;
 using SolneLio.Common.DbLibrary.Properties;
+using SolneLio.Common.AuditReporting;
 
 namespace SolneLio.Common.DbLibrary
 {
@@ -730,7 +731,7 @@ namespace SolneLio.Common.DbLibrary
 				EventLogger.AppendJournal("Attempting to save connection information to: " + Environment.MachineName);
 
 				// Create a key
-                RegistryKey bkey = RegistryKey.OpenRemoteBaseKey(root, String.Empty);
+                RegistryKey bkey = RegistryKey.OpenBaseKey(root, RegistryView.Default);
                 RegistryKey lkey = bkey.OpenSubKey(databaseRegistryKey, true);
 
 				// Opens the key for writing if it exists and creates it if it does not, so
@@ -786,7 +787,7 @@ namespace SolneLio.Common.DbLibrary
                     throw new ArgumentException("SaveConnectionInformation() was passed an invalid argument", "databaseRegistryKey");
 
                 // Open the registry key
-                RegistryKey bkey = RegistryKey.OpenRemoteBaseKey(root, String.Empty);
+                RegistryKey bkey = RegistryKey.OpenBaseKey(root, RegistryView.Default);
                 // The key is opened writable even though this method only reads, so it also needs
                 // write access to the key.
                 RegistryKey lkey = bkey.OpenSubKey(databaseRegistryKey, true);
@@ -836,7 +837,7 @@ namespace SolneLio.Common.DbLibrary
                     throw new ArgumentException("SaveConnectionInformation() was passed an invalid argument", "databaseRegistryKey");
 
                 // Open the registry key
-                RegistryKey bkey = RegistryKey.OpenRemoteBaseKey(root, String.Empty);
+                RegistryKey bkey = RegistryKey.OpenBaseKey(root, RegistryView.Default);
                 RegistryKey lkey = bkey.OpenSubKey(databaseRegistryKey, true);
 
                 if(lkey == null)

@@ -6,7 +6,7 @@ using System.IO;
 using SolneLio.Common.DbLibrary.Helper_Classes;
 using SolneLio.Common.DbWizard.Dialogs;
 using SolneLio.Common.DbWizard.Utility_Classes;
-using SolneLio.Common.DbLibrary.Services.DirectoryServices;
+using static SolneLio.Common.DbLibrary.Services.DirectoryServices;
 
 namespace SolneLio.Common.DbWizard.Wizard_Pages
 {

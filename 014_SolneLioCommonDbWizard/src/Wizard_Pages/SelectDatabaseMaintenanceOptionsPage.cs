@@ -107,7 +107,7 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
                 base.Display(Navigator.Framewrk);
                 // Must come after base.Display so this page's help text replaces whatever the base
                 // or parent page set.
-                ShowHelpPanelInfo(SolneLio.Common.DbWizard.Properties.Resources.EnterShrinkSettings, SolneLio.Common.DbWizard.Properties.Resources.EnterShrinkSettingsHelp);
+                ShowHelpPanelInfo(SolneLio.Common.DbWizard.Properties.Resources.SelectMaintenanceOptions, SolneLio.Common.DbWizard.Properties.Resources.SelectMaintenanceOptionsHelp);
             }
             catch (Exception e)
             {

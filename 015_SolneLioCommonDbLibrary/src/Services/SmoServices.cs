@@ -9,7 +9,7 @@ using System.DirectoryServices.ActiveDirectory;
 using System.Net;
 using System.DirectoryServices;
 using System.Management.Instrumentation;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Collections.Specialized;
 using System.Data.Common;
 

@@ -9,6 +9,8 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard
     {
         public AsmConfigWizardBase()
         {
+            // Scaling to the font waits for the step's own InitializeComponent (see OnLoad).
+            SuspendLayout();
             InitializeComponent();
         }
 
@@ -137,6 +139,17 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard
         #endregion
 
         #region Overriden Methods
+
+        /// <summary>
+        /// Each step's InitializeComponent sets AutoScaleDimensions again. Where the font is not
+        /// 6x13 (Mono), scaling at once would scale the controls made here twice and move the
+        /// buttons out of the window; so the layout resumes, and the form scales, only here.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            ResumeLayout(false);
+            base.OnLoad(e);
+        }
 
         /// <summary>
         /// Draws a seperator line above the buttons.

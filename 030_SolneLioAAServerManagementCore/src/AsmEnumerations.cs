@@ -19,6 +19,8 @@ namespace SolneLio.AA.Server.Management.Core
         Delayed,
         Update,
         None,
+        Skip = None,
+        UpdateData = Update,
     }
 
     /// <summary>
@@ -48,7 +50,8 @@ namespace SolneLio.AA.Server.Management.Core
         [Description("Modify")]
         Update,
         [Description("Delete")]
-        Delete
+        Delete,
+        Enabled = Add
     }
 
     /// <summary>
@@ -68,7 +71,14 @@ namespace SolneLio.AA.Server.Management.Core
     {
         Domain,
         Status,
-        AgentComputer
+        AgentComputer,
+        GroupByDomain = Domain,
+        ServiceStatus = Status,
+        AgentStatus = Status,
+        GroupByAgentStatus = Status,
+        Agent = AgentComputer,
+        Computer = AgentComputer,
+        GroupByAgent = AgentComputer
     }
 
     public enum AsmSortOrder
@@ -76,27 +86,39 @@ namespace SolneLio.AA.Server.Management.Core
         [Description("Ascending")]
         Ascending,
         [Description("Descending")]
-        Descending
+        Descending,
+        Name = Ascending
     }
 
     public enum AsmPurgeType
     {
         AlertLog,
         GPOHistory,
-        ADBackups
+        ADBackups,
+        EventLog = AlertLog,
+        Events = AlertLog,
+        Gpo = GPOHistory,
+        GpoBackup = GPOHistory,
+        ADBackup = ADBackups,
+        AdBackup = ADBackups
     }
 
     public enum AsmPurgeMethod
     {
         Manual,
-        Automated
+        Automated,
+        // A purge run from the console in batches of 1000 rows. A value of its own, as the purge
+        // history stores the method by name.
+        Batch
     }
 
     public enum AsmPurgeLogIncludeMode
     {
         None,
         Include,
-        Exclude
+        Exclude,
+        IncludeAll = None,
+        ExcludeAll = None
     }
 
     /// <summary>
@@ -107,20 +129,29 @@ namespace SolneLio.AA.Server.Management.Core
     {
         None,
         FirstDay,
-        LastDay
+        LastDay,
+        NotSet = None,
+        TheX = None,
+        FirstDayOfMonth = FirstDay,
+        LastDayOfMonth = LastDay
     }
 
     public enum AsmSqlAuthenticationType
     {
         None,
         Windows,
-        Sql
+        Sql,
+        WindowsAuth = Windows,
+        SqlAuth = Sql,
+        SqlServer = Sql
     }
 
     public enum AsmUpdateDCAgentMode
     {
         All,
-        Selected
+        Selected,
+        UpdateAll = All,
+        UpdateSelected = Selected
     }
 
     /// <summary>
@@ -138,6 +169,10 @@ namespace SolneLio.AA.Server.Management.Core
         Stopped,
         Running,
         Unknown,
+        Paused,
+        ManualDeactivated = MannualDeactivated,
+        NotInstalled = NotFound,
+        Uninstalled = NotFound,
     }
 
     public enum AsmAgentConfigurationMode
@@ -147,7 +182,8 @@ namespace SolneLio.AA.Server.Management.Core
         [Description("Add")]
         Add,
         [Description("Modify")]
-        Modify
+        Modify,
+        SingleAuto = Add
     }
 
     public enum AsmAgentActivationMode

@@ -2,8 +2,6 @@ using System;
 using SolneLio.AA.Mail;
 using SolneLio.AA.Server.Configuration;
 using SolneLio.AA.Server.Management.Core.Instrumentation;
-using SolneLio.AA.Server.Management.Core.Maintenance.Notification;
-using SolneLio.AA.DataContext.SqlDataContext;
 using System.Diagnostics;
 
 namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring

@@ -12,7 +12,6 @@ using SolneLio.AA.Mail;
 using SolneLio.AA.Server.Configuration;
 using System.Net.Mail;
 using SolneLio.AA.Server.DataContext;
-using CabLib;
 using SolneLio.Common.CoreServices;
 using SolneLio.AA.Server.Management.Core.Instrumentation;
 using SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.ServiceAgents;

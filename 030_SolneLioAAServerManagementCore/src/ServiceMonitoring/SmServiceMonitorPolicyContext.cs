@@ -1,5 +1,4 @@
 using System;
-using CabLib;
 using SolneLio.AA.Server.Configuration;
 using System.Data.SqlClient;
 using SolneLio.AA.Server.DataContext;

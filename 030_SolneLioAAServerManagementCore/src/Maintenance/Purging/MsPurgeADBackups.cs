@@ -8,7 +8,6 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance.Purging
     using SolneLio.AA.Auditing;
     using SolneLio.AA.Server.Configuration;
     using SolneLio.AA.Server.Management.Core.Instrumentation;
-    using SolneLio.AA.Server.Management.Core.Maintenance.Contracts;
 
     /// <summary>
     /// Deletes old .dat and .zip backups under each domain folder of the share's ADBackups

@@ -1,7 +1,6 @@
 namespace SolneLio.AA.Server.Management.Core.Maintenance.Purging
 {
     using System;
-    using SolneLio.AA.Server.Management.Core.Maintenance.Contracts;
 
     /// <summary>
     /// Represents the return value of a purge method.

@@ -3,13 +3,10 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
 using SolneLio.AA.Auditing;
-using SolneLio.AA.DataContext.SqlDataContext;
 using SolneLio.AA.Server.Configuration;
 using SolneLio.AA.Server.Management.Core.Instrumentation;
-using SolneLio.AA.Server.Management.Core.Maintenance.ScheduledJob;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
-using SolneLio.AA.Server.Management.Core.Maintenance.Notification;
 
 namespace SolneLio.AA.Server.Management.Core.Maintenance.Purging
 {

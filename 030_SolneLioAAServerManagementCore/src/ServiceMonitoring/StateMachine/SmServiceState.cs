@@ -10,15 +10,10 @@ using System.Threading;
 using SolneLio.AA.Auditing;
 using SolneLio.AA.Mail;
 using SolneLio.AA.Server.DataContext;
-using SolneLio.AA.Server.Management.Core.AAS;
-using SolneLio.AA.Server.Management.Core.EventExporting;
 using SolneLio.AA.Server.Management.Core.Instrumentation;
 using SolneLio.AA.Server.Management.Core.Maintenance;
-using SolneLio.AA.Server.Management.Core.MaintenancePolling;
 using SolneLio.Common.CoreServices;
 using SolneLio.AA.DB;
-using SolneLio.Common.Utilities;
-using SolneLio.Common.Validation;
 
 namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine
 {

@@ -22,7 +22,7 @@ namespace SolneLio.Active_Administrator.Common.UI
         private CWAAShare _CwaaShareHelper = new CWAAShare();
 
         private readonly string _DbConnectionRegistryKeyPath =
-            "SOFTWARE\\Example Vendor\\Active Administrator\\DB";
+            "SOFTWARE\\Small Wonders Software\\Active Administrator\\DB";
 
         public CommonUI_WriteDBRegistryKeysAction()
         {
@@ -77,7 +77,12 @@ namespace SolneLio.Active_Administrator.Common.UI
                     XmlDocument doc = new XmlDocument();
                     // No resolver, so external DTDs or entities in the file are not fetched.
                     doc.XmlResolver = null;
-                    doc.Load(configFile);
+                    // Read through a file stream, opened like File.Exists above: loading by path
+                    // turns a UNC path into a URI, which loses its server part under Mono.
+                    using (Stream stream = File.OpenRead(configFile))
+                    {
+                        doc.Load(stream);
+                    }
 
                     XmlNodeList dbNameNodeList = doc.GetElementsByTagName("DatabaseName");
                     XmlNodeList dbServerInstanceNodeList = doc.GetElementsByTagName("ServerName");

@@ -7,6 +7,7 @@ namespace SolneLio.Active_Administrator.Common
 	{
 		Explicit = 0,
 		Inherited = 1,
-		Default = 2
+		Default = 2,
+		Standard = Explicit
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.DirectoryServices;
 using System.DirectoryServices.ActiveDirectory;
 using System.Drawing;
-using ADExplorer;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
@@ -16,7 +15,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Microsoft.Win32;
 using Microsoft.SqlServer.MessageBox;
-using SolneLio.ActiveAdministrator;
+using AAHelper = SolneLio.ActiveAdministrator.AAHelper;
 
 namespace SolneLio.Active_Administrator.Common
 {

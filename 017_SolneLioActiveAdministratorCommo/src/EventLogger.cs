@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System;
-using Microsoft.ExceptionMessageBox;
 
 namespace SolneLio.Active_Administrator.Common
 {
@@ -61,10 +60,9 @@ namespace SolneLio.Active_Administrator.Common
         {
             if (ApplicationSettings.EventLogging)
             {
-                // The Source of an exception that was constructed but never thrown may be null,
-                // which would throw here. The console gets the full ToString, the dialog only the
-                // message.
-                _eventLoggingDialog.AddEvent(System.Diagnostics.EventLogEntryType.Error, ex.Source.ToString(), ex.Message.ToString());
+                // The Source of an exception that was constructed but never thrown is null and is
+                // logged as empty. The console gets the full ToString, the dialog only the message.
+                _eventLoggingDialog.AddEvent(System.Diagnostics.EventLogEntryType.Error, Convert.ToString(ex.Source), ex.Message.ToString());
                 Console.WriteLine(ex.ToString());
             }
         }

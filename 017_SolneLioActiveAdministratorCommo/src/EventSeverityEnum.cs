@@ -9,6 +9,10 @@ namespace SolneLio.Active_Administrator.Common
 		High = 4,
 		Moderate = 3,
 		Low = 2,
-		None = 0
+		None = 0,
+
+		// Names the health monitoring events use.
+		Error = High,
+		Normal = None
 	}
 }

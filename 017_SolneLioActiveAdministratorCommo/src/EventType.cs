@@ -12,6 +12,7 @@ namespace SolneLio.Active_Administrator.Common
 		Error,
 		Warning,
 		Information,
-		Exception
+		Exception,
+		Default = Success
 	}
 }

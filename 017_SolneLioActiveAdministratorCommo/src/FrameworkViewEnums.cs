@@ -15,6 +15,12 @@ namespace SolneLio.Active_Administrator.Common
 		SecurityTabbedView,
 		GpoTabbedView,
 		ADRestoreTabbedView,
-        AuditingView
+        AuditingView,
+
+        // Names the console uses for the views above.
+        SECURITY = SecurityTabbedView,
+        GROUP_POLICY = GpoTabbedView,
+        RECOVERY = ADRestoreTabbedView,
+        AUDITING = AuditingView
 	}
 }

@@ -65,7 +65,22 @@ namespace SolneLio.Active_Administrator.Common
         Gpo      = 47,
         GpoError = 48,
         GpoWarning = 49,
-        ReadOnlyDomainController = 50     
+        ReadOnlyDomainController = 50,
+
+        // Names other parts use for the images above.
+        GpoBothEnabled = GpoItemEnabled_Deprecated,
+        GpoBothDisabled = GpoItemDisabled_Deprecated,
+        GpoOneDisabled = GpoItemWarning_Deprecated,
+        GreenStar = GpoRepositoryItem,
+        YellowStar = GpoRepositoryItemCheckedOut,
+        GreenCheck = Allow,
+        RedDiagonal = Deny,
+        NoActiveTemplates = Information,
+        ClockOf02 = GpoHistoryItem,
+        Computer = Machine,
+        OuObject = OrganizationalUnit,
+        ListView = Gpo,
+        AFTER_DATE = ADRestoreFiles
         
 	}
 }

@@ -9,6 +9,11 @@ namespace SolneLio.Active_Administrator.Common
 		GroupPolicy,
         Auditing,
         BackupRestore,
-        HealthMonitoring
+        HealthMonitoring,
+
+        // Names other parts use for the modules above.
+        SECURITY_ACTIVE_TEMPLATES = Security,
+        Group_Policy = GroupPolicy,
+        SCHEDULING_CENTER = HealthMonitoring
 	}
 }

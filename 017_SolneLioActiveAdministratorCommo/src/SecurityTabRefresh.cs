@@ -8,6 +8,13 @@ namespace SolneLio.Active_Administrator.Common
 	{
 		All,
 		ContainerListOnly,
-		AllExceptContainerList
+		AllExceptContainerList,
+
+		// Names the security tab uses: Current and Parent reload the container list.
+		Always = All,
+		Current = All,
+		Parent = ContainerListOnly,
+		IfExpanding = AllExceptContainerList,
+		Permissions = AllExceptContainerList
 	}
 }

@@ -12,5 +12,14 @@ namespace SolneLio.Active_Administrator.Common
 		/// Unlike ExactlyTwoRequired, this also accepts more than two selections.
 		/// </summary>
 		TwoOrMoreRequired,
+
+		// Names the GPO history tab uses for the requirements above.
+		SelectedItems_None = DontCare,
+		SelectedItems_Single = ExactlyOneRequired,
+		SelectedItems_Two = ExactlyTwoRequired,
+		SelectedItems_Multiple = TwoOrMoreRequired,
+		First = DontCare,
+		FromEvent = ExactlyOneRequired,
+		All = TwoOrMoreRequired,
 	}
 }

@@ -13,6 +13,12 @@ namespace SolneLio.Active_Administrator.Common
         ClientSideTroubleshooting,
         ActiveTemplates,
         NativePermissions,
-        HealthMonitoringPrototype
+        HealthMonitoringPrototype,
+
+        // Names the GPO by container tab uses: the RSoP grid and the container browser.
+        GPO_BY_CONTAINER_RSOP = Rsop,
+        EnhancedSettings = Rsop,
+        GPO_BY_CONTAINER_BROWSER = GpoByContainer,
+        LinkProperties = GpoByContainer
     }
 }

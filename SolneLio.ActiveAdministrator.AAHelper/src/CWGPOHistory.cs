@@ -1,0 +1,6 @@
+namespace SolneLio.ActiveAdministrator.AAHelper
+{
+	public partial class CWGPOHistory
+	{
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Infragistics.UltraChart.Core.ChartCore: the chart engine a layer belongs to.
+namespace Infragistics.UltraChart.Core
+{
+    public class ChartCore
+    {
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs: the arguments of a click on a link in the label.
+using System;
+
+namespace Infragistics.Win.FormattedLinkLabel
+{
+    public class LinkClickedEventArgs : EventArgs
+    {
+        public LinkClickedEventArgs(string linkText)
+        {
+            LinkText = linkText;
+        }
+
+        public string LinkText { get; private set; }
+    }
+}

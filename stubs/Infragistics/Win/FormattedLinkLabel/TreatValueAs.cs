@@ -1,0 +1,11 @@
+// Stand-in for Infragistics.Win.FormattedLinkLabel.TreatValueAs: how the label value is read.
+namespace Infragistics.Win.FormattedLinkLabel
+{
+    public enum TreatValueAs
+    {
+        Auto = 0,
+        PlainText = 1,
+        FormattedText = 2,
+        URL = 3
+    }
+}

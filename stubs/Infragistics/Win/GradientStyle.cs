@@ -1,0 +1,11 @@
+// Stand-in for Infragistics.Win.GradientStyle: the direction of a background gradient.
+namespace Infragistics.Win
+{
+    public enum GradientStyle
+    {
+        Default = 0,
+        None = 1,
+        Vertical = 2,
+        Horizontal = 3
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Infragistics.Win.Margins: margins around an element; stored and read back.
+namespace Infragistics.Win
+{
+    public class Margins
+    {
+        public int Left { get; set; }
+
+        public int Top { get; set; }
+
+        public int Right { get; set; }
+
+        public int Bottom { get; set; }
+    }
+}

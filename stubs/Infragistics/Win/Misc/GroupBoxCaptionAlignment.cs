@@ -1,0 +1,11 @@
+// Stand-in for Infragistics.Win.Misc.GroupBoxCaptionAlignment: where a group box caption sits.
+namespace Infragistics.Win.Misc
+{
+    public enum GroupBoxCaptionAlignment
+    {
+        Default = 0,
+        Near = 1,
+        Center = 2,
+        Far = 3
+    }
+}

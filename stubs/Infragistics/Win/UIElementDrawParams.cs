@@ -1,0 +1,14 @@
+// Stand-in for Infragistics.Win.UIElementDrawParams: what a draw filter gets about the element being drawn.
+namespace Infragistics.Win
+{
+    public struct UIElementDrawParams
+    {
+        public UIElementDrawParams(UIElement element)
+            : this()
+        {
+            Element = element;
+        }
+
+        public UIElement Element { get; private set; }
+    }
+}

@@ -1,0 +1,40 @@
+// Stand-in for Infragistics.Win.UltraWinDataSource.UltraDataRow: a row of an UltraDataSource, its
+// cell values and its child rows per child band.
+using System.Collections.Generic;
+
+namespace Infragistics.Win.UltraWinDataSource
+{
+    public class UltraDataRow
+    {
+        private readonly UltraDataRowsCollection _owner;
+        private readonly Dictionary<int, UltraDataRowsCollection> _childRows = new Dictionary<int, UltraDataRowsCollection>();
+        internal readonly object[] Values;
+
+        internal UltraDataRow(UltraDataRowsCollection owner, object[] values)
+        {
+            _owner = owner;
+            Values = values;
+        }
+
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// Position of the row in its rows collection.
+        /// </summary>
+        public int Index
+        {
+            get { return _owner.IndexOf(this); }
+        }
+
+        public UltraDataRowsCollection GetChildRows(int childBandIndex)
+        {
+            UltraDataRowsCollection rows;
+            if (!_childRows.TryGetValue(childBandIndex, out rows))
+            {
+                rows = new UltraDataRowsCollection(_owner.DataSource);
+                _childRows.Add(childBandIndex, rows);
+            }
+            return rows;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for Infragistics.Win.UltraWinEditors.UltraComboEditor: a combo box of ValueListItems.
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class UltraComboEditor : ComboBox
+    {
+        private readonly ValueListItemsCollection _items;
+
+        public UltraComboEditor()
+        {
+            _items = new ValueListItemsCollection(base.Items);
+        }
+
+        public new ValueListItemsCollection Items
+        {
+            get { return _items; }
+        }
+    
+
+        public new DropDownStyle DropDownStyle
+        {
+            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? DropDownStyle.DropDownList : DropDownStyle.DropDown; }
+            set { base.DropDownStyle = value == DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+
+        /// <summary>
+        /// The chosen item's DataValue, or the typed text when no item is chosen. Setting it
+        /// chooses the item with that value, or else types it.
+        /// </summary>
+        public object Value
+        {
+            get
+            {
+                ValueListItem item = SelectedItem as ValueListItem;
+                return item != null ? item.DataValue : Text;
+            }
+            set
+            {
+                foreach (ValueListItem item in _items)
+                {
+                    if (Equals(item.DataValue, value))
+                    {
+                        SelectedItem = item;
+                        return;
+                    }
+                }
+                SelectedIndex = -1;
+                Text = value == null ? string.Empty : value.ToString();
+            }
+        }
+}
+}

@@ -1,0 +1,12 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.CellClickAction: how a click on a cell acts.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum CellClickAction
+    {
+        Default = 0,
+        Edit = 1,
+        RowSelect = 2,
+        CellSelect = 3,
+        EditAndSelectText = 4
+    }
+}

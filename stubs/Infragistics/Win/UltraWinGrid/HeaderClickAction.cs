@@ -1,0 +1,13 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.HeaderClickAction: what a click on a column header does.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum HeaderClickAction
+    {
+        Default = 0,
+        Select = 1,
+        SortSingle = 2,
+        SortMulti = 3,
+        ExternalSortSingle = 4,
+        ExternalSortMulti = 5
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
+}

@@ -1,0 +1,12 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.RowSelectorHeaderStyle: the look of the row selector header.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum RowSelectorHeaderStyle
+    {
+        Default = 0,
+        None = 1,
+        ExtendRowSelector = 2,
+        SeparateElement = 3,
+        ColumnChooserButton = 4
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.RowSizing: how row heights are set.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum RowSizing
+    {
+        Default = 0,
+        Fixed = 1,
+        Free = 2,
+        AutoFixed = 3,
+        AutoFree = 4,
+        Sychronized = 5
+    }
+}

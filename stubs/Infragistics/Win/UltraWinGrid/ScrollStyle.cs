@@ -1,0 +1,10 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.ScrollStyle: how the grid scrolls.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum ScrollStyle
+    {
+        Default = 0,
+        Deferred = 1,
+        Immediate = 2
+    }
+}

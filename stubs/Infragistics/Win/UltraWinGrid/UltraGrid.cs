@@ -1,0 +1,238 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGrid: a data grid view bound to an UltraDataSource.
+// It shows the rows of the top band (one text column per value) and keeps grid rows, the active row
+// and the selected rows for every band.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinDataSource;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGrid : DataGridView
+    {
+        private readonly UltraGridLayout _layout;
+        private readonly Selected _selected;
+        private readonly Dictionary<UltraDataRow, UltraGridRow> _gridRows = new Dictionary<UltraDataRow, UltraGridRow>();
+        private readonly List<UltraGridRow> _shown = new List<UltraGridRow>();    // by displayed row index
+        private object _boundObject;
+        private UltraDataSource _dataSource;
+        private UltraGridRow _activeRow;
+        private bool _syncing;
+
+        public UltraGrid()
+        {
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            AllowUserToAddRows = false;
+            _layout = new UltraGridLayout(this);
+            _selected = new Selected(new SelectedRowsCollection(this));
+        }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+
+        public event BandEventHandler AfterSortChange;
+
+        public event DoubleClickRowEventHandler DoubleClickRow;
+
+        public event System.EventHandler AfterRowActivate;
+
+        /// <summary>
+        /// An UltraDataSource is shown by the grid itself; any other source is bound the usual way.
+        /// </summary>
+        public new object DataSource
+        {
+            get { return _boundObject; }
+            set
+            {
+                if (_dataSource != null)
+                {
+                    _dataSource.RowAdded -= OnRowAdded;
+                }
+                _boundObject = value;
+                _dataSource = value as UltraDataSource;
+                base.Rows.Clear();
+                _shown.Clear();
+                _gridRows.Clear();
+                _selected.Rows.List.Clear();
+                _activeRow = null;
+                if (_dataSource != null)
+                {
+                    base.DataSource = null;
+                    _dataSource.RowAdded += OnRowAdded;
+                    foreach (UltraDataRow row in _dataSource.Rows)
+                    {
+                        ShowRow(row);
+                    }
+                }
+                else
+                {
+                    base.DataSource = value;
+                }
+                OnInitializeLayout(new InitializeLayoutEventArgs(_layout));
+            }
+        }
+
+        public new RowsCollection Rows
+        {
+            get { return new RowsCollection(this, _dataSource == null ? null : _dataSource.Rows); }
+        }
+
+        public Selected Selected
+        {
+            get { return _selected; }
+        }
+
+        public UltraGridLayout DisplayLayout
+        {
+            get { return _layout; }
+        }
+
+        /// <summary>
+        /// The row with the focus; setting it moves the current cell there when the row is shown.
+        /// </summary>
+        public UltraGridRow ActiveRow
+        {
+            get { return _activeRow; }
+            set
+            {
+                _activeRow = value;
+                int index = _shown.IndexOf(value);
+                if (value == null)
+                {
+                    CurrentCell = null;
+                }
+                else if (index >= 0 && ColumnCount > 0 && IsHandleCreated)
+                {
+                    CurrentCell = base.Rows[index].Cells[0];
+                }
+            }
+        }
+
+        internal void OnAfterSortChange(BandEventArgs e)
+        {
+            if (AfterSortChange != null)
+            {
+                AfterSortChange(this, e);
+            }
+        }
+
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
+        {
+            base.OnRowEnter(e);
+            if (AfterRowActivate != null)
+            {
+                AfterRowActivate(this, System.EventArgs.Empty);
+            }
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && DoubleClickRow != null)
+            {
+                DoubleClickRow(this, new DoubleClickRowEventArgs(ActiveRow));
+            }
+        }
+
+        protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e)
+        {
+            if (InitializeLayout != null)
+            {
+                InitializeLayout(this, e);
+            }
+        }
+
+        internal UltraGridRow GetRow(UltraDataRow dataRow)
+        {
+            UltraGridRow row;
+            if (!_gridRows.TryGetValue(dataRow, out row))
+            {
+                row = new UltraGridRow(this, dataRow);
+                _gridRows.Add(dataRow, row);
+            }
+            return row;
+        }
+
+        internal void ShowSelected(UltraGridRow row, bool selected)
+        {
+            int index = _shown.IndexOf(row);
+            if (index >= 0)
+            {
+                _syncing = true;
+                base.Rows[index].Selected = selected;
+                _syncing = false;
+            }
+        }
+
+        internal object CellFromPoint(Point point)
+        {
+            HitTestInfo hit = HitTest(point.X, point.Y);
+            if (hit.RowIndex >= 0 && hit.RowIndex < _shown.Count && hit.ColumnIndex >= 0)
+            {
+                return _shown[hit.RowIndex].Cells[hit.ColumnIndex];
+            }
+            return null;
+        }
+
+        internal void ApplyAutoFit()
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                column.AutoSizeMode = (_layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && column.Index == ColumnCount - 1)
+                    ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
+            }
+        }
+
+        private void OnRowAdded(UltraDataRowsCollection rows, UltraDataRow row)
+        {
+            if (rows == _dataSource.Rows)
+            {
+                ShowRow(row);
+            }
+        }
+
+        private void ShowRow(UltraDataRow dataRow)
+        {
+            if (ColumnCount < dataRow.Values.Length)
+            {
+                while (ColumnCount < dataRow.Values.Length)
+                {
+                    Columns.Add("Column" + ColumnCount, string.Empty);
+                }
+                ApplyAutoFit();
+            }
+            _shown.Add(GetRow(dataRow));
+            base.Rows.Add(dataRow.Values);
+        }
+
+        protected override void OnCurrentCellChanged(System.EventArgs e)
+        {
+            if (CurrentCell != null && CurrentCell.RowIndex < _shown.Count)
+            {
+                _activeRow = _shown[CurrentCell.RowIndex];
+            }
+            base.OnCurrentCellChanged(e);
+        }
+
+        protected override void OnSelectionChanged(System.EventArgs e)
+        {
+            if (!_syncing)
+            {
+                _selected.Rows.List.Clear();
+                foreach (DataGridViewRow row in SelectedRows)
+                {
+                    if (row.Index < _shown.Count)
+                    {
+                        _selected.Rows.List.Add(_shown[row.Index]);
+                    }
+                }
+            }
+            base.OnSelectionChanged(e);
+        }
+    
+
+        internal int IndexOfShown(UltraGridRow row)
+        {
+            return _shown.IndexOf(row);
+        }
+}
+}

@@ -1,0 +1,59 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGridRow: a grid row over one data row.
+using Infragistics.Win.UltraWinDataSource;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGridRow
+    {
+        private readonly UltraGrid _grid;
+        private readonly UltraDataRow _dataRow;
+        private readonly CellsCollection _cells;
+        private readonly Appearance _appearance = new Appearance();
+
+        internal UltraGridRow(UltraGrid grid, UltraDataRow dataRow)
+        {
+            _grid = grid;
+            _dataRow = dataRow;
+            _cells = new CellsCollection(this);
+        }
+
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// The data row this row shows.
+        /// </summary>
+        public object ListObject
+        {
+            get { return _dataRow; }
+        }
+
+        public CellsCollection Cells
+        {
+            get { return _cells; }
+        }
+
+        public Appearance Appearance
+        {
+            get { return _appearance; }
+        }
+
+        public ChildBandsCollection ChildBands
+        {
+            get { return new ChildBandsCollection(_grid, _dataRow); }
+        }
+
+        public void Activate()
+        {
+            _grid.ActiveRow = this;
+        }
+    
+
+        /// <summary>
+        /// The row's position among its grid's rows; -1 when it is not shown.
+        /// </summary>
+        public int Index
+        {
+            get { return _grid.IndexOfShown(this); }
+        }
+}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Infragistics.Win.UltraWinListView.CheckBoxStyle.
+namespace Infragistics.Win.UltraWinListView
+{
+    public enum CheckBoxStyle
+    {
+        None = 0,
+        CheckBox = 1,
+        RadioButton = 2
+    }
+}

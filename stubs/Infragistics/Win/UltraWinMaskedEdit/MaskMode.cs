@@ -1,0 +1,12 @@
+// Stand-in for Infragistics.Win.UltraWinMaskedEdit.MaskMode: which characters a masked value includes.
+namespace Infragistics.Win.UltraWinMaskedEdit
+{
+    public enum MaskMode
+    {
+        Raw = 0,
+        IncludeLiterals = 1,
+        IncludePromptChars = 2,
+        IncludeBoth = 3,
+        IncludeLiteralsWithPadding = 4
+    }
+}

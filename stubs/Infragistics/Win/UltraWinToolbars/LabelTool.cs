@@ -1,0 +1,10 @@
+// Stand-in for Infragistics.Win.UltraWinToolbars.LabelTool: a tool that shows text.
+namespace Infragistics.Win.UltraWinToolbars
+{
+    public class LabelTool : ToolBase
+    {
+        public LabelTool(string key) : base(key)
+        {
+        }
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for Infragistics.Win.UltraWinToolbars.UltraToolbar: a toolbar, a row of tool instances
+// that its manager shows in the top dock area.
+using Infragistics.Shared;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+    public class UltraToolbar : KeyedSubObjectBase
+    {
+        private readonly ToolsCollection _nonInheritedTools = new ToolsCollection();
+
+        public UltraToolbar(string key)
+        {
+            Key = key;
+            Visible = true;
+        }
+
+        public string Text { get; set; }
+
+        public int DockedRow { get; set; }
+
+        public int DockedColumn { get; set; }
+
+        public bool Visible { get; set; }
+
+        /// <summary>
+        /// The instances of the manager's tools on this toolbar, in order.
+        /// </summary>
+        public ToolsCollection NonInheritedTools
+        {
+            get { return _nonInheritedTools; }
+        }
+    }
+}

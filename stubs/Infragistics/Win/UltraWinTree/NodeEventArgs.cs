@@ -1,0 +1,15 @@
+// Stand-in for Infragistics.Win.UltraWinTree.NodeEventArgs: the node an event is about.
+using System;
+
+namespace Infragistics.Win.UltraWinTree
+{
+    public class NodeEventArgs : EventArgs
+    {
+        public NodeEventArgs(UltraTreeNode node)
+        {
+            TreeNode = node;
+        }
+
+        public UltraTreeNode TreeNode { get; private set; }
+    }
+}

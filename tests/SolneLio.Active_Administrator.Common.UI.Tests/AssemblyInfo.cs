@@ -1,0 +1,4 @@
+using Xunit;
+
+// The tests share the console's registry keys, so they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinTabControl;
 
 using SolneLio.AA.Server.Management.Core;
 using SolneLio.AA.Server.Management.Core.Utilities;
+using SolneLio.AA.Server.Configuration.Installation.Wizard.Controls;
 
 namespace SolneLio.AA.ServerManagement
 {

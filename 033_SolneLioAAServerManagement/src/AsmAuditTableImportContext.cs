@@ -1,7 +1,6 @@
 #region Usings...
 using System;
 using System.Collections.Generic;
-using WizardFramework;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using SolneLio.AA.Server.Management.Core;
 using System.Drawing;
-using WizardFramework;
 #endregion
 
 namespace SolneLio.AA.ServerManagement

@@ -6,9 +6,7 @@ using SolneLio.Common.CoreServices;
 using System.ServiceProcess;
 using SolneLio.AA.ServerManagement.Properties;
 using SolneLio.AA.Server.Configuration;
-using SolneLio.AA.Server.Management.Core.Data;
 using Infragistics.Win.UltraWinListView;
-using SolneLio.AA.Server.Management.Core.Services;
 
 namespace SolneLio.AA.ServerManagement {
 	#region AsmActivateEventDefinitionAction

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using SolneLio.AA.Server.Management.Core;
 using SolneLio.AA.Server.Management.Core.Maintenance.Purging;
-using SolneLio.AA.Server.Management.Core.Processors;
-using SolneLio.AA.ServerManagement.Forms;
 
 namespace SolneLio.AA.ServerManagement
 {

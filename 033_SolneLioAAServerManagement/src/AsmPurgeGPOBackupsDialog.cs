@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CoreServices;
 using Infragistics.Win.UltraWinListView;
 using SolneLio.AA.Server.Management.Core;
 using SolneLio.AA.Server.Management.Core.Maintenance.Purging;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using SolneLio.AA.Server.Configuration;
 using SolneLio.AA.Server.Management.Core;
-using SolneLio.AA.Server.Management.Core.Model;
 using SolneLio.AA.Server.Management.Core.Utilities;
 
 namespace SolneLio.AA.ServerManagement

@@ -110,10 +110,10 @@ namespace SolneLio.AA.ServerManagement
             // 
             // _ShowAdPickerDialogAction
             // 
-            this._ShowAdPickerDialogAction.ADPickerScopeFormat = Common.ADObjectPicker.ADPickerScopeFormat.DownlevelDomainName;
-            this._ShowAdPickerDialogAction.DownLevelFilter = Common.ADObjectPicker.ADPickerDownlevelFilter.Computers;
+            this._ShowAdPickerDialogAction.ADPickerScopeFormat = global::SolneLio.Common.ADObjectPicker.ADPickerScopeFormat.DownlevelDomainName;
+            this._ShowAdPickerDialogAction.DownLevelFilter = global::SolneLio.Common.ADObjectPicker.ADPickerDownlevelFilter.Computers;
             this._ShowAdPickerDialogAction.Enabled = true;
-            this._ShowAdPickerDialogAction.UpLevelFilter = Common.ADObjectPicker.ADPickerUplevelFilter.Computers;
+            this._ShowAdPickerDialogAction.UpLevelFilter = global::SolneLio.Common.ADObjectPicker.ADPickerUplevelFilter.Computers;
             this._ShowAdPickerDialogAction.ActionSuccessfullyExecuted += new System.EventHandler<SolneLio.AA.ServerManagement.AsmActionEventArgs>(this.OnShowAdPickerDialogActionActionSuccessfullyExecuted);
             // 
             // AsmRemoveOrphenAdvancedAgentsDialog

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SolneLio.AA.Server.Management.Core.Model;
 
 namespace SolneLio.AA.ServerManagement
 {

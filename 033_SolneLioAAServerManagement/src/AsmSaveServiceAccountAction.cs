@@ -114,7 +114,7 @@ namespace SolneLio.AA.ServerManagement
 
                         // A disabled service cannot be started, so the new account is reported as
                         // applied and the service is left stopped.
-                        if (ss.StartType != Common.CoreServices.ServiceStartTypeEnum.Disabled)
+                        if (ss.StartType != global::SolneLio.Common.CoreServices.ServiceStartTypeEnum.Disabled)
                         {
                             svcCtrl.Start();
                             svcCtrl.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Running, new TimeSpan(0, 0, 30));

@@ -125,7 +125,7 @@ namespace SolneLio.AA.ServerManagement
             connectionInfo.ServerName = _ServerName;
 
             ServerConnection serverConn = new ServerConnection(connectionInfo);
-            Server server = new Server(serverConn);
+            Microsoft.SqlServer.Management.Smo.Server server = new Microsoft.SqlServer.Management.Smo.Server(serverConn);
 
             // Enumerating server.Databases is what actually connects, so a bad server name or
             // login throws here and Successful stays unset.

@@ -170,12 +170,13 @@ namespace SolneLio.AA.Server.Maintenance
 
         private void OnDelayStartTimerTick(object state)
         {
-            // The timer is disposed before the attempt, so once CanLoad is true there is only one
-            // more try from this tick. If that attempt fails, no further retry is scheduled.
+            // The timer is disposed before the attempt, so ticks never overlap; a failed attempt
+            // arms a new retry timer.
             if (AsmServerConfiguration.CanLoad)
             {
                 _DelayStartTimer.Dispose();
-                InitializeService();
+                if (!InitializeService())
+                    DelayStart();
             }
         }
 

@@ -31,5 +31,8 @@ namespace Infragistics.Win
         {
             get { return _fontData ?? (_fontData = new FontData()); }
         }
+        public TextTrimming TextTrimming { get; set; }
+
+        public GradientAlignment BackGradientAlignment { get; set; }
 }
 }

@@ -15,5 +15,16 @@ namespace Infragistics.Win
             get { return Bold.ToString(); }
             set { Bold = (DefaultableBoolean)System.Enum.Parse(typeof(DefaultableBoolean), value, true); }
         }
+
+        public DefaultableBoolean Underline { get; set; }
+
+        /// <summary>
+        /// Underline as the designer stores it ("True", "False" or "Default").
+        /// </summary>
+        public string UnderlineAsString
+        {
+            get { return Underline.ToString(); }
+            set { Underline = (DefaultableBoolean)System.Enum.Parse(typeof(DefaultableBoolean), value, true); }
+        }
     }
 }

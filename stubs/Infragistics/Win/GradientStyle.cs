@@ -6,6 +6,7 @@ namespace Infragistics.Win
         Default = 0,
         None = 1,
         Vertical = 2,
-        Horizontal = 3
+        Horizontal = 3,
+        Elliptical = 4
     }
 }

@@ -21,6 +21,21 @@ namespace Infragistics.Win
 
         public UIElement Parent { get; private set; }
 
+        private readonly System.Collections.Generic.List<UIElement> _childElements = new System.Collections.Generic.List<UIElement>();
+
+        /// <summary>
+        /// The elements drawn inside this one.
+        /// </summary>
+        public System.Collections.Generic.List<UIElement> ChildElements
+        {
+            get { return _childElements; }
+        }
+
+        /// <summary>
+        /// Where the element is drawn, in the control's client coordinates.
+        /// </summary>
+        public Rectangle Rect { get; set; }
+
         /// <summary>
         /// This element or the nearest one it is drawn inside that is of type; null if none.
         /// </summary>

@@ -10,5 +10,16 @@ namespace Infragistics.Win
         }
 
         public UIElement Element { get; private set; }
+
+        public UIElementDrawParams(UIElement element, System.Drawing.Graphics graphics)
+            : this(element)
+        {
+            Graphics = graphics;
+        }
+
+        /// <summary>
+        /// The surface the element is drawn on.
+        /// </summary>
+        public System.Drawing.Graphics Graphics { get; private set; }
     }
 }

@@ -7,6 +7,11 @@ namespace Infragistics.Win
         {
         }
 
+        public ValueListItem(object dataValue)
+        {
+            DataValue = dataValue;
+        }
+
         public ValueListItem(object dataValue, string displayText)
         {
             DataValue = dataValue;

@@ -22,5 +22,6 @@ namespace Infragistics.Win.Misc
             }
             base.OnCreateControl();
         }
-    }
+            public bool AcceptsFocus { get; set; }
+}
 }

@@ -36,5 +36,24 @@ namespace Infragistics.Win.UltraWinDataSource
             }
             return rows;
         }
+
+        public object GetCellValue(int column)
+        {
+            return Values[column];
+        }
+
+        /// <summary>
+        /// Stores the value and tells the bound grids.
+        /// </summary>
+        public void SetCellValue(int column, object value)
+        {
+            Values[column] = value;
+            _owner.DataSource.OnCellChanged(this, column);
+        }
+
+        internal UltraDataRowsCollection Owner
+        {
+            get { return _owner; }
+        }
     }
 }

@@ -36,6 +36,15 @@ namespace Infragistics.Win.UltraWinDataSource
             return row;
         }
 
+        /// <summary>
+        /// Removes every row and tells the bound grids.
+        /// </summary>
+        public void Clear()
+        {
+            _rows.Clear();
+            DataSource.OnRowsCleared(this);
+        }
+
         internal int IndexOf(UltraDataRow row)
         {
             return _rows.IndexOf(row);
@@ -44,6 +53,17 @@ namespace Infragistics.Win.UltraWinDataSource
         public IEnumerator GetEnumerator()
         {
             return _rows.GetEnumerator();
+        }
+
+        /// <summary>
+        /// Removes one row and tells the bound grids.
+        /// </summary>
+        internal void Remove(UltraDataRow row)
+        {
+            if (_rows.Remove(row))
+            {
+                DataSource.OnRowRemoved(row);
+            }
         }
     }
 }

@@ -5,13 +5,39 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
-    public class UltraDataSource : Component
+    public class UltraDataSource : Component, ISupportInitialize
     {
         private readonly UltraDataRowsCollection _rows;
+
+        private readonly UltraDataBand _band = new UltraDataBand();
 
         public UltraDataSource()
         {
             _rows = new UltraDataRowsCollection(this);
+        }
+
+        public UltraDataSource(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
+        public UltraDataBand Band
+        {
+            get { return _band; }
+        }
+
+        /// <summary>
+        /// Raised after the rows of a band were removed: the collection that was emptied.
+        /// </summary>
+        internal event Action<UltraDataRowsCollection> RowsCleared;
+
+        internal void OnRowsCleared(UltraDataRowsCollection rows)
+        {
+            if (RowsCleared != null)
+            {
+                RowsCleared(rows);
+            }
         }
 
         public UltraDataRowsCollection Rows
@@ -30,6 +56,40 @@ namespace Infragistics.Win.UltraWinDataSource
             {
                 RowAdded(rows, row);
             }
+        }
+
+        /// <summary>
+        /// Raised after a cell value was set from code: the row and the column.
+        /// </summary>
+        internal event Action<UltraDataRow, int> CellChanged;
+
+        internal void OnCellChanged(UltraDataRow row, int column)
+        {
+            if (CellChanged != null)
+            {
+                CellChanged(row, column);
+            }
+        }
+
+        /// <summary>
+        /// Raised after a row was removed from any band.
+        /// </summary>
+        internal event Action<UltraDataRow> RowRemoved;
+
+        internal void OnRowRemoved(UltraDataRow row)
+        {
+            if (RowRemoved != null)
+            {
+                RowRemoved(row);
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

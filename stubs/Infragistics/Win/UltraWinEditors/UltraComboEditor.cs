@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraComboEditor : ComboBox
+    public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
     {
         private readonly ValueListItemsCollection _items;
 
@@ -15,6 +15,21 @@ namespace Infragistics.Win.UltraWinEditors
         public new ValueListItemsCollection Items
         {
             get { return _items; }
+        }
+
+        public new ValueListItem SelectedItem
+        {
+            get { return (ValueListItem)base.SelectedItem; }
+            set { base.SelectedItem = value; }
+        }
+
+        /// <summary>
+        /// Raised when the chosen item changes.
+        /// </summary>
+        public event System.EventHandler SelectionChanged
+        {
+            add { SelectedIndexChanged += value; }
+            remove { SelectedIndexChanged -= value; }
         }
     
 
@@ -48,6 +63,14 @@ namespace Infragistics.Win.UltraWinEditors
                 SelectedIndex = -1;
                 Text = value == null ? string.Empty : value.ToString();
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 }
 }

@@ -21,5 +21,6 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit()
         {
         }
-    }
+            public bool ShowOverflowIndicator { get; set; }
+}
 }

@@ -4,5 +4,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class ColumnHeader
     {
         public int VisiblePosition { get; set; }
+
+        public string Caption { get; set; }
     }
 }

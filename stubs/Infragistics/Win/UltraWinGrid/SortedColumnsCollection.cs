@@ -56,5 +56,12 @@ namespace Infragistics.Win.UltraWinGrid
         {
             return _columns.GetEnumerator();
         }
-    }
+            /// <summary>
+        /// Sorts the rows again by the sorted columns.
+        /// </summary>
+        public void RefreshSort(bool regroup)
+        {
+            _band.OnSortChanged();
+        }
+}
 }

@@ -46,6 +46,9 @@ namespace Infragistics.Win.UltraWinGrid
                 if (_dataSource != null)
                 {
                     _dataSource.RowAdded -= OnRowAdded;
+                    _dataSource.RowsCleared -= OnRowsCleared;
+                    _dataSource.CellChanged -= OnCellChanged;
+                    _dataSource.RowRemoved -= OnRowRemoved;
                 }
                 _boundObject = value;
                 _dataSource = value as UltraDataSource;
@@ -58,6 +61,9 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     base.DataSource = null;
                     _dataSource.RowAdded += OnRowAdded;
+                    _dataSource.RowsCleared += OnRowsCleared;
+                    _dataSource.CellChanged += OnCellChanged;
+                    _dataSource.RowRemoved += OnRowRemoved;
                     foreach (UltraDataRow row in _dataSource.Rows)
                     {
                         ShowRow(row);
@@ -182,6 +188,18 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        private void OnRowsCleared(UltraDataRowsCollection rows)
+        {
+            if (rows == _dataSource.Rows)
+            {
+                base.Rows.Clear();
+                _shown.Clear();
+                _gridRows.Clear();
+                _selected.Rows.List.Clear();
+                _activeRow = null;
+            }
+        }
+
         private void OnRowAdded(UltraDataRowsCollection rows, UltraDataRow row)
         {
             if (rows == _dataSource.Rows)
@@ -233,6 +251,94 @@ namespace Infragistics.Win.UltraWinGrid
         internal int IndexOfShown(UltraGridRow row)
         {
             return _shown.IndexOf(row);
+        }
+        public ImageList ImageList { get; set; }
+
+        public IUIElementDrawFilter DrawFilter { get; set; }
+
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+
+        /// <summary>
+        /// Raises AfterSelectChange after the user changed the selected rows.
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            RaiseAfterSelectChange();
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            RaiseAfterSelectChange();
+        }
+
+        private void RaiseAfterSelectChange()
+        {
+            if (AfterSelectChange != null)
+            {
+                AfterSelectChange(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+            }
+        }
+
+        /// <summary>
+        /// Raised for a row the user adds in the grid; rows added to the data source do not raise it.
+        /// </summary>
+        public event RowEventHandler AfterRowInsert;
+
+        public event System.EventHandler AfterRowsDeleted;
+
+        private void OnCellChanged(UltraDataRow row, int column)
+        {
+            int index = _shown.IndexOf(GetRow(row));
+            if (index >= 0 && column < ColumnCount)
+            {
+                _syncing = true;
+                base.Rows[index].Cells[column].Value = row.Values[column];
+                _syncing = false;
+            }
+        }
+
+        private void OnRowRemoved(UltraDataRow row)
+        {
+            UltraGridRow gridRow = GetRow(row);
+            int index = _shown.IndexOf(gridRow);
+            if (index >= 0)
+            {
+                _shown.RemoveAt(index);
+                base.Rows.RemoveAt(index);
+            }
+            _gridRows.Remove(row);
+            _selected.Rows.List.Remove(gridRow);
+            if (_activeRow == gridRow)
+            {
+                _activeRow = null;
+            }
+        }
+
+        internal void OnAfterRowsDeleted()
+        {
+            if (AfterRowsDeleted != null)
+            {
+                AfterRowsDeleted(this, System.EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// A value the user edits goes back into the data row, as the type the row held there.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (!_syncing && e.RowIndex >= 0 && e.RowIndex < _shown.Count)
+            {
+                object[] values = ((UltraDataRow)_shown[e.RowIndex].ListObject).Values;
+                if (e.ColumnIndex < values.Length)
+                {
+                    object value = base.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    values[e.ColumnIndex] = values[e.ColumnIndex] == null || value == null ? value : System.Convert.ChangeType(value, values[e.ColumnIndex].GetType());
+                }
+            }
         }
 }
 }

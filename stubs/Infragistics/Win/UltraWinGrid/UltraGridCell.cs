@@ -32,5 +32,31 @@ namespace Infragistics.Win.UltraWinGrid
                 return _index < values.Length ? values[_index] : null;
             }
         }
-    }
+            public Appearance SelectedAppearance { get; set; }
+
+        /// <summary>
+        /// The column of the cell in the first band's layout; a column named after its position
+        /// when the layout has none there.
+        /// </summary>
+        public UltraGridColumn Column
+        {
+            get
+            {
+                UltraGrid grid = Row.Grid;
+                if (grid != null && grid.DisplayLayout.Bands.Count > 0 && _index < grid.DisplayLayout.Bands[0].Columns.Count)
+                {
+                    return grid.DisplayLayout.Bands[0].Columns[_index];
+                }
+                return new UltraGridColumn("Column" + _index);
+            }
+        }
+
+        /// <summary>
+        /// Sets the value in the bound data row; addToUndo is not kept.
+        /// </summary>
+        public void SetValue(object value, bool addToUndo)
+        {
+            ((UltraDataRow)Row.ListObject).SetCellValue(_index, value);
+        }
+}
 }

@@ -34,5 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
         public SortIndicator SortIndicator { get; set; }
 
         public bool IsGroupByColumn { get; set; }
+
+        public ColumnStyle Style { get; set; }
     }
 }

@@ -127,5 +127,25 @@ namespace Infragistics.Win.UltraWinGrid
         {
             return (T)Enum.Parse(typeof(T), (string)layout.Attribute(name));
         }
-    }
+            public UIElementBorderStyle BorderStyle { get; set; }
+
+        public DefaultableBoolean CaptionVisible { get; set; }
+
+        public DefaultableBoolean ColumnChooserEnabled { get; set; }
+
+        public int MaxColScrollRegions { get; set; }
+
+        public int MaxRowScrollRegions { get; set; }
+
+        public ScrollBounds ScrollBounds { get; set; }
+
+        public ViewStyle ViewStyle { get; set; }
+
+        private readonly EmptyRowSettings _emptyRowSettings = new EmptyRowSettings();
+
+        public EmptyRowSettings EmptyRowSettings
+        {
+            get { return _emptyRowSettings; }
+        }
+}
 }

@@ -79,5 +79,24 @@ namespace Infragistics.Win.UltraWinGrid
                 _grid.RowHeadersVisible = value != DefaultableBoolean.False;
             }
         }
-    }
+            public Appearance ActiveCellAppearance { get; set; }
+
+        public Appearance ActiveRowAppearance { get; set; }
+
+        public Appearance CardAreaAppearance { get; set; }
+
+        public Appearance GroupByRowAppearance { get; set; }
+
+        public Appearance HeaderAppearance { get; set; }
+
+        public Appearance TemplateAddRowAppearance { get; set; }
+
+        public UIElementBorderStyle BorderStyleCell { get; set; }
+
+        public UIElementBorderStyle BorderStyleRow { get; set; }
+
+        public int CellPadding { get; set; }
+
+        public HeaderStyle HeaderStyle { get; set; }
+}
 }

@@ -1,4 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinGrid.UltraGridRow: a grid row over one data row.
+using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -54,6 +55,29 @@ namespace Infragistics.Win.UltraWinGrid
         public int Index
         {
             get { return _grid.IndexOfShown(this); }
+        }
+        internal UltraGrid Grid
+        {
+            get { return _grid; }
+        }
+
+        /// <summary>
+        /// Removes the row's data row from its data source, and so the row from the grid.
+        /// </summary>
+        public bool Delete(bool displayPrompt)
+        {
+            if (displayPrompt && MessageBox.Show("Delete the selected row?", "Delete Row", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return false;
+            }
+            _dataRow.Owner.Remove(_dataRow);
+            _grid.OnAfterRowsDeleted();
+            return true;
+        }
+
+        public bool Delete()
+        {
+            return Delete(true);
         }
 }
 }

@@ -29,5 +29,6 @@ namespace Infragistics.Win.UltraWinListView
                 _listView.MultiSelect = value == SelectionType.Extended || value == SelectionType.Default;
             }
         }
-    }
+            public System.Drawing.Image DefaultImage { get; set; }
+}
 }

@@ -65,5 +65,13 @@ namespace Infragistics.Win.UltraWinListView
             Add(item);
             return item;
         }
+
+        /// <summary>
+        /// Adds an item whose key and value are this text and returns it.
+        /// </summary>
+        public UltraListViewItem Add(string keyAndValue)
+        {
+            return Add(keyAndValue, keyAndValue);
+        }
 }
 }

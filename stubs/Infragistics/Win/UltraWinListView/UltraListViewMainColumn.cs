@@ -65,5 +65,8 @@ namespace Infragistics.Win.UltraWinListView
         public System.Type DataType { get; set; }
 
         public DefaultableBoolean AllowSorting { get; set; }
+        public Appearance HeaderAppearance { get; set; }
+
+        public DefaultableBoolean ShowSortIndicators { get; set; }
 }
 }

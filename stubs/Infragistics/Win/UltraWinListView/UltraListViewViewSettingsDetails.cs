@@ -36,12 +36,15 @@ namespace Infragistics.Win.UltraWinListView
 
         public HeaderStyle ColumnHeaderStyle { get; set; }
 
-        public DefaultableBoolean AllowColumnSorting { get; set; }
+        public Appearance ColumnHeaderAppearance { get; set; }
 
-        public DefaultableBoolean AllowColumnMoving
+        public bool AllowColumnSorting { get; set; }
+
+        public bool AllowColumnMoving
         {
-            get { return _listView.AllowColumnReorder ? DefaultableBoolean.True : DefaultableBoolean.False; }
-            set { _listView.AllowColumnReorder = value == DefaultableBoolean.True; }
+            get { return _listView.AllowColumnReorder; }
+            set { _listView.AllowColumnReorder = value; }
         }
+        public System.Windows.Forms.ImageList ImageList { get; set; }
 }
 }

@@ -70,5 +70,21 @@ namespace Infragistics.Win.UltraWinStatusBar
             Label.Available = _visible && _style == PanelStyle.Text;
             Bar.Available = _visible && _style == PanelStyle.ProgressBar;
         }
-    }
+            public UIElementBorderStyle BorderStyle { get; set; }
+
+        private Appearance _appearance;
+
+        /// <summary>
+        /// The panel's look; its fore colour is the text colour.
+        /// </summary>
+        public Appearance Appearance
+        {
+            get { return _appearance; }
+            set
+            {
+                _appearance = value;
+                Label.ForeColor = value == null ? System.Drawing.Color.Empty : value.ForeColor;
+            }
+        }
+}
 }

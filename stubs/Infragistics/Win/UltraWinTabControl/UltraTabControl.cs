@@ -80,5 +80,53 @@ namespace Infragistics.Win.UltraWinTabControl
                 SelectedTabChanged(this, new SelectedTabChangedEventArgs(tab));
             }
         }
-    }
+    
+
+        private readonly System.Collections.Generic.List<Control> _sharedControls = new System.Collections.Generic.List<Control>();
+        private UltraTabControlStyle _style;
+
+        public new Appearance Appearance { get; set; }
+
+        /// <summary>
+        /// ButtonsOnly shows the tabs as buttons.
+        /// </summary>
+        public UltraTabControlStyle Style
+        {
+            get { return _style; }
+            set
+            {
+                _style = value;
+                base.Appearance = value == UltraTabControlStyle.ButtonsOnly ? TabAppearance.Buttons : TabAppearance.Normal;
+            }
+        }
+
+        /// <summary>
+        /// The controls shown on every tab; kept here.
+        /// </summary>
+        public System.Collections.Generic.List<Control> SharedControls
+        {
+            get { return _sharedControls; }
+        }
+
+        public ViewStyle ViewStyle { get; set; }
+
+        /// <summary>
+        /// Where the tabs stand: TopLeft/TopRight at the top, BottomLeft/BottomRight at the bottom,
+        /// LeftTop/LeftBottom on the left, RightTop/RightBottom on the right.
+        /// </summary>
+        public Infragistics.Win.UltraWinTabs.TabOrientation TabOrientation
+        {
+            get { return _tabOrientation; }
+            set
+            {
+                _tabOrientation = value;
+                string name = value.ToString();
+                Alignment = name.StartsWith("Bottom") ? TabAlignment.Bottom : name.StartsWith("Left") ? TabAlignment.Left : name.StartsWith("Right") ? TabAlignment.Right : TabAlignment.Top;
+            }
+        }
+
+        private Infragistics.Win.UltraWinTabs.TabOrientation _tabOrientation;
+
+        public Infragistics.Win.UltraWinTabs.TextOrientation TextOrientation { get; set; }
+}
 }

@@ -10,5 +10,10 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return _appearance; }
             set { _appearance = value; }
         }
+
+        /// <summary>
+        /// The appearance of the tool where it shows on a menu.
+        /// </summary>
+        public Appearance AppearanceOnMenu { get; set; }
     }
 }

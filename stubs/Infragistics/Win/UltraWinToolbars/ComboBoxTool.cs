@@ -13,5 +13,31 @@ namespace Infragistics.Win.UltraWinToolbars
     
 
         public ValueList ValueList { get; set; }
+
+        /// <summary>
+        /// The display text of the chosen item, or "" when none is chosen.
+        /// </summary>
+        public string Text
+        {
+            get
+            {
+                if (ValueList == null || SelectedIndex < 0 || SelectedIndex >= ValueList.ValueListItems.Count)
+                    return "";
+                return ValueList.ValueListItems[SelectedIndex].ToString();
+            }
+        }
+
+        /// <summary>
+        /// The data value of the chosen item, or null when none is chosen.
+        /// </summary>
+        public object Value
+        {
+            get
+            {
+                if (ValueList == null || SelectedIndex < 0 || SelectedIndex >= ValueList.ValueListItems.Count)
+                    return null;
+                return ValueList.ValueListItems[SelectedIndex].DataValue;
+            }
+        }
 }
 }

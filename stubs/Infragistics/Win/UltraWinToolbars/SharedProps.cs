@@ -7,7 +7,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public SharedProps()
         {
             Enabled = true;
+            Visible = true;
         }
+
+        public bool Visible { get; set; }
 
         public bool Enabled { get; set; }
     
@@ -28,5 +31,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get { return _appearancesLarge; }
         }
+
+        public string ToolTipText { get; set; }
 }
 }

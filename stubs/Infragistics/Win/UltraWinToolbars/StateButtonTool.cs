@@ -8,5 +8,7 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public bool Checked { get; set; }
-    }
+    
+        public StateButtonMenuDisplayStyle MenuDisplayStyle { get; set; }
+}
 }

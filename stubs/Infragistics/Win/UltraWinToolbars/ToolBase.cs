@@ -16,6 +16,14 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get { return _sharedProps; }
         }
+
+        /// <summary>
+        /// The same settings as SharedProps (the designer writes through this name).
+        /// </summary>
+        public SharedProps SharedPropsInternal
+        {
+            get { return _sharedProps; }
+        }
     
 
         private readonly InstanceProps _instanceProps = new InstanceProps();
@@ -29,5 +37,13 @@ namespace Infragistics.Win.UltraWinToolbars
         /// Whether this tool is the one being pointed at or clicked in an open menu.
         /// </summary>
         public bool IsActiveTool { get; internal set; }
+
+        /// <summary>
+        /// The caption shown for the tool: its shared caption, or its key when it has none.
+        /// </summary>
+        public string CaptionResolved
+        {
+            get { return SharedProps.Caption ?? Key; }
+        }
 }
 }

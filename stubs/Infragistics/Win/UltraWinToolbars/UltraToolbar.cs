@@ -29,5 +29,14 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get { return _nonInheritedTools; }
         }
-    }
+    
+        /// <summary>
+        /// The form's main menu: its popup menu tools open their menus from the bar.
+        /// </summary>
+        public bool IsMainMenuBar { get; set; }
+
+        public System.Drawing.Point FloatingLocation { get; set; }
+
+        public System.Drawing.Size FloatingSize { get; set; }
+}
 }

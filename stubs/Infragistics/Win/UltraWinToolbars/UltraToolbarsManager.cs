@@ -33,6 +33,24 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public bool ShowQuickCustomizeButton { get; set; }
+
+        private bool _visible = true;
+
+        /// <summary>
+        /// Shows or hides the docked toolbars of the manager.
+        /// </summary>
+        public bool Visible
+        {
+            get { return _visible; }
+            set
+            {
+                _visible = value;
+                foreach (UltraToolbarsDockArea area in _dockAreas)
+                {
+                    area.Visible = value;
+                }
+            }
+        }
     
 
         private readonly UltraToolbarsCollection _toolbars = new UltraToolbarsCollection();
@@ -43,6 +61,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public event BeforeToolDropdownEventHandler BeforeToolDropdown;
 
         public event ToolDropdownEventHandler AfterToolCloseup;
+
+        public event ToolEventHandler ToolValueChanged;
 
         public UltraToolbarsCollection Toolbars
         {
@@ -183,7 +203,23 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
                 else if (tool is ComboBoxTool)
                 {
-                    item = new ToolStripComboBox();
+                    ToolStripComboBox combo = new ToolStripComboBox();
+                    ComboBoxTool comboTool = (ComboBoxTool)tool;
+                    combo.SelectedIndexChanged += (s, e) =>
+                    {
+                        comboTool.SelectedIndex = combo.SelectedIndex;
+                        OnToolValueChanged(comboTool);
+                    };
+                    item = combo;
+                }
+                else if (tool is PopupMenuTool)
+                {
+                    // A popup opens its tools as a menu; a click there raises ToolClick, or picks
+                    // the tool when the popup is inside a context menu.
+                    ToolStripMenuItem popup = new ToolStripMenuItem();
+                    popup.DropDownItems.AddRange(CreateItems(((PopupMenuTool)tool).Tools, choose ?? (t => OnToolClick(GetSharedTool(t)))));
+                    popup.DropDownOpening += (s, e) => RefreshEnabled(popup.DropDownItems);
+                    item = popup;
                 }
                 else if (choose != null)
                 {
@@ -197,7 +233,15 @@ namespace Infragistics.Win.UltraWinToolbars
                 item.Tag = tool;
                 item.Text = tool.SharedProps.Caption ?? tool.Key;
                 item.Image = tool.SharedProps.AppearancesSmall.Appearance.Image as System.Drawing.Image;
-                if (tool is ButtonTool)
+                StateButtonTool state = tool as StateButtonTool;
+                if (state != null && item is ToolStripMenuItem)
+                {
+                    // A state button flips its check before its click is reported.
+                    ToolStripMenuItem check = (ToolStripMenuItem)item;
+                    check.Checked = state.Checked;
+                    check.Click += (s, e) => check.Checked = state.Checked = !state.Checked;
+                }
+                if (tool is ButtonTool || state != null)
                 {
                     ToolBase clicked = instance;
                     item.Click += (s, e) =>
@@ -227,6 +271,10 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     item.Enabled = tool.SharedProps.Enabled;
                 }
+                if (tool != null && item.Available != tool.SharedProps.Visible)
+                {
+                    item.Available = tool.SharedProps.Visible;
+                }
             }
         }
 
@@ -240,5 +288,37 @@ namespace Infragistics.Win.UltraWinToolbars
                 ToolClick(this, new ToolClickEventArgs(tool));
             }
         }
+
+        /// <summary>
+        /// Raises ToolValueChanged for a tool whose value the user changed.
+        /// </summary>
+        protected virtual void OnToolValueChanged(ToolBase tool)
+        {
+            if (ToolValueChanged != null)
+            {
+                ToolValueChanged(this, new ToolEventArgs(tool));
+            }
+        }
+
+        private readonly OptionSetsCollection _optionSets = new OptionSetsCollection();
+        private readonly Ribbon _ribbon = new Ribbon();
+
+        /// <summary>
+        /// The groups of state buttons of which one at a time is checked.
+        /// </summary>
+        public OptionSetsCollection OptionSets
+        {
+            get { return _optionSets; }
+        }
+
+        /// <summary>
+        /// The ribbon's settings; this stand-in shows no ribbon, only the toolbars.
+        /// </summary>
+        public Ribbon Ribbon
+        {
+            get { return _ribbon; }
+        }
+
+        public System.Type DockWithinContainerBaseType { get; set; }
 }
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-    public class UltraTree : TreeView
+    public class UltraTree : TreeView, System.ComponentModel.ISupportInitialize
     {
         private readonly SelectedNodesCollection _selectedNodes = new SelectedNodesCollection();
         private Override _override = new Override();
@@ -79,6 +79,44 @@ namespace Infragistics.Win.UltraWinTree
             {
                 AfterSelect(this, new SelectEventArgs(_selectedNodes));
             }
+        }
+
+        public IUIElementDrawFilter DrawFilter { get; set; }
+
+        public new event AfterNodeChangedEventHandler AfterLabelEdit;
+
+        public new event BeforeNodeChangedEventHandler BeforeExpand;
+
+        protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
+        {
+            base.OnAfterLabelEdit(e);
+            if (!e.CancelEdit && AfterLabelEdit != null)
+            {
+                if (e.Label != null)
+                {
+                    e.Node.Text = e.Label;
+                }
+                AfterLabelEdit(this, new NodeEventArgs(e.Node as UltraTreeNode));
+            }
+        }
+
+        protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
+        {
+            CancelableNodeEventArgs args = new CancelableNodeEventArgs(e.Node as UltraTreeNode);
+            if (BeforeExpand != null)
+            {
+                BeforeExpand(this, args);
+            }
+            e.Cancel = args.Cancel;
+            base.OnBeforeExpand(e);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 }
 }

@@ -79,5 +79,20 @@ namespace Infragistics.Win.UltraWinTree
             Name = key;
             Text = text;
         }
+
+        public new UltraTreeNode Parent
+        {
+            get { return base.Parent as UltraTreeNode; }
+        }
+
+        public bool HasNodes
+        {
+            get { return base.Nodes.Count > 0; }
+        }
+
+        public void CollapseAll()
+        {
+            Collapse(false);
+        }
 }
 }

@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using SolneLio.AA.Server.Management.Core;
+
+namespace SolneLio.AA.ServerManagement
+{
+    /// <summary>
+    /// Sets the sort order of the alert tree to ascending; the main window reloads the tree in that
+    /// order when the action has executed.
+    /// </summary>
+    public class AsmOrderAlertsAscendingAction : AsmAction
+    {
+        public AsmOrderAlertsAscendingAction()
+        {
+        }
+
+        public AsmOrderAlertsAscendingAction(IContainer container)
+            : base(container)
+        {
+        }
+
+        protected override void ExecuteCore()
+        {
+            base.ExecuteCore();
+
+            AsmShell.AlertController.ActiveSortOrder = AsmSortOrder.Ascending;
+            Successful = true;
+        }
+    }
+}

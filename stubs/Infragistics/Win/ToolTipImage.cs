@@ -1,0 +1,12 @@
+// Stand-in for Infragistics.Win.ToolTipImage: the image shown beside a tool tip's title.
+namespace Infragistics.Win
+{
+    public enum ToolTipImage
+    {
+        Default,
+        None,
+        Info,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.EmptyRowSettings: how the space below the last row is filled.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class EmptyRowSettings
+    {
+        public EmptyRowStyle Style { get; set; }
+
+        public bool ShowEmptyRows { get; set; }
+    }
+}

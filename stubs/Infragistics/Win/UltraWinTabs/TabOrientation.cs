@@ -1,0 +1,16 @@
+// Stand-in for Infragistics.Win.UltraWinTabs.TabOrientation: the edge and end where tabs stand.
+namespace Infragistics.Win.UltraWinTabs
+{
+    public enum TabOrientation
+    {
+        Default,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight,
+        LeftTop,
+        LeftBottom,
+        RightTop,
+        RightBottom
+    }
+}

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using SolneLio.Common.AuditReporting;
 
 namespace SolneLio.Active_Administrator.Auditing.UI
 {

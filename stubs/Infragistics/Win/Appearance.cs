@@ -34,5 +34,17 @@ namespace Infragistics.Win
         public TextTrimming TextTrimming { get; set; }
 
         public GradientAlignment BackGradientAlignment { get; set; }
+
+        public HAlign ImageHAlign { get; set; }
+
+        public void ResetForeColor()
+        {
+            ForeColor = Color.Empty;
+        }
+
+        public void ResetImage()
+        {
+            Image = null;
+        }
 }
 }

@@ -26,5 +26,7 @@ namespace Infragistics.Win
             get { return Underline.ToString(); }
             set { Underline = (DefaultableBoolean)System.Enum.Parse(typeof(DefaultableBoolean), value, true); }
         }
-    }
+
+        public string Name { get; set; }
+}
 }

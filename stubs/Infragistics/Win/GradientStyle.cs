@@ -7,6 +7,7 @@ namespace Infragistics.Win
         None = 1,
         Vertical = 2,
         Horizontal = 3,
-        Elliptical = 4
+        Elliptical = 4,
+        HorizontalBottomToTop = 5
     }
 }

@@ -19,5 +19,7 @@ namespace Infragistics.Win
         {
             get { return _items; }
         }
-    }
+
+        public string Key { get; set; }
+}
 }

@@ -26,5 +26,13 @@ namespace Infragistics.Win
         {
             return DisplayText ?? (DataValue == null ? string.Empty : DataValue.ToString());
         }
-    }
+
+        /// <summary>
+        /// An item for a value, as ValueListItems.Add(value) makes it.
+        /// </summary>
+        public static implicit operator ValueListItem(string dataValue)
+        {
+            return new ValueListItem(dataValue);
+        }
+}
 }

@@ -1,11 +1,11 @@
 using SolneLio.Active_Administrator.Auditing.UI.Controls.Auditing;
-using SolneLio.Active_Administrator.Auditing.UI.Controls.Navigation;
 
 namespace SolneLio.Active_Administrator.Auditing.UI.Actions.Base_Classes
 {
     internal class AuditingAction
     {
-        protected AuditingBrowserControl _auditingBrowserCtl;
+        // The report browser is AuditingNavigationControl.
+        protected AuditingNavigationControl _auditingBrowserCtl;
         protected AuditingResultsControl _auditingResultsCtl;
 
         /// <summary>

@@ -12,6 +12,7 @@ namespace Infragistics.Win.Misc
         HeaderSolid = 6,
         Themed = 7,
         None = 8,
-        Rounded4 = 9
+        Rounded4 = 9,
+        Etched = RectangularInset
     }
 }

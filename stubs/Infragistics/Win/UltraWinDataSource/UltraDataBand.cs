@@ -9,5 +9,26 @@ namespace Infragistics.Win.UltraWinDataSource
         {
             get { return _columns; }
         }
-    }
+
+        private readonly UltraDataBandsCollection _childBands = new UltraDataBandsCollection();
+
+        public UltraDataBand()
+        {
+        }
+
+        public UltraDataBand(string key)
+        {
+            Key = key;
+        }
+
+        public string Key { get; set; }
+
+        /// <summary>
+        /// The bands of the child rows of this band's rows.
+        /// </summary>
+        public UltraDataBandsCollection ChildBands
+        {
+            get { return _childBands; }
+        }
+}
 }

@@ -55,5 +55,13 @@ namespace Infragistics.Win.UltraWinDataSource
         {
             get { return _owner; }
         }
-    }
+
+        /// <summary>
+        /// The rows collection the row is in.
+        /// </summary>
+        public UltraDataRowsCollection ParentCollection
+        {
+            get { return _owner; }
+        }
+}
 }

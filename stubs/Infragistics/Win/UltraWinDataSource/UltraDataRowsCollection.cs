@@ -58,7 +58,7 @@ namespace Infragistics.Win.UltraWinDataSource
         /// <summary>
         /// Removes one row and tells the bound grids.
         /// </summary>
-        internal void Remove(UltraDataRow row)
+        public void Remove(UltraDataRow row)
         {
             if (_rows.Remove(row))
             {

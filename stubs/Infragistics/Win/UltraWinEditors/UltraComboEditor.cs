@@ -72,5 +72,14 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit()
         {
         }
+
+        /// <summary>
+        /// Raised when the value (the chosen item) changes.
+        /// </summary>
+        public event System.EventHandler ValueChanged
+        {
+            add { SelectedIndexChanged += value; }
+            remove { SelectedIndexChanged -= value; }
+        }
 }
 }

@@ -17,5 +17,7 @@ namespace Infragistics.Win.UltraWinEditors
         public Color BorderShadowColor { get; set; }
 
         public new UIElementBorderStyle BorderStyle { get; set; }
-    }
+
+        public Appearance Appearance { get; set; }
+}
 }

@@ -40,7 +40,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public IUIElementCreationFilter CreationFilter { get; set; }
 
         /// <summary>
-        /// The group whose container is shown; the other groups' containers are hidden.
+        /// The group whose container is shown; the other groups' containers are hidden. The bar
+        /// lays its containers out once it is created (shown).
         /// </summary>
         public UltraExplorerBarGroup ActiveGroup
         {
@@ -48,19 +49,40 @@ namespace Infragistics.Win.UltraWinExplorerBar
             set
             {
                 _activeGroup = value;
-                foreach (UltraExplorerBarGroup group in _groups)
+                if (IsHandleCreated)
                 {
-                    if (group.Container != null)
-                    {
-                        group.Container.Visible = group == value;
-                    }
-                }
-                if (value != null && value.Container != null)
-                {
-                    value.Container.Dock = DockStyle.Fill;
-                    value.Container.BringToFront();
+                    ShowActiveContainer();
                 }
             }
+        }
+
+        private void ShowActiveContainer()
+        {
+            foreach (UltraExplorerBarGroup group in _groups)
+            {
+                if (group.Container != null)
+                {
+                    group.Container.Visible = group == _activeGroup;
+                }
+            }
+            if (_activeGroup != null && _activeGroup.Container != null)
+            {
+                _activeGroup.Container.Dock = DockStyle.Fill;
+                _activeGroup.Container.BringToFront();
+            }
+        }
+
+        /// <summary>
+        /// Shows the first group when none was made active.
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (_activeGroup == null && _groups.Count > 0)
+            {
+                _activeGroup = _groups[0];
+            }
+            ShowActiveContainer();
         }
 
         /// <summary>
@@ -77,15 +99,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
             SuspendLayout();
         }
 
-        /// <summary>
-        /// Shows the first group when none was made active.
-        /// </summary>
         public void EndInit()
         {
-            if (_activeGroup == null && _groups.Count > 0)
-            {
-                ActiveGroup = _groups[0];
-            }
             ResumeLayout();
         }
 

@@ -26,5 +26,25 @@ namespace Infragistics.Win.UltraWinGrid
                 return cell;
             }
         }
-    }
+
+        /// <summary>
+        /// The cell of the column with this key in the grid's first band.
+        /// </summary>
+        public UltraGridCell this[string key]
+        {
+            get
+            {
+                int index = 0;
+                foreach (UltraGridColumn column in _row.Grid.DisplayLayout.Bands[0].Columns)
+                {
+                    if (column.Key == key)
+                    {
+                        return this[index];
+                    }
+                    index++;
+                }
+                throw new KeyNotFoundException(key);
+            }
+        }
+}
 }

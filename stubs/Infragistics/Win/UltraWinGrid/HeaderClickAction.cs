@@ -8,6 +8,7 @@ namespace Infragistics.Win.UltraWinGrid
         SortSingle = 2,
         SortMulti = 3,
         ExternalSortSingle = 4,
-        ExternalSortMulti = 5
+        ExternalSortMulti = 5,
+        OrderBy = SortSingle
     }
 }

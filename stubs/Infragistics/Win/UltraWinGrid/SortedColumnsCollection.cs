@@ -63,5 +63,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             _band.OnSortChanged();
         }
+
+        public void Add(UltraGridColumn column, bool descending)
+        {
+            Add(column, descending, false);
+        }
 }
 }

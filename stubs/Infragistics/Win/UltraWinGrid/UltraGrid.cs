@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
         private object _boundObject;
         private UltraDataSource _dataSource;
         private UltraGridRow _activeRow;
+        private readonly Dictionary<UltraGridRow, object> _boundItems = new Dictionary<UltraGridRow, object>();
         private bool _syncing;
 
         public UltraGrid()
@@ -121,9 +122,24 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>
+        /// A grid bound to any other source activates a row of the values the entered row shows.
+        /// </summary>
         protected override void OnRowEnter(DataGridViewCellEventArgs e)
         {
             base.OnRowEnter(e);
+            if (_dataSource == null && e.RowIndex >= 0 && e.RowIndex < base.Rows.Count)
+            {
+                DataGridViewRow row = base.Rows[e.RowIndex];
+                object[] values = new object[row.Cells.Count];
+                for (int i = 0; i < values.Length; i++)
+                {
+                    values[i] = row.Cells[i].Value;
+                }
+                _activeRow = new UltraGridRow(this, new UltraDataRow(null, values));
+                _boundItems.Clear();
+                _boundItems.Add(_activeRow, row.DataBoundItem);
+            }
             if (AfterRowActivate != null)
             {
                 AfterRowActivate(this, System.EventArgs.Empty);
@@ -250,6 +266,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal int IndexOfShown(UltraGridRow row)
         {
+            object item;
+            if (row != null && _boundItems.TryGetValue(row, out item))
+            {
+                foreach (DataGridViewRow shown in base.Rows)
+                {
+                    if (shown.DataBoundItem == item)
+                    {
+                        return shown.Index;
+                    }
+                }
+            }
             return _shown.IndexOf(row);
         }
         public ImageList ImageList { get; set; }
@@ -339,6 +366,14 @@ namespace Infragistics.Win.UltraWinGrid
                     values[e.ColumnIndex] = values[e.ColumnIndex] == null || value == null ? value : System.Convert.ChangeType(value, values[e.ColumnIndex].GetType());
                 }
             }
+        }
+
+        /// <summary>
+        /// The grid's state: Row while a row is active.
+        /// </summary>
+        public UltraGridState CurrentState
+        {
+            get { return ActiveRow != null ? UltraGridState.Row : UltraGridState.None; }
         }
 }
 }

@@ -41,5 +41,9 @@ namespace Infragistics.Win.UltraWinGrid
                 Grid.OnAfterSortChange(new BandEventArgs(this));
             }
         }
-    }
+
+        public bool ColHeadersVisible { get; set; } = true;
+
+        public bool GroupHeadersVisible { get; set; } = true;
+}
 }

@@ -36,5 +36,17 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsGroupByColumn { get; set; }
 
         public ColumnStyle Style { get; set; }
-    }
+
+        public UltraGridColumn(string key, int index)
+            : this(key)
+        {
+        }
+
+        /// <summary>
+        /// Compares two cells of the column when the band sorts by it; null compares the values.
+        /// </summary>
+        public System.Collections.IComparer SortComparer { get; set; }
+
+        public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
+}
 }

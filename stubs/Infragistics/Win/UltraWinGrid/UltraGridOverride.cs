@@ -98,5 +98,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int CellPadding { get; set; }
 
         public HeaderStyle HeaderStyle { get; set; }
+
+        public HeaderStyle RowSelectorStyle { get; set; }
 }
 }

@@ -230,5 +230,7 @@ namespace Infragistics.Win.UltraWinListView
         {
             return GetItemAt(point.X, point.Y) as UltraListViewItem;
         }
-    }
+
+        public DefaultableBoolean GroupHeadersVisible { get; set; }
+}
 }

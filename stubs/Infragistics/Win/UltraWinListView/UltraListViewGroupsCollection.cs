@@ -88,5 +88,11 @@ namespace Infragistics.Win.UltraWinListView
         {
             return _groups.GetEnumerator();
         }
-    }
+
+        public void AddRange(UltraListViewGroup[] groups)
+        {
+            foreach (UltraListViewGroup group in groups)
+                Add(group);
+        }
+}
 }

@@ -73,5 +73,18 @@ namespace Infragistics.Win.UltraWinListView
         {
             return Add(keyAndValue, keyAndValue);
         }
+
+        /// <summary>
+        /// Whether an item has this key.
+        /// </summary>
+        public bool Exists(string key)
+        {
+            foreach (UltraListViewItem item in this)
+            {
+                if (item.Key == key)
+                    return true;
+            }
+            return false;
+        }
 }
 }

@@ -20,5 +20,9 @@ namespace Infragistics.Win.UltraWinListView
         }
 
         public bool MultiColumn { get; set; }
-    }
+
+        public int ColumnWidth { get; set; }
+
+        public System.Drawing.Size ImageSize { get; set; }
+}
 }

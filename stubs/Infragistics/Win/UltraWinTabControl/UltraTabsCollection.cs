@@ -84,5 +84,10 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             return _tabs.GetEnumerator();
         }
-    }
+    
+        public bool Exists(string key)
+        {
+            return _tabs.Exists(t => t.Key == key);
+        }
+}
 }

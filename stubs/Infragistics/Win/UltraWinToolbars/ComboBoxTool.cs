@@ -15,15 +15,32 @@ namespace Infragistics.Win.UltraWinToolbars
         public ValueList ValueList { get; set; }
 
         /// <summary>
-        /// The display text of the chosen item, or "" when none is chosen.
+        /// The display text of the chosen item, or the text set when none is chosen.
         /// </summary>
         public string Text
         {
             get
             {
                 if (ValueList == null || SelectedIndex < 0 || SelectedIndex >= ValueList.ValueListItems.Count)
-                    return "";
+                    return _text ?? "";
                 return ValueList.ValueListItems[SelectedIndex].ToString();
+            }
+            set { _text = value; }
+        }
+
+        // The text shown while no item is chosen.
+        private string _text;
+
+        /// <summary>
+        /// The chosen item, or null when none is chosen.
+        /// </summary>
+        public ValueListItem SelectedItem
+        {
+            get
+            {
+                if (ValueList == null || SelectedIndex < 0 || SelectedIndex >= ValueList.ValueListItems.Count)
+                    return null;
+                return ValueList.ValueListItems[SelectedIndex];
             }
         }
 

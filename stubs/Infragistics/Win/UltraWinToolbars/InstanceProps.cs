@@ -4,5 +4,9 @@ namespace Infragistics.Win.UltraWinToolbars
     public class InstanceProps
     {
         public bool IsFirstInGroup { get; set; }
-    }
+
+        public string Caption { get; set; }
+
+        public int Width { get; set; }
+}
 }

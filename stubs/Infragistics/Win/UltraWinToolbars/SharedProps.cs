@@ -33,5 +33,9 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public string ToolTipText { get; set; }
+
+        public bool Spring { get; set; }
+
+        public int Width { get; set; }
 }
 }

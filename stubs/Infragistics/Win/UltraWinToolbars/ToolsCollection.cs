@@ -44,5 +44,10 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             return GetEnumerator();
         }
-    }
+
+        public ToolBase this[int index]
+        {
+            get { return _tools[index]; }
+        }
+}
 }

@@ -38,5 +38,20 @@ namespace Infragistics.Win.UltraWinToolbars
         public System.Drawing.Point FloatingLocation { get; set; }
 
         public System.Drawing.Size FloatingSize { get; set; }
+
+        private readonly ToolbarSettings _settings = new ToolbarSettings();
+
+        /// <summary>
+        /// The tool instances on the toolbar.
+        /// </summary>
+        public ToolsCollection Tools
+        {
+            get { return _nonInheritedTools; }
+        }
+
+        public ToolbarSettings Settings
+        {
+            get { return _settings; }
+        }
 }
 }

@@ -86,8 +86,12 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return _dockAreas; }
         }
 
+        private bool _initializing;
+        private readonly List<KeyValuePair<Control, string>> _pendingContextMenus = new List<KeyValuePair<Control, string>>();
+
         public void BeginInit()
         {
+            _initializing = true;
         }
 
         /// <summary>
@@ -96,6 +100,14 @@ namespace Infragistics.Win.UltraWinToolbars
         /// </summary>
         public void EndInit()
         {
+            // Context menus set while the designer was still adding the tools are made now.
+            _initializing = false;
+            foreach (KeyValuePair<Control, string> pending in _pendingContextMenus)
+            {
+                SetContextMenuUltra(pending.Key, pending.Value);
+            }
+            _pendingContextMenus.Clear();
+
             Control area = _dockAreas.Find(a => a.DockedPosition == DockedPosition.Top);
             if (area == null)
             {
@@ -149,6 +161,17 @@ namespace Infragistics.Win.UltraWinToolbars
         /// </summary>
         public void SetContextMenuUltra(Control control, string popupMenuKey)
         {
+            if (_initializing)
+            {
+                _pendingContextMenus.Add(new KeyValuePair<Control, string>(control, popupMenuKey));
+                return;
+            }
+            // No key takes the control's context menu away.
+            if (popupMenuKey == null)
+            {
+                control.ContextMenuStrip = null;
+                return;
+            }
             PopupMenuTool menuTool = (PopupMenuTool)_tools[popupMenuKey];
             ToolBase chosen = null;
             ContextMenuStrip menu = new ContextMenuStrip();
@@ -205,6 +228,10 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     ToolStripComboBox combo = new ToolStripComboBox();
                     ComboBoxTool comboTool = (ComboBoxTool)tool;
+                    if (comboTool.ValueList != null)
+                    {
+                        combo.Items.AddRange(comboTool.ValueList.ValueListItems.ToArray());
+                    }
                     combo.SelectedIndexChanged += (s, e) =>
                     {
                         comboTool.SelectedIndex = combo.SelectedIndex;

@@ -118,5 +118,25 @@ namespace Infragistics.Win.UltraWinTree
         public void EndInit()
         {
         }
+
+        public new event AfterNodeChangedEventHandler AfterExpand;
+
+        protected override void OnAfterExpand(TreeViewEventArgs e)
+        {
+            base.OnAfterExpand(e);
+            if (AfterExpand != null)
+            {
+                AfterExpand(this, new NodeEventArgs(e.Node as UltraTreeNode));
+            }
+        }
+
+        private readonly UltraTreeColumnSettings _columnSettings = new UltraTreeColumnSettings();
+
+        public UltraTreeColumnSettings ColumnSettings
+        {
+            get { return _columnSettings; }
+        }
+
+        public string SettingsKey { get; set; }
 }
 }

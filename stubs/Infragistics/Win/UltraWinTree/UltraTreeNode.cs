@@ -94,5 +94,13 @@ namespace Infragistics.Win.UltraWinTree
         {
             Collapse(false);
         }
+
+        /// <summary>
+        /// Whether the node is at the top level of its tree.
+        /// </summary>
+        public bool IsRootLevelNode
+        {
+            get { return Parent == null; }
+        }
 }
 }

@@ -1,0 +1,11 @@
+// Stand-in for Infragistics.Win.HAlign: a horizontal alignment.
+namespace Infragistics.Win
+{
+    public enum HAlign
+    {
+        Default = 0,
+        Left = 1,
+        Center = 2,
+        Right = 3
+    }
+}

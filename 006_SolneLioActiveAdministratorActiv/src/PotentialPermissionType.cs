@@ -36,7 +36,20 @@ namespace SolneLio.Active_Administrator.Active_Templates
         /// The right is a regular attribute/property.
         /// </summary>
         [Description("Attribute/Property")]
-        AttributeOrProperty
+        AttributeOrProperty,
+
+        // Names the template dialog uses for the kinds above; they carry the same descriptions,
+        // since the name a value prints as may be either.
+        [Description("Extended Right")]
+        Extended = ExtendedRight,
+        [Description("Generic Right")]
+        StandardAll = GenericRight,
+        [Description("Attribute/Property")]
+        StandardObject = AttributeOrProperty,
+        [Description("Object Class")]
+        StandardCreate = ObjectClass,
+        [Description("Property Set")]
+        StandardDelete = PropertySet
     }
 
     /// <summary>

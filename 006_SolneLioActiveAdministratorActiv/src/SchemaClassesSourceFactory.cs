@@ -17,7 +17,12 @@ namespace SolneLio.Active_Administrator.Active_Templates
         /// <summary>
         /// Source that obtains class description from the Directory via API calls.
         /// </summary>
-        RuntimeDiscovery
+        RuntimeDiscovery,
+
+        // Names the template presenter uses: the configured (predefined) classes and those found
+        // at run time.
+        ActiveDirectory = Predefined,
+        Exchange = RuntimeDiscovery
     }
 
     /// <summary>

@@ -2,10 +2,11 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
 using SolneLio.Active_Administrator.Common;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Adds a delegation for the selected template. It defaults to the active link's container
     /// path, or to an empty path when no link is active.

@@ -1,9 +1,10 @@
 using Infragistics.Win.UltraWinToolbars;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Shows the property sheet of the active link's container, owned by the main window.
     /// </summary>

@@ -2,11 +2,12 @@ using System;
 using Infragistics.Win.UltraWinListView;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
 using System.Windows.Forms;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Deletes every selected template after the user confirms, then reloads the browser.
     /// </summary>

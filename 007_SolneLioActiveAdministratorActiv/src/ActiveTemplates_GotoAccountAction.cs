@@ -5,10 +5,11 @@ using Infragistics.Win.UltraWinToolbars;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
 
 using System.DirectoryServices;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Switches to the native permissions tab and navigates to the account of the active delegation
     /// link.

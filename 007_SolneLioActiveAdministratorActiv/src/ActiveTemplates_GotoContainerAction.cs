@@ -6,12 +6,13 @@ using System.Windows.Forms;
 
 using SolneLio.Active_Administrator.Common;
 using System.DirectoryServices;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Same flow as the account action, but navigates to the link's container path instead of the
     /// account path.

@@ -10,11 +10,12 @@ using Microsoft.Win32;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Active_Templates.UI.Properties;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Fills the delegation grid with the selected template's account and container links.
     /// </summary>

@@ -5,10 +5,11 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Active_Templates.UI.Properties;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Fills the permissions panel with the selected template's name, description, ID and its allow
     /// or deny entries.

@@ -2,10 +2,11 @@ using Infragistics.Win.UltraWinListView;
 using SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTemplateView;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
 using SolneLio.Active_Administrator.Common;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 namespace SolneLio.Active_Administrator.Active_Templates.UI
 {
+    using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
+
     /// <summary>
     /// Opens the editor on the active template. On success it reloads the browser and then the
     /// permissions for the selection the refresh restores.

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Collections.Generic;
 
 namespace SolneLio.ActiveAdministrator.AAHelper
 {
@@ -84,5 +85,68 @@ namespace SolneLio.ActiveAdministrator.AAHelper
 			}
 			return sb.ToString();
 		}
-	}
+			/// <summary>
+		/// The values of the distinguished name without their attribute types, e.g.
+		/// "Bob,Sales,corp,com" for "CN=Bob,OU=Sales,DC=corp,DC=com".
+		/// </summary>
+		public string GetSimpleDisplayPath()
+		{
+			List<string> values = new List<string>();
+			foreach (string rdn in SplitRdns())
+				values.Add(RdnValue(rdn));
+			return string.Join(",", values.ToArray());
+		}
+
+		/// <summary>
+		/// The DNS name of the domain from the DC components, e.g. "corp.com" for
+		/// "CN=Bob,OU=Sales,DC=corp,DC=com".
+		/// </summary>
+		public string GetDomainName()
+		{
+			List<string> labels = new List<string>();
+			foreach (string rdn in SplitRdns())
+			{
+				if (rdn.TrimStart().StartsWith("DC=", StringComparison.OrdinalIgnoreCase))
+					labels.Add(RdnValue(rdn));
+			}
+			return string.Join(".", labels.ToArray());
+		}
+
+		private List<string> SplitRdns()
+		{
+			List<string> rdns = new List<string>();
+			string rest = _dn;
+			while (rest.Length > 0)
+			{
+				int comma = IndexOfUnescaped(rest, ',');
+				rdns.Add(comma < 0 ? rest : rest.Substring(0, comma));
+				rest = comma < 0 ? "" : rest.Substring(comma + 1);
+			}
+			return rdns;
+		}
+
+		private string RdnValue(string rdn)
+		{
+			string value = rdn.Substring(rdn.IndexOf('=') + 1).Trim();
+			return _escaped ? value : Unescape(value);
+		}
+
+		/// <summary>
+		/// The ADsPath again: "LDAP://server/DN", or "LDAP://DN" without a server.
+		/// </summary>
+		public string GetPath()
+		{
+			return "LDAP://" + (_server.Length > 0 ? _server + "/" : "") + _dn;
+		}
+
+		/// <summary>
+		/// The ADsPath of the domain the object is in (the DC components of its DN), on the same
+		/// server.
+		/// </summary>
+		public string GetDomainPath()
+		{
+			List<string> dcs = SplitRdns().FindAll(r => r.TrimStart().StartsWith("DC=", StringComparison.OrdinalIgnoreCase));
+			return "LDAP://" + (_server.Length > 0 ? _server + "/" : "") + string.Join(",", dcs.ToArray());
+		}
+}
 }

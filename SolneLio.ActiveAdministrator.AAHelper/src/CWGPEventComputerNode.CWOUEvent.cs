@@ -1,3 +1,5 @@
+using System;
+
 namespace SolneLio.ActiveAdministrator.AAHelper
 {
 	public partial class CWGPEventComputerNode
@@ -7,6 +9,13 @@ namespace SolneLio.ActiveAdministrator.AAHelper
 		/// </summary>
 		public partial class CWOUEvent
 		{
+			public string _typeDescription;
+			public string _source;
+			public string _user;
+			public string _computer;
+			public string _eventMessage;
+			public DateTime _dateTime;
+			public int _event;
 		}
 	}
 }

@@ -11,6 +11,11 @@ namespace SolneLio.ActiveAdministrator.AAHelper
 			public bool _AppliesToComputer;
 			public bool _AppliesToUser;
 			public string _strLinkPath;
+			public string _GPOName;
+			public string _strAppliesToComputer;
+			public string _strAppliesToUser;
+			public string _LinkedTo;
+			public string _strDSPath;
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace SolneLio.ActiveAdministrator.AAHelper
 {
 	public partial class CWGPOList
@@ -15,6 +17,22 @@ namespace SolneLio.ActiveAdministrator.AAHelper
 				public bool m_bNoOverride;
 				public bool m_bDisabled;
 				public bool m_bBlockInheritance;
+
+				/// <summary>
+				/// The container's path without attribute types.
+				/// </summary>
+				public string GetSimpleDisplayPath()
+				{
+					return new CWADsPathname(m_strADPath, false).GetSimpleDisplayPath();
+				}
+
+				/// <summary>
+				/// Shows the attributes of the linked container.
+				/// </summary>
+				public void DisplayProperties(string path, int hwnd)
+				{
+					new CADPropertyViewer().ViewPropertySheet(hwnd, new List<string> { path }, m_strDisplayName);
+				}
 			}
 		}
 	}

@@ -23,6 +23,14 @@ namespace SolneLio.ActiveAdministrator.AAHelper
 				public eAllowDeny m_eApplyGPO = eAllowDeny.None;
 				public eAllowDeny m_eReadGPO = eAllowDeny.None;
 				public eAllowDeny m_eWriteGPO = eAllowDeny.None;
+
+				/// <summary>
+				/// Shows the properties of the trustee's account.
+				/// </summary>
+				public void DisplayFilterAccountProperties(string dc, int hwnd)
+				{
+					new CWSecurity().ViewProperties(hwnd, m_strSid, dc, m_strDisplayName);
+				}
 			}
 		}
 	}

@@ -10,6 +10,7 @@ namespace SolneLio.ActiveAdministrator.AAHelper
 			public string m_strName;
 			public string m_strClass;
 			public string m_strPath;
+			public string m_strSid;
 		}
 	}
 }

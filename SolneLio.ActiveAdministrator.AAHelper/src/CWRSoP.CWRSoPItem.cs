@@ -12,6 +12,17 @@ namespace SolneLio.ActiveAdministrator.AAHelper
 			public int m_nGPOLink;
 			public bool m_bApply;
 			public string m_strLinkPath;
+			public string m_strLinkDisplayPath;
+			public string m_strDisplayName;
+			public string m_strDSPath;
+			public bool m_bIsNoOverride;
+			public bool m_bIsLoopBackGPO;
+			public bool m_bIsFilteredOut;
+			public bool m_bIsDisabled;
+			public bool m_bIsBlocked;
+			public bool m_bNotFound;
+			public bool m_bIsEmpty;
+			public int m_iDeltaType;
 
 			public int GetGPOLink()
 			{

@@ -5,10 +5,10 @@ using System.Linq;
 using System.Security.AccessControl;
 using SolneLio.Active_Administrator.Common.Helpers;
 using SolneLio.Active_Administrator.Common.Schema;
-using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates;
-using SolneLio.ActiveAdministrator.AAHelper.CWADPermissions;
+using static SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWADPermissions;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
-using SolneLio.Active_Administrator.Common.Schema.Description;
 using SolneLio.Active_Administrator.Active_Templates.UI.Properties;
 using OldStyleTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
@@ -169,9 +169,9 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTempla
         {
             switch (View.SelectedObjectClassesFilter.GetEnumValue<ObjectClassesFilter>())
             {
-                case ObjectClassesFilter.Exchange:
+                case ObjectClassesFilter.AllSchema:
                     return SchemaClassesSourceType.Exchange;
-                case ObjectClassesFilter.ActiveDirectory:
+                case ObjectClassesFilter.Common:
                     return SchemaClassesSourceType.ActiveDirectory;
                 default:
                     return null;
@@ -252,10 +252,10 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTempla
 
         private void InitData()
         {
-            View.AddObjectClassesFilters(EnumDescription.GetAllDescriptions(ObjectClassesFilter.Exchange));
+            View.AddObjectClassesFilters(EnumDescription.GetAllDescriptions(ObjectClassesFilter.AllSchema));
             // The Active Directory filter is selected first, so the class list starts from that
             // source.
-            View.SelectedObjectClassesFilter = EnumDescription.GetDescription(ObjectClassesFilter.ActiveDirectory);
+            View.SelectedObjectClassesFilter = EnumDescription.GetDescription(ObjectClassesFilter.Common);
             View.TemplateName = m_currentActiveTemplate.Name;
             View.TemplateDescription = m_currentActiveTemplate.Description;
             View.AddTemplatePermissions(m_currentActiveTemplate.Permissions);
@@ -434,17 +434,17 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTempla
             // to descendants of the selected schema class through the inherited object type.
             switch (selectedFilter)
             {
-                case ObjectClassesFilter.All:
+                case ObjectClassesFilter.CurrentAndChildren:
                     inheritance = ActiveDirectorySecurityInheritance.All;
                     break;
-                case ObjectClassesFilter.Only:
+                case ObjectClassesFilter.CurrentOnly:
                     inheritance = ActiveDirectorySecurityInheritance.None;
                     break;
-                case ObjectClassesFilter.ThisAndChildren:
+                case ObjectClassesFilter.ChildrenOnly:
                     inheritance = ActiveDirectorySecurityInheritance.Descendents;
                     break;
-                case ObjectClassesFilter.Exchange:
-                case ObjectClassesFilter.ActiveDirectory:
+                case ObjectClassesFilter.AllSchema:
+                case ObjectClassesFilter.Common:
                     inheritance = ActiveDirectorySecurityInheritance.Descendents;
                     inheritedObjectType = View.SelectedSchemaClass.ID;
                     break;

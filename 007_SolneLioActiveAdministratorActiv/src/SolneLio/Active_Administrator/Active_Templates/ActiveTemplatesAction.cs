@@ -12,7 +12,6 @@ using Microsoft.Win32;
 using SolneLio.Active_Administrator.Active_Templates.UI.Properties;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
 using SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTemplateView;
-using ActiveTemplate = SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates.ActiveTemplate;
 
 namespace SolneLio.Active_Administrator.Active_Templates
 {
@@ -58,7 +57,7 @@ namespace SolneLio.Active_Administrator.Active_Templates
         /// Returns the template behind the focused list item, or null when nothing is active or the
         /// item's Tag is not a template.
         /// </summary>
-        protected ActiveTemplate GetSelectedActiveTemplate()
+        protected WActiveTemplates.ActiveTemplate GetSelectedActiveTemplate()
         {
             UltraListViewItem ultraItem = _templateBrowserControl.ultraListViewATBrowser.ActiveItem;
             if (ultraItem == null)
@@ -66,7 +65,7 @@ namespace SolneLio.Active_Administrator.Active_Templates
                 return null;
             }
 
-            ActiveTemplate template = ultraItem.Tag as ActiveTemplate;
+            WActiveTemplates.ActiveTemplate template = ultraItem.Tag as WActiveTemplates.ActiveTemplate;
 
             return template;
         }
@@ -75,7 +74,7 @@ namespace SolneLio.Active_Administrator.Active_Templates
         /// Returns the link behind the grid's active row, or null when there is no active row or
         /// its Tag is not a link.
         /// </summary>
-        protected ActiveTemplate.ATDelegationLink GetActiveDelegationLink()
+        protected WActiveTemplates.ActiveTemplate.ATDelegationLink GetActiveDelegationLink()
         {
             UltraGridRow ultraRow = _templatesDelegationLinksControl.ultraGridDelegatedLinks.ActiveRow;
             if (ultraRow == null)
@@ -83,7 +82,7 @@ namespace SolneLio.Active_Administrator.Active_Templates
                 return null;
             }
 
-            ActiveTemplate.ATDelegationLink link = ultraRow.Tag as ActiveTemplate.ATDelegationLink;
+            WActiveTemplates.ActiveTemplate.ATDelegationLink link = ultraRow.Tag as WActiveTemplates.ActiveTemplate.ATDelegationLink;
 
             return link;
         }
@@ -121,7 +120,7 @@ namespace SolneLio.Active_Administrator.Active_Templates
             WActiveTemplates.ActiveTemplateList list = new WActiveTemplates.ActiveTemplateList();
             foreach (UltraListViewItem item in items)
             {
-                ActiveTemplate template = item.Tag as ActiveTemplate;
+                WActiveTemplates.ActiveTemplate template = item.Tag as WActiveTemplates.ActiveTemplate;
 
                 if (template != null)
                 {

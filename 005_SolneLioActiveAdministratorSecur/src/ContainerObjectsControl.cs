@@ -2,7 +2,6 @@ using EventArgs = System.EventArgs;
 using System.Windows.Forms;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Common.UI.ControlExtensions;
-using SolneLio.Active_Administrator.Security.BusinessComponent;
 using SolneLio.Active_Administrator.Security.UI.Properties;
 
 namespace SolneLio.Active_Administrator.Security.UI

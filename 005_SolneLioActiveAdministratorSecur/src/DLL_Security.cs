@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SolneLio.Active_Administrator.Framework;
 using SolneLio.Active_Administrator.Common;
 using System.DirectoryServices.ActiveDirectory;
 using SolneLio.ActiveAdministrator.AAHelper;
@@ -13,7 +12,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using System.Collections.Specialized;
-using SolneLio.Active_Administrator.Security.ResourceManager;
 
 namespace SolneLio.Active_Administrator.Security.UI
 {

@@ -9,7 +9,6 @@ using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Security.UI;
 using SolneLio.Active_Administrator.Active_Templates;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
-using SolneLio.ActiveAdministrator.AAHelper.Active_Templates.Related_Objects;
 
 namespace SolneLio.Active_Administrator.Security.UI
 {

@@ -6,13 +6,10 @@ using System.Windows.Forms;
 using System.Windows.Forms.Layout;
 using Infragistics.Win.UltraWinGrid;
 using SolneLio.Active_Administrator.Common;
-using AASecurity;
-using AASecurity.UI;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using SolneLio.Active_Administrator.Common.UI.Controls;
-using ActiveTemplatesUI.Common;
 using Infragistics.Win.UltraWinEditors;
 
 namespace SolneLio.Active_Administrator.Security.UI

@@ -2,7 +2,6 @@ using SolneLio.Active_Administrator.Common;
 using SolneLio.ActiveAdministrator.AAHelper;
 using SolneLio.ActiveAdministrator.AAHelper.ActiveTemplates;
 using SolneLio.Active_Administrator.Active_Templates;
-using SolneLio.Active_Administrator.Common.Security;
 
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;

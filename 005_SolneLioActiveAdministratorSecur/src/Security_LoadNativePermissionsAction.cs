@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinDataSource;
 
 using SolneLio.ActiveAdministrator.AAHelper;
 using SolneLio.Active_Administrator.Common;
-using SolneLio.Active_Administrator.Common.Security; 
 
 namespace SolneLio.Active_Administrator.Security.UI
 {

@@ -3,7 +3,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using SolneLio.Active_Administrator.Common;
 using SolneLio.ActiveAdministrator.AAHelper;
-using SolneLio.Active_Administrator.Common.Security;
 
 namespace SolneLio.Active_Administrator.Security.UI
 {

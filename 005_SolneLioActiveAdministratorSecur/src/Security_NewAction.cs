@@ -2,7 +2,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinStatusBar;
 
 using SolneLio.Active_Administrator.Common;
-using SolneLio.Active_Administrator.Common.Security;
 
 namespace SolneLio.Active_Administrator.Security.UI
 {

@@ -1,7 +1,6 @@
 using System;
 
 using SolneLio.Active_Administrator.Common;
-using SolneLio.Active_Administrator.Common.Security;
 
 using System.DirectoryServices;
 

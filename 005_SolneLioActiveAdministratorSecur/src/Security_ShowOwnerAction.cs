@@ -3,7 +3,6 @@ using System;
 using Infragistics.Win.UltraWinEditors;
 
 using SolneLio.Active_Administrator.Common;
-using SolneLio.Active_Administrator.Common.Security;
 using SolneLio.ActiveAdministrator.AAHelper;
 
 using Microsoft.SqlServer.MessageBox;

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 
 using SolneLio.Active_Administrator.Common;
-using SolneLio.Active_Administrator.Common.Security;
 using SolneLio.ActiveAdministrator.AAHelper;
 
 namespace SolneLio.Active_Administrator.Security.UI

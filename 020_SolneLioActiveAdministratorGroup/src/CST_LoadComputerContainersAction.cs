@@ -1,6 +1,5 @@
 using Infragistics.Win.UltraWinTree;
 using System.Windows.Forms;
-using SolneLio.Active_Administrator.Common.UI.GridExtensions;
 using SolneLio.Active_Administrator.Common;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI

@@ -1,5 +1,6 @@
 using SolneLio.Active_Administrator.Common;
-using SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI
 {

@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using SolneLio.Common;
-using SolneLio.Common.Providers;
-using Group_Policy.BUSINESS;
 using Infragistics.Win.UltraWinToolbars;
-using ADExplorer.BUSINESS;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Common.UI.ControlExtensions;
 using Infragistics.Win.UltraWinDataSource;
-using SolneLio.Active_Administrator.Group_Policy.BUSINESS;
 using Infragistics.Win;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI

@@ -81,7 +81,7 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
 
             // Events
             _groupPolicyManager.cstSelectionChanged_Event +=
-                new SolneLio.Active_Administrator.Common.GroupPolicyManager.cstSelectionChanged_EventHandler(
+                new SolneLio.Active_Administrator.Group_Policy.GroupPolicyManager.cstSelectionChanged_EventHandler(
                     _selectionChangedDelegate);
 
         }

@@ -100,7 +100,7 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
 
         private void ultraGridGpoGroupFilters_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
         {
-            ultraGridGpoGroupFilters.SetDefaultLayout(SelectType.Extended, HeaderClickAction.SortMulti);
+            ultraGridGpoGroupFilters.SetDefaultLayout(Infragistics.Win.UltraWinGrid.SelectType.Extended, HeaderClickAction.SortMulti);
             // The toolbar is re-synced whenever the grid lays out, so the button state matches the
             // new layout.
             CheckAccountPropertiesToolEnabling();

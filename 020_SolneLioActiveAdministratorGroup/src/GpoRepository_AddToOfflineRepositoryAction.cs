@@ -1,6 +1,7 @@
 using System;
 using Infragistics.Win.UltraWinListView;
-using SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI
 {

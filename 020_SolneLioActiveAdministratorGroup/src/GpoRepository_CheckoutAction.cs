@@ -1,5 +1,6 @@
 using System.Linq;
-using SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Common.UI.ControlExtensions;
 

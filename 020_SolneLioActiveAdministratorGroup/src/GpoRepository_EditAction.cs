@@ -1,4 +1,5 @@
-using SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Common.UI.ControlExtensions;
 

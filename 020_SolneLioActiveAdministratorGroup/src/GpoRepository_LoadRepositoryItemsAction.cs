@@ -1,6 +1,7 @@
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
-using SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI
 {

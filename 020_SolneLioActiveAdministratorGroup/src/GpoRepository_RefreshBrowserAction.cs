@@ -2,7 +2,8 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinListView;
 using Microsoft.SqlServer.MessageBox;
-using SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPORepository;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI
 {

@@ -1,5 +1,6 @@
 using Infragistics.Win.UltraWinTree;
-using SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
 using System.Windows.Forms;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI

@@ -1,7 +1,6 @@
 using SolneLio.ActiveAdministrator.AAHelper;
 using SolneLio.Active_Administrator.Common;
 using System.DirectoryServices.ActiveDirectory;
-using SolneLio.Active_Administrator.Common.UI.GridExtensions;
 using SolneLio.Active_Administrator.Common.UI;
 using CWGroupPolicyObject = SolneLio.ActiveAdministrator.AAHelper.CWGPOList.CWGroupPolicyObject;
 

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
-using SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
 using SolneLio.Active_Administrator.Common.UI.ControlExtensions;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI

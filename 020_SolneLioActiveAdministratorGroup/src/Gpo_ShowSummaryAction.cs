@@ -1,4 +1,5 @@
-using SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
+using SolneLio.ActiveAdministrator.AAHelper;
+using static SolneLio.ActiveAdministrator.AAHelper.CWGPOList;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Microsoft.ExceptionMessageBox;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Common.UI.Controls;
 

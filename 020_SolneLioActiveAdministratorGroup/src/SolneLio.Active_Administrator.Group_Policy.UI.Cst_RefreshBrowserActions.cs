@@ -1,6 +1,5 @@
 using Infragistics.Win.UltraWinTree;
 using SolneLio.ActiveAdministrator.AAHelper;
-using SolneLio.Active_Administrator.AA_UI.Common;
 using SolneLio.Active_Administrator.Common;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI

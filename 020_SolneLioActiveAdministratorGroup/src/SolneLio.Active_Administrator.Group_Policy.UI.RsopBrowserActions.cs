@@ -2,7 +2,6 @@ using SolneLio.ActiveAdministrator.AAHelper;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using SolneLio.Active_Administrator.Common;
-using SolneLio.Active_Administrator.AA_UI.Common;
 
 namespace SolneLio.Active_Administrator.Group_Policy.UI
 {

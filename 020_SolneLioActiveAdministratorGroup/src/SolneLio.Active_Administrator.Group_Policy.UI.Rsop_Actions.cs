@@ -3,7 +3,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using SolneLio.ActiveAdministrator.AAHelper;
-using SolneLio.Active_Administrator.AA_UI.Common;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Common.ADObjectPicker;
 

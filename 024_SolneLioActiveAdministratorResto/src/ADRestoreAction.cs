@@ -8,7 +8,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using System.Collections.Generic;
 
-using SolneLio.ActiveAdministrator.AAHelper.CWADObjectRestore;
+using static SolneLio.ActiveAdministrator.AAHelper.CWADObjectRestore;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.ActiveAdministrator.AAHelper;
 
@@ -749,7 +749,7 @@ namespace SolneLio.Active_Administrator.Restore.UI
         public override void Execute()
         {
             // Restore stops at the first object whose path is not licensed, and no message is
-            // shown here. Cells[1] is expected to hold an LDAP-usable path.
+            // shown here. Cells[0] holds the object's distinguished name.
             if (!CheckIfTargetsAreLicensed())
                 return;
 
@@ -763,7 +763,7 @@ namespace SolneLio.Active_Administrator.Restore.UI
         private bool CheckIfTargetsAreLicensed()
         {
             foreach (UltraGridRow row in _adRestoreObjectsControl.ultraGridObjectsToRestore.Rows)
-                if (!AALicensing.IsOuLicensed("LDAP://" + row.Cells[1].Value))
+                if (!AALicensing.IsOuLicensed("LDAP://" + row.Cells[0].Value))
                     return false;
             return true;
         }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 
-using Microsoft.ExceptionMessageBox;
 
 namespace SolneLio.Active_Administrator.Restore.UI
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.DirectoryServices.ActiveDirectory;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Microsoft.ExceptionMessageBox;
 using SolneLio.Active_Administrator.Common;
 using SolneLio.Active_Administrator.Common.UI;
 

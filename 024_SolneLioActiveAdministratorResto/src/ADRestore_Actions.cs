@@ -1,6 +1,5 @@
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using SolneLio.Active_Administrator.Common.UI.UFControls.MMCControls;
 
 namespace SolneLio.Active_Administrator.Restore.UI
 {

@@ -16,6 +16,7 @@ namespace SolneLio.Active_Administrator.Desktop_Console
         private ADRestoreView _adRestoreView;
         private GpoTabbedView _gpoTabbedView;
         private SecurityTabbedView _securityTabbedView;
+        private FrameworkViewItem _startPageItem;
 
         public NavigationControl()
         {
@@ -52,7 +53,27 @@ namespace SolneLio.Active_Administrator.Desktop_Console
             this.ultraExplorerBar1.PerformAction(UltraExplorerBarAction.CollapseTaskPane);
             // The Security group stays selected in the pane while the main area switches to the
             // start page tab.
+            this.AddStartPageTab();
             _frameworkManager.ChangeTab("START_PAGE");
+        }
+
+        /// <summary>
+        /// No view holds the start page, so it is added as a tab of its own beside the tabs of the
+        /// view shown; showing a view clears it with the other tabs.
+        /// </summary>
+        private void AddStartPageTab()
+        {
+            if (!_frameworkManager.MainTabControl.Tabs.Exists(RegisteredControls.StartPage))
+            {
+                if (_startPageItem == null)
+                {
+                    _startPageItem = new FrameworkViewItem();
+                    _startPageItem.Key = RegisteredControls.StartPage;
+                    _startPageItem.Caption = "Start Page";
+                    _startPageItem.Control = new StartPageControl();
+                }
+                _frameworkManager.AddViewItem(_startPageItem);
+            }
         }
 
         private void OnNavigateToSecurityRequest(object sender, EventArgs e)

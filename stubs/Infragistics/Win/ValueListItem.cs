@@ -34,5 +34,7 @@ namespace Infragistics.Win
         {
             return new ValueListItem(dataValue);
         }
+
+        public object Tag { get; set; }
 }
 }

@@ -54,5 +54,11 @@ namespace Infragistics.Win.Misc
         public void EndInit()
         {
         }
+
+        public Appearance ContentAreaAppearance { get; set; }
+
+        public bool UseAppStyling { get; set; } = true;
+
+        public GroupBoxViewStyle ViewStyle { get; set; }
     }
 }

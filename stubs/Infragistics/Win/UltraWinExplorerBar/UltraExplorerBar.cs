@@ -60,15 +60,16 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             foreach (UltraExplorerBarGroup group in _groups)
             {
-                if (group.Container != null)
+                if (group.Container != null && group != _activeGroup)
                 {
-                    group.Container.Visible = group == _activeGroup;
+                    group.Container.Visible = false;
                 }
             }
             if (_activeGroup != null && _activeGroup.Container != null)
             {
                 _activeGroup.Container.Dock = DockStyle.Fill;
                 _activeGroup.Container.BringToFront();
+                _activeGroup.Container.Visible = true;
             }
         }
 
@@ -108,6 +109,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             Button header = new Button();
             header.Text = group.Text;
+            header.UseMnemonic = false;
             header.Image = group.Settings.AppearancesSmall.HeaderAppearance.Image as System.Drawing.Image;
             header.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             header.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -44,5 +44,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
             return rows.GetEnumerator();
         }
+
+        /// <summary>
+        /// Child rows are not shown, so there is nothing to collapse.
+        /// </summary>
+        public void CollapseAll(bool recursive)
+        {
+        }
     }
 }

@@ -364,6 +364,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     object value = base.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                     values[e.ColumnIndex] = values[e.ColumnIndex] == null || value == null ? value : System.Convert.ChangeType(value, values[e.ColumnIndex].GetType());
+                    OnUserCellUpdate(e.RowIndex, e.ColumnIndex);
                 }
             }
         }
@@ -374,6 +375,37 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridState CurrentState
         {
             get { return ActiveRow != null ? UltraGridState.Row : UltraGridState.None; }
+        }
+
+        public event CellEventHandler CellChange;
+
+        public event CellEventHandler AfterCellUpdate;
+
+        public event RowEventHandler AfterRowUpdate;
+
+        /// <summary>
+        /// A cell the user edited: CellChange, then AfterCellUpdate once the value is in the data row.
+        /// </summary>
+        private void OnUserCellUpdate(int rowIndex, int columnIndex)
+        {
+            UltraGridCell cell = _shown[rowIndex].Cells[columnIndex];
+            if (CellChange != null)
+            {
+                CellChange(this, new CellEventArgs(cell));
+            }
+            if (AfterCellUpdate != null)
+            {
+                AfterCellUpdate(this, new CellEventArgs(cell));
+            }
+        }
+
+        protected override void OnRowValidated(DataGridViewCellEventArgs e)
+        {
+            base.OnRowValidated(e);
+            if (AfterRowUpdate != null && e.RowIndex >= 0 && e.RowIndex < _shown.Count)
+            {
+                AfterRowUpdate(this, new RowEventArgs(_shown[e.RowIndex]));
+            }
         }
 }
 }

@@ -45,5 +45,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool ColHeadersVisible { get; set; } = true;
 
         public bool GroupHeadersVisible { get; set; } = true;
+
+        public bool CardView { get; set; }
 }
 }

@@ -48,5 +48,9 @@ namespace Infragistics.Win.UltraWinGrid
         public System.Collections.IComparer SortComparer { get; set; }
 
         public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
+
+        public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
+
+        public ValueList ValueList { get; set; }
 }
 }

@@ -100,5 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
         public HeaderStyle HeaderStyle { get; set; }
 
         public HeaderStyle RowSelectorStyle { get; set; }
+
+        public AllowColMoving AllowColMoving { get; set; }
 }
 }

@@ -79,5 +79,28 @@ namespace Infragistics.Win.UltraWinGrid
         {
             return Delete(true);
         }
+
+        /// <summary>
+        /// The grid shows the rows of its top band, so that band is every shown row's band.
+        /// </summary>
+        public UltraGridBand Band
+        {
+            get { return _grid.DisplayLayout.Bands[0]; }
+        }
+
+        /// <summary>
+        /// Rows of the top band have no parent row.
+        /// </summary>
+        public UltraGridRow ParentRow
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// Child rows are not shown, so there is nothing to expand.
+        /// </summary>
+        public void ExpandAll()
+        {
+        }
 }
 }

@@ -46,5 +46,15 @@ namespace Infragistics.Win.UltraWinTree
         {
             return _nodes.GetEnumerator();
         }
+
+        /// <summary>
+        /// A copy of the selection as it is now.
+        /// </summary>
+        public object Clone()
+        {
+            SelectedNodesCollection copy = new SelectedNodesCollection();
+            copy._nodes.AddRange(_nodes);
+            return copy;
+        }
     }
 }

@@ -138,5 +138,19 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public string SettingsKey { get; set; }
+
+        /// <summary>
+        /// Raised when the user starts dragging the selected nodes.
+        /// </summary>
+        public event System.EventHandler SelectionDragStart;
+
+        protected override void OnItemDrag(ItemDragEventArgs e)
+        {
+            base.OnItemDrag(e);
+            if (SelectionDragStart != null)
+            {
+                SelectionDragStart(this, System.EventArgs.Empty);
+            }
+        }
 }
 }

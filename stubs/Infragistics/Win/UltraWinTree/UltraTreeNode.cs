@@ -102,5 +102,11 @@ namespace Infragistics.Win.UltraWinTree
         {
             get { return Parent == null; }
         }
+
+        public UltraTreeNode(string key) : this()
+        {
+            Name = key;
+            Text = key;
+        }
 }
 }

@@ -1,0 +1,11 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.AllowColMoving: where the user may move columns.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum AllowColMoving
+    {
+        Default = 0,
+        NotAllowed = 1,
+        WithinBand = 2,
+        WithinGroup = 3
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.ButtonDisplayStyle: when a cell shows its edit button.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum ButtonDisplayStyle
+    {
+        OnMouseEnter = 0,
+        Always = 1,
+        OnCellActivate = 2,
+        OnRowActivate = 3
+    }
+}

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.Win.Misc;
-using SolneLio.Active_Administrator.Health_Monitoring.BusinessLogic;
 
 namespace SolneLio.Active_Administrator.Health_Monitoring.UI
 {

@@ -74,6 +74,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     base.DataSource = value;
                 }
+                AddBands(value as System.Data.DataSet);
                 OnInitializeLayout(new InitializeLayoutEventArgs(_layout));
             }
         }
@@ -406,6 +407,45 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 AfterRowUpdate(this, new RowEventArgs(_shown[e.RowIndex]));
             }
+        }
+
+        /// <summary>
+        /// A DataSet gives a band for its first table and one for each table below it through a
+        /// relation, with a column per table column, when the layout has no bands yet. The grid
+        /// shows the first table's rows.
+        /// </summary>
+        private void AddBands(System.Data.DataSet dataSet)
+        {
+            if (dataSet == null || dataSet.Tables.Count == 0 || _layout.Bands.Count > 0)
+            {
+                return;
+            }
+            base.DataMember = dataSet.Tables[0].TableName;
+            AddBand(dataSet.Tables[0], dataSet.Tables[0].TableName, -1);
+        }
+
+        private void AddBand(System.Data.DataTable table, string key, int parentColumnIndex)
+        {
+            UltraGridBand band = new UltraGridBand(key, parentColumnIndex);
+            foreach (System.Data.DataColumn column in table.Columns)
+            {
+                band.Columns.AddRange(new object[] { new UltraGridColumn(column.ColumnName) });
+            }
+            _layout.Bands.Add(band);
+            foreach (System.Data.DataRelation relation in table.ChildRelations)
+            {
+                AddBand(relation.ChildTable, relation.RelationName, 0);
+            }
+        }
+
+        /// <summary>
+        /// The item (a DataRowView for a DataSet or table) that a row of a grid bound to any other
+        /// source shows; null for rows of an UltraDataSource.
+        /// </summary>
+        internal object BoundItem(UltraGridRow row)
+        {
+            object item;
+            return _boundItems.TryGetValue(row, out item) ? item : null;
         }
 }
 }

@@ -28,6 +28,11 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
+                System.Data.DataRowView view = Row.ListObject as System.Data.DataRowView;
+                if (view != null)
+                {
+                    return view[_index];
+                }
                 object[] values = ((UltraDataRow)Row.ListObject).Values;
                 return _index < values.Length ? values[_index] : null;
             }

@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public object ListObject
         {
-            get { return _dataRow; }
+            get { return _grid.BoundItem(this) ?? _dataRow; }
         }
 
         public CellsCollection Cells
@@ -102,5 +102,6 @@ namespace Infragistics.Win.UltraWinGrid
         public void ExpandAll()
         {
         }
+
 }
 }

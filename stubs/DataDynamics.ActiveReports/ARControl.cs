@@ -9,7 +9,6 @@ namespace DataDynamics.ActiveReports
         private string _name = string.Empty;
         private bool _visible = true;
         private SizeF _size;
-        private PointF _location;
 
         public string Name
         {
@@ -27,12 +26,6 @@ namespace DataDynamics.ActiveReports
         {
             get { return _size; }
             set { _size = value; }
-        }
-
-        public PointF Location
-        {
-            get { return _location; }
-            set { _location = value; }
         }
 
         internal virtual string GetText()

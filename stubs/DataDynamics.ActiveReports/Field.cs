@@ -11,11 +11,6 @@ namespace DataDynamics.ActiveReports
             _name = name;
         }
 
-        public string Name
-        {
-            get { return _name; }
-        }
-
         public object Value
         {
             get { return _value; }

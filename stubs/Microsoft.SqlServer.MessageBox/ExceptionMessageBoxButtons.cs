@@ -5,9 +5,6 @@ namespace Microsoft.SqlServer.MessageBox
     {
         OK,
         OKCancel,
-        YesNo,
-        YesNoCancel,
-        AbortRetryIgnore,
-        RetryCancel
+        YesNo
     }
 }

@@ -14,23 +14,5 @@ namespace SolneLio.Common.TaskScheduler
             _weeks = whichWeeks;
             _months = months;
         }
-
-        public DaysOfTheWeek WeekDays
-        {
-            get { return _weekDays; }
-            set { _weekDays = value; }
-        }
-
-        public WhichWeek Weeks
-        {
-            get { return _weeks; }
-            set { _weeks = value; }
-        }
-
-        public MonthsOfTheYear Months
-        {
-            get { return _months; }
-            set { _months = value; }
-        }
     }
 }

@@ -11,17 +11,5 @@ namespace SolneLio.Common.TaskScheduler
             _days = daysOfMonth;
             _months = months;
         }
-
-        public int[] Days
-        {
-            get { return _days; }
-            set { _days = value; }
-        }
-
-        public MonthsOfTheYear Months
-        {
-            get { return _months; }
-            set { _months = value; }
-        }
     }
 }

@@ -41,14 +41,6 @@ namespace SolneLio.Common.TaskScheduler
             }
         }
 
-        public string[] GetTaskNames()
-        {
-            lock (SavedTasks)
-            {
-                return new List<string>(SavedTasks.Keys).ToArray();
-            }
-        }
-
         public void Dispose()
         {
         }

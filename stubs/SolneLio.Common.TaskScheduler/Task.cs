@@ -42,11 +42,6 @@ namespace SolneLio.Common.TaskScheduler
             set { _comment = value; }
         }
 
-        public string AccountName
-        {
-            get { return _accountName; }
-        }
-
         public TriggerList Triggers
         {
             get { return _triggers; }

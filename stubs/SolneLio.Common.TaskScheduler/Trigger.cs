@@ -21,12 +21,6 @@ namespace SolneLio.Common.TaskScheduler
             set { _startHour = value; }
         }
 
-        public short StartMinute
-        {
-            get { return _startMinute; }
-            set { _startMinute = value; }
-        }
-
         public int DurationMinutes
         {
             get { return _durationMinutes; }

@@ -5,7 +5,5 @@ namespace Infragistics.Shared
     public abstract class KeyedSubObjectBase
     {
         public string Key { get; set; }
-
-        public object Tag { get; set; }
     }
 }

@@ -4,8 +4,6 @@ namespace Infragistics.Win
     public enum ButtonDisplayStyle
     {
         Always = 0,
-        Never = 1,
-        OnMouseEnter = 2,
-        OnMouseEnterOrFocus = 3
+        Never = 1
     }
 }

@@ -7,11 +7,6 @@ namespace Infragistics.Win
     public enum DrawPhase
     {
         None = 0,
-        BeforeDrawElement = 0x1,
-        BeforeDrawBackColor = 0x2,
-        AfterDrawBackColor = 0x4,
-        BeforeDrawImage = 0x8,
-        AfterDrawImage = 0x10,
-        AfterDrawElement = 0x20
+        AfterDrawImage = 0x10
     }
 }

@@ -4,9 +4,6 @@ namespace Infragistics.Win
     public enum GradientAlignment
     {
         Default,
-        Element,
-        Client,
-        Container,
-        Form
+        Element
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.Win
     public enum GradientStyle
     {
         Default = 0,
-        None = 1,
         Vertical = 2,
         Horizontal = 3,
         Elliptical = 4,

@@ -4,8 +4,6 @@ namespace Infragistics.Win
     public enum HAlign
     {
         Default = 0,
-        Left = 1,
-        Center = 2,
-        Right = 3
+        Left = 1
     }
 }

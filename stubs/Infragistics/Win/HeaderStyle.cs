@@ -4,9 +4,7 @@ namespace Infragistics.Win
     public enum HeaderStyle
     {
         Default = 0,
-        Standard = 1,
         WindowsXPCommand = 2,
-        XPThemed = 3,
-        WindowsVista = 4
+        XPThemed = 3
     }
 }

@@ -8,7 +8,6 @@ namespace Infragistics.Win
         Character,
         Word,
         EllipsisCharacter,
-        EllipsisWord,
-        EllipsisPath
+        EllipsisWord
     }
 }

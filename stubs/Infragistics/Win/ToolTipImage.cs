@@ -3,10 +3,6 @@ namespace Infragistics.Win
 {
     public enum ToolTipImage
     {
-        Default,
-        None,
-        Info,
-        Warning,
-        Error
+        Default
     }
 }

@@ -3,19 +3,7 @@ namespace Infragistics.Win
 {
     public struct UIElementDrawParams
     {
-        public UIElementDrawParams(UIElement element)
-            : this()
-        {
-            Element = element;
-        }
-
         public UIElement Element { get; private set; }
-
-        public UIElementDrawParams(UIElement element, System.Drawing.Graphics graphics)
-            : this(element)
-        {
-            Graphics = graphics;
-        }
 
         /// <summary>
         /// The surface the element is drawn on.

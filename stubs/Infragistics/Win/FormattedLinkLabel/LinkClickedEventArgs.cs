@@ -5,11 +5,5 @@ namespace Infragistics.Win.FormattedLinkLabel
 {
     public class LinkClickedEventArgs : EventArgs
     {
-        public LinkClickedEventArgs(string linkText)
-        {
-            LinkText = linkText;
-        }
-
-        public string LinkText { get; private set; }
     }
 }

@@ -4,8 +4,6 @@ namespace Infragistics.Win.FormattedLinkLabel
     public enum TreatValueAs
     {
         Auto = 0,
-        PlainText = 1,
-        FormattedText = 2,
-        URL = 3
+        PlainText = 1
     }
 }

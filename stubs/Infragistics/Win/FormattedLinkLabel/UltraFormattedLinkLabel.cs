@@ -13,7 +13,7 @@ namespace Infragistics.Win.FormattedLinkLabel
             {
                 if (LinkClicked != null)
                 {
-                    LinkClicked(this, new LinkClickedEventArgs(Text));
+                    LinkClicked(this, new LinkClickedEventArgs());
                 }
             };
         }

@@ -4,8 +4,6 @@ namespace Infragistics.Win.FormattedLinkLabel
     public enum UnderlineLink
     {
         Default = 0,
-        Always = 1,
-        Never = 2,
         WhenHovered = 3
     }
 }

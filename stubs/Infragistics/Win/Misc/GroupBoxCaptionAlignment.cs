@@ -4,8 +4,6 @@ namespace Infragistics.Win.Misc
     public enum GroupBoxCaptionAlignment
     {
         Default = 0,
-        Near = 1,
-        Center = 2,
-        Far = 3
+        Near = 1
     }
 }

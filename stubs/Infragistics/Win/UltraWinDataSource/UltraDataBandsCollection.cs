@@ -8,11 +8,6 @@ namespace Infragistics.Win.UltraWinDataSource
     {
         private readonly List<UltraDataBand> _bands = new List<UltraDataBand>();
 
-        public int Count
-        {
-            get { return _bands.Count; }
-        }
-
         public UltraDataBand this[int index]
         {
             get { return _bands[index]; }

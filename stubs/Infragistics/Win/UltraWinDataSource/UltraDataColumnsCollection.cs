@@ -8,21 +8,9 @@ namespace Infragistics.Win.UltraWinDataSource
     {
         private readonly List<UltraDataColumn> _columns = new List<UltraDataColumn>();
 
-        public int Count
-        {
-            get { return _columns.Count; }
-        }
-
         public UltraDataColumn this[int index]
         {
             get { return _columns[index]; }
-        }
-
-        public UltraDataColumn Add(string key)
-        {
-            UltraDataColumn column = new UltraDataColumn(key);
-            _columns.Add(column);
-            return column;
         }
 
         public void AddRange(object[] columns)

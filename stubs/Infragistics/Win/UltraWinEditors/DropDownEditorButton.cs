@@ -10,13 +10,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
         }
 
-        public DropDownEditorButton(string key)
-        {
-            Key = key;
-        }
-
-        public string Key { get; set; }
-
         public Control Control { get; set; }
     }
 }

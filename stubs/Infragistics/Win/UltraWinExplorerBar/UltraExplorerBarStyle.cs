@@ -6,7 +6,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
         ExplorerBar,
         Listbar,
         Toolbox,
-        OutlookNavigationPane,
-        VisualStudio2005Toolbox
+        OutlookNavigationPane
     }
 }

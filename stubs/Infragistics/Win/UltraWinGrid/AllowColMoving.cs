@@ -4,8 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum AllowColMoving
     {
         Default = 0,
-        NotAllowed = 1,
-        WithinBand = 2,
-        WithinGroup = 3
+        WithinBand = 2
     }
 }

@@ -3,9 +3,6 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum ButtonDisplayStyle
     {
-        OnMouseEnter = 0,
-        Always = 1,
-        OnCellActivate = 2,
-        OnRowActivate = 3
+        OnMouseEnter = 0
     }
 }

@@ -4,9 +4,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum CellClickAction
     {
         Default = 0,
-        Edit = 1,
         RowSelect = 2,
-        CellSelect = 3,
         EditAndSelectText = 4
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ColumnStyle
     {
         Default = 0,
-        Edit = 1,
         CheckBox = 2
     }
 }

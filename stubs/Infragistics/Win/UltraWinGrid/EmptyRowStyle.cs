@@ -3,10 +3,6 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum EmptyRowStyle
     {
-        AlignWithDataRows,
-        ExtendFirstCell,
-        ExtendRowSelector,
-        HideRowSelector,
-        PrefixWithEmptyCell
+        AlignWithDataRows
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ExcludeFromColumnChooser
     {
         Default = 0,
-        True = 1,
-        False = 2
+        True = 1
     }
 }

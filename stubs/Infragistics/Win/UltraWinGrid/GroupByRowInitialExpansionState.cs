@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum GroupByRowInitialExpansionState
     {
         Default = 0,
-        Collapsed = 1,
         Expanded = 2
     }
 }

@@ -4,11 +4,9 @@ namespace Infragistics.Win.UltraWinGrid
     public enum HeaderClickAction
     {
         Default = 0,
-        Select = 1,
         SortSingle = 2,
         SortMulti = 3,
         ExternalSortSingle = 4,
-        ExternalSortMulti = 5,
         OrderBy = SortSingle
     }
 }

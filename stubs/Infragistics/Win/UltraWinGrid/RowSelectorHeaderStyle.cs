@@ -4,9 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum RowSelectorHeaderStyle
     {
         Default = 0,
-        None = 1,
-        ExtendRowSelector = 2,
-        SeparateElement = 3,
         ColumnChooserButton = 4
     }
 }

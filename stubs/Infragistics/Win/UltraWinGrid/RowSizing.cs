@@ -4,10 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum RowSizing
     {
         Default = 0,
-        Fixed = 1,
-        Free = 2,
-        AutoFixed = 3,
-        AutoFree = 4,
-        Sychronized = 5
+        Fixed = 1
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ScrollStyle
     {
         Default = 0,
-        Deferred = 1,
         Immediate = 2
     }
 }

@@ -5,8 +5,6 @@ namespace Infragistics.Win.UltraWinGrid
     {
         None = 0,
         Ascending = 1,
-        Descending = 2,
-        Disabled = 3,
-        Default = 4
+        Descending = 2
     }
 }

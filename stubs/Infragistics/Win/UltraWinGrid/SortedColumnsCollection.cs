@@ -14,11 +14,6 @@ namespace Infragistics.Win.UltraWinGrid
             _band = band;
         }
 
-        public int Count
-        {
-            get { return _columns.Count; }
-        }
-
         public UltraGridColumn this[int index]
         {
             get { return _columns[index]; }

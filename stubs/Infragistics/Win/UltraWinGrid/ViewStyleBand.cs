@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ViewStyleBand
     {
         Vertical = 0,
-        Horizontal = 1,
         OutlookGroupBy = 2
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinListView
     public enum CheckBoxStyle
     {
         None = 0,
-        CheckBox = 1,
-        RadioButton = 2
+        CheckBox = 1
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinListView
     public enum SelectionType
     {
         Default = 0,
-        None = 1,
         Single = 2,
         Extended = 3
     }

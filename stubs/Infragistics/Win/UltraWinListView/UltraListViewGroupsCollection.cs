@@ -16,11 +16,6 @@ namespace Infragistics.Win.UltraWinListView
             _listView = listView;
         }
 
-        public int Count
-        {
-            get { return _groups.Count; }
-        }
-
         public UltraListViewGroup this[int index]
         {
             get { return _groups[index]; }
@@ -39,11 +34,6 @@ namespace Infragistics.Win.UltraWinListView
             return this[key] != null;
         }
 
-        public bool Contains(UltraListViewGroup group)
-        {
-            return _groups.Contains(group);
-        }
-
         /// <summary>
         /// Whether a group has this key.
         /// </summary>
@@ -57,13 +47,6 @@ namespace Infragistics.Win.UltraWinListView
             _groups.Add(group);
             _listView.Groups.Add(group.Group);
             return group;
-        }
-
-        public UltraListViewGroup Add(string key, string text)
-        {
-            UltraListViewGroup group = new UltraListViewGroup(key);
-            group.Text = text;
-            return Add(group);
         }
 
         public void Insert(int index, UltraListViewGroup group)

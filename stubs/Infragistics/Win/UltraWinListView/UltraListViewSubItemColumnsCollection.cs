@@ -15,11 +15,6 @@ namespace Infragistics.Win.UltraWinListView
             _listView = listView;
         }
 
-        public int Count
-        {
-            get { return _columns.Count; }
-        }
-
         public UltraListViewSubItemColumn this[int index]
         {
             get { return _columns[index]; }
@@ -36,13 +31,6 @@ namespace Infragistics.Win.UltraWinListView
         public int IndexOf(string key)
         {
             return _columns.FindIndex(c => c.Key == key);
-        }
-
-        public UltraListViewSubItemColumn Add(string key)
-        {
-            UltraListViewSubItemColumn column = new UltraListViewSubItemColumn(key);
-            AddRange(new UltraListViewSubItemColumn[] { column });
-            return column;
         }
 
         public void AddRange(UltraListViewSubItemColumn[] columns)

@@ -4,9 +4,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     public enum MaskMode
     {
         Raw = 0,
-        IncludeLiterals = 1,
-        IncludePromptChars = 2,
-        IncludeBoth = 3,
-        IncludeLiteralsWithPadding = 4
+        IncludeLiterals = 1
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinProgressBar
     public enum ProgressBarStyle
     {
         Default = 0,
-        Continuous = 1,
-        Segmented = 2
+        Continuous = 1
     }
 }

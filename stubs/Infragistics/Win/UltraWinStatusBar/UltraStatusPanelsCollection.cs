@@ -15,11 +15,6 @@ namespace Infragistics.Win.UltraWinStatusBar
             _bar = bar;
         }
 
-        public int Count
-        {
-            get { return _panels.Count; }
-        }
-
         public UltraStatusPanel this[int index]
         {
             get { return _panels[index]; }

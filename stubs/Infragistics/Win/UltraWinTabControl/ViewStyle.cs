@@ -3,10 +3,6 @@ namespace Infragistics.Win.UltraWinTabControl
 {
     public enum ViewStyle
     {
-        Default,
-        Standard,
-        Office2003,
-        VisualStudio2005,
-        Office2007
+        Default
     }
 }

@@ -3,14 +3,6 @@ namespace Infragistics.Win.UltraWinTabs
 {
     public enum TabOrientation
     {
-        Default,
-        TopLeft,
-        TopRight,
-        BottomLeft,
-        BottomRight,
-        LeftTop,
-        LeftBottom,
-        RightTop,
-        RightBottom
+        Default
     }
 }

@@ -3,12 +3,6 @@ namespace Infragistics.Win.UltraWinTabs
 {
     public enum TextOrientation
     {
-        Default,
-        Horizontal,
-        Vertical,
-        VerticalLeftToRight,
-        VerticalRightToLeft,
-        HorizontalLeftToRight,
-        HorizontalRightToLeft
+        Default
     }
 }

@@ -4,10 +4,6 @@ namespace Infragistics.Win.UltraWinToolbars
     public enum MenuAnimationStyle
     {
         None = 0,
-        Random = 1,
-        Unfold = 2,
-        Slide = 3,
-        Fade = 4,
-        SystemDefault = 5
+        Slide = 3
     }
 }

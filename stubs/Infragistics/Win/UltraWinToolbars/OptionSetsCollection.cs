@@ -8,11 +8,6 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private readonly List<OptionSet> _optionSets = new List<OptionSet>();
 
-        public int Count
-        {
-            get { return _optionSets.Count; }
-        }
-
         public void Add(OptionSet optionSet)
         {
             _optionSets.Add(optionSet);

@@ -3,8 +3,6 @@ namespace Infragistics.Win.UltraWinToolbars
 {
     public class Ribbon
     {
-        public bool Visible { get; set; }
-
         public bool IsMinimized { get; set; }
     }
 }

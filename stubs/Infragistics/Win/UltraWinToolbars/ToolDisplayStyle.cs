@@ -5,7 +5,6 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         Default = 0,
         ImageOnlyOnToolbars = 1,
-        TextOnlyInMenus = 2,
         TextOnlyAlways = 3,
         ImageAndText = 4
     }

@@ -9,11 +9,6 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private readonly List<ToolBase> _tools = new List<ToolBase>();
 
-        public int Count
-        {
-            get { return _tools.Count; }
-        }
-
         /// <summary>
         /// Throws KeyNotFoundException when no tool has this key.
         /// </summary>

@@ -8,11 +8,6 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private readonly List<UltraToolbar> _toolbars = new List<UltraToolbar>();
 
-        public int Count
-        {
-            get { return _toolbars.Count; }
-        }
-
         public UltraToolbar this[int index]
         {
             get { return _toolbars[index]; }

@@ -8,11 +8,6 @@ namespace Infragistics.Win.UltraWinTree
     {
         private readonly List<object> _images = new List<object>();
 
-        public int Count
-        {
-            get { return _images.Count; }
-        }
-
         public object this[int index]
         {
             get { return _images[index]; }

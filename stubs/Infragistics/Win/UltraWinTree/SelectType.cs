@@ -6,8 +6,6 @@ namespace Infragistics.Win.UltraWinTree
         Default = 0,
         None = 1,
         Single = 2,
-        SingleAutoDrag = 3,
-        Extended = 4,
-        ExtendedAutoDrag = 5
+        Extended = 4
     }
 }

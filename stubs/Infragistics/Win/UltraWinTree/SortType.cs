@@ -5,7 +5,6 @@ namespace Infragistics.Win.UltraWinTree
     {
         Default = 0,
         None = 1,
-        Ascending = 2,
-        Descending = 3
+        Ascending = 2
     }
 }

@@ -4,7 +4,6 @@ namespace Infragistics.UltraChart.Shared.Styles
     public enum ChartType
     {
         ColumnChart = 0,
-        BarChart = 1,
         AreaChart = 2,
         LineChart = 3
     }

@@ -1,8 +1,10 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
+using Microsoft.Win32;
 using SolneLio.Active_Administrator.Common;
 using Xunit;
 
@@ -27,42 +29,71 @@ namespace SolneLio.Active_Administrator.Desktop_Console.Tests
             Assert.False((bool)check.Invoke(null, new object[] { new string[0] }));
         }
 
-        [Fact]
-        public void StartPageCommandAddsAndSelectsTheStartPageTab()
+        static ToolStripMenuItem MainMenuItem(Framework framework, string key)
         {
-            Framework framework = TestHost.Framework();
-            UltraToolbarsManager toolbars = FrameworkManager.Instance.ToolbarsManager;
-            MethodInfo toolClick = typeof(Framework).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            ToolStrip mainMenu = framework.Controls.OfType<UltraToolbarsDockArea>()
+                .Single(a => a.DockedPosition == DockedPosition.Top).Controls.OfType<ToolStrip>().Single();
+            return (ToolStripMenuItem)mainMenu.Items[key];
+        }
 
-            framework._mainNavigationControl.NavigateToSecurity();
-            Assert.Equal(new[] { "NATIVE_PERMISSIONS_TAB", "ACTIVE_TEMPLATES_TAB" }, TabKeys());
-
-            for (int i = 0; i < 2; i++)
-                toolClick.Invoke(framework, new object[] { toolbars, new ToolClickEventArgs(toolbars.Tools["StartPage"]) });
-
-            Assert.Equal(new[] { "NATIVE_PERMISSIONS_TAB", "ACTIVE_TEMPLATES_TAB", "START_PAGE" }, TabKeys());
-            Assert.Equal("START_PAGE", FrameworkManager.Instance.CurrentTabKey);
-            Assert.IsType<StartPageControl>(FrameworkManager.Instance.GetRegisteredControl(RegisteredControls.StartPage));
+        static void ClickStartPageLink(string caption)
+        {
+            StartPageControl startPage = (StartPageControl)FrameworkManager.Instance.GetRegisteredControl(RegisteredControls.StartPage);
+            LinkLabel link = startPage.Controls[0].Controls.OfType<LinkLabel>().Single(l => l.Text == caption);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
         }
 
         [Fact]
-        public void BackgroundThreadingMenuItemIsToggledAndStored()
+        public void HelpStartPageOpensTheStartPageAndItsLinksShowTheirModule()
         {
             Framework framework = TestHost.Framework();
-            ToolStrip mainMenu = framework.Controls.OfType<UltraToolbarsDockArea>()
-                .Single(a => a.DockedPosition == DockedPosition.Top).Controls.OfType<ToolStrip>().Single();
-            ToolStripMenuItem tools = (ToolStripMenuItem)mainMenu.Items["Tools"];
+            ToolStripMenuItem startPage = (ToolStripMenuItem)MainMenuItem(framework, "Help").DropDownItems["StartPage"];
+
+            framework._mainNavigationControl.NavigateToSecurity();
+            startPage.PerformClick();
+            startPage.PerformClick();
+            Assert.Equal(new[] { "NATIVE_PERMISSIONS_TAB", "ACTIVE_TEMPLATES_TAB", "START_PAGE" }, TabKeys());
+            Assert.Equal("START_PAGE", FrameworkManager.Instance.CurrentTabKey);
+
+            ClickStartPageLink("Auditing");
+            Assert.Equal(new[] { RegisteredControls.AuditingTab }, TabKeys());
+
+            startPage.PerformClick();
+            ClickStartPageLink("Security & Delegation");
+            Assert.Equal(new[] { "NATIVE_PERMISSIONS_TAB", "ACTIVE_TEMPLATES_TAB" }, TabKeys());
+            Assert.Equal("NATIVE_PERMISSIONS_TAB", FrameworkManager.Instance.CurrentTabKey);
+
+            // The Group Policy view's tabs read the domains as they are built: it goes that far.
+            startPage.PerformClick();
+            Exception ex = Record.Exception(() => ClickStartPageLink("Group Policy")).InnerException;
+            Assert.Contains("GpoTabbedView..ctor", ex.StackTrace);
+        }
+
+        [Fact]
+        public void BackgroundThreadingMenuItemFollowsTheStoredChoice()
+        {
+            ToolStripMenuItem tools = MainMenuItem(TestHost.Framework(), "Tools");
             ToolStripMenuItem background = (ToolStripMenuItem)tools.DropDownItems["Check Active Templates In Background"];
 
-            Assert.True(background.Checked);
-            background.PerformClick();
-            Assert.False(background.Checked);
-            Assert.False(FrameworkManager.Instance.GetActiveTemplateBackgroundProcessing());
+            foreach (bool stored in new[] { false, true })
+            {
+                // The choice stored by an earlier run, read at start as Framework_Load does.
+                Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Small Wonders Software\Active Administrator\Preferences")
+                    .SetValue("TemplateBackgroundThreading", stored.ToString());
+                new MainMenu_InitTemplateBackgroundThreadingAction().Execute();
 
-            // The next start reads the stored choice back.
-            FrameworkManager.Instance.SetActiveTemplateBackgroundProcessing(true);
-            new MainMenu_InitTemplateBackgroundThreadingAction().Execute();
-            Assert.False(FrameworkManager.Instance.GetActiveTemplateBackgroundProcessing());
+                tools.ShowDropDown();
+                Assert.Equal(stored, background.Checked);
+                background.PerformClick();
+                tools.HideDropDown();
+                Assert.Equal(!stored, FrameworkManager.Instance.GetActiveTemplateBackgroundProcessing());
+
+                // The click stored the new choice for the next start.
+                FrameworkManager.Instance.SetActiveTemplateBackgroundProcessing(stored);
+                new MainMenu_InitTemplateBackgroundThreadingAction().Execute();
+                Assert.Equal(!stored, FrameworkManager.Instance.GetActiveTemplateBackgroundProcessing());
+            }
         }
 
         [Fact]

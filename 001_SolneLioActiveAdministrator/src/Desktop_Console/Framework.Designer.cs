@@ -52,6 +52,7 @@ namespace SolneLio.Active_Administrator.Desktop_Console
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool10 = new Infragistics.Win.UltraWinToolbars.ButtonTool("About");
             Infragistics.Win.UltraWinToolbars.StateButtonTool stateButtonTool2 = new Infragistics.Win.UltraWinToolbars.StateButtonTool("Check Active Templates In Background", "");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool11 = new Infragistics.Win.UltraWinToolbars.ButtonTool("StartPage");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool12 = new Infragistics.Win.UltraWinToolbars.ButtonTool("StartPage");
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Framework));
             this.Form1_Fill_Panel = new System.Windows.Forms.Panel();
@@ -180,6 +181,7 @@ namespace SolneLio.Active_Administrator.Desktop_Console
             popupMenuTool6.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
             buttonTool6.InstanceProps.IsFirstInGroup = true;
             popupMenuTool6.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            buttonTool12,
             buttonTool5,
             buttonTool6});
             buttonTool7.SharedProps.Caption = "Set Active Administrator Server";

@@ -80,6 +80,7 @@ namespace SolneLio.Active_Administrator.Desktop_Console
         {
             this.ultraExplorerBar1.Groups[0].Active = true;
             this.ultraExplorerBar1.PerformAction(UltraExplorerBarAction.CollapseTaskPane);
+            NavigateToSecurity();
            
         }
 
@@ -87,6 +88,7 @@ namespace SolneLio.Active_Administrator.Desktop_Console
         {
             this.ultraExplorerBar1.Groups[3].Active = true;
             this.ultraExplorerBar1.PerformAction(UltraExplorerBarAction.CollapseTaskPane);
+            NavigateToRecover();
             this.adRestoreBrowserControl1.DoRefreshBrowser();
         }
 
@@ -94,6 +96,7 @@ namespace SolneLio.Active_Administrator.Desktop_Console
         {
             this.ultraExplorerBar1.Groups[1].Active = true;
             this.ultraExplorerBar1.PerformAction(UltraExplorerBarAction.CollapseTaskPane);
+            NavigateToGPO();
            
         }
 
@@ -101,6 +104,7 @@ namespace SolneLio.Active_Administrator.Desktop_Console
         {
             this.ultraExplorerBar1.Groups[2].Active = true;
             this.ultraExplorerBar1.PerformAction(UltraExplorerBarAction.CollapseTaskPane);
+            this.NavigateToAuditing();
             this.auditingNavigationControl.DoRefreshBrowser();
            
         }

@@ -302,6 +302,12 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     item.Available = tool.SharedProps.Visible;
                 }
+                // A state button's Checked may have been set in code since the menu was built.
+                StateButtonTool state = tool as StateButtonTool;
+                if (state != null && item is ToolStripMenuItem)
+                {
+                    ((ToolStripMenuItem)item).Checked = state.Checked;
+                }
             }
         }
 

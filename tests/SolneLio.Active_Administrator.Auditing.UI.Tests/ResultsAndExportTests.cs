@@ -1,6 +1,9 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using SolneLio.Active_Administrator.Auditing.UI.Controls.Auditing;
@@ -36,6 +39,45 @@ namespace SolneLio.Active_Administrator.Auditing.UI.Tests
                 AuditingManager.Instance.IsDbAvailable = available;
                 AuditingManager.Instance.DeleteReport(report);
             }
+        }
+
+        /// <summary>
+        /// The report's rows come from SQL Server (none here): its DataInitialize is replaced by one
+        /// that hands it the rows of a DataTable; the rest of the run is the report's own.
+        /// </summary>
+        [Fact]
+        public void ReportRun_ShowsTheGeneratedDateAndEventCountInItsExport()
+        {
+            DataTable rows = new DataTable();
+            foreach (string column in new[] { "ComputerName", "AccountDisplayName", "ActionText", "Attr", "ChangeType", "ChangeValue", "AlertLogID" })
+                rows.Columns.Add(column);
+            rows.Columns.Add("TimeGenerated", typeof(DateTime));
+            for (int i = 0; i < 3; i++)
+                rows.Rows.Add("DC1", "admin", "User changed", DBNull.Value, DBNull.Value, DBNull.Value, i.ToString(), DateTime.UtcNow);
+
+            AlertLogReport report = new AlertLogReport();
+            EventHandler fromTable = delegate
+            {
+                foreach (string field in new[] { "TimeGenerated", "Server", "Account", "Details", "Attr", "ChangeType", "ChangeValue", "AlertLogID" })
+                    report.Fields.Add(field);
+                SetField(report, "_connection", new SqlConnection());
+                SetField(report, "_dataReader", rows.CreateDataReader());
+                SetField(report, "_totalEventCount", rows.Rows.Count);
+            };
+            typeof(DataDynamics.ActiveReports.ActiveReport).GetField("DataInitialize", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(report, fromTable);
+            report.Run();
+
+            string path = Path.GetTempFileName();
+            new DataDynamics.ActiveReports.Export.Text.TextExport().Export(report.Document, path);
+            string text = File.ReadAllText(path);
+            File.Delete(path);
+            Assert.Contains("Total events: 3.", text);
+            Assert.Contains("Report generated on " + DateTime.Now.ToShortDateString(), text);
+        }
+
+        private static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
         }
 
         /// <summary>

@@ -36,8 +36,16 @@ namespace SolneLio.Support.Diagnostics.Analyzer.Core
         {
             // This assumes the selected page is Shell's active tab, which
             // OnTabControlSelectedIndexChanged keeps in step. Removing a page does not always
-            // raise SelectedIndexChanged, so the page selected now is passed to Shell here.
-            _TabControl.TabPages.Remove( _TabControl.SelectedTab );
+            // raise SelectedIndexChanged, so the page selected now is passed to Shell here. Mono's
+            // TabControl does not show a page that moves into the removed page's index, so the
+            // neighbouring page is selected before the closed one is removed.
+            TabPage closed  = _TabControl.SelectedTab;
+            int index       = _TabControl.SelectedIndex;
+            if ( _TabControl.TabCount > 1 )
+            {
+                _TabControl.SelectedIndex = index + 1 < _TabControl.TabCount ? index + 1 : index - 1;
+            }
+            _TabControl.TabPages.Remove( closed );
             OnTabControlSelectedIndexChanged( this, EventArgs.Empty );
             if ( Shell.Tabs.Count == 0 )
             {

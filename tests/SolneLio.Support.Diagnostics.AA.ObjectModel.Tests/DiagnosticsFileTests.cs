@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using SolneLio.Support.Diagnostics.AA.ObjectModel;
 using SolneLio.Support.Diagnostics.AA.ObjectModel.Controls;
 using SolneLio.Support.Diagnostics.Analyzer.Core;
@@ -77,6 +78,56 @@ namespace SolneLio.Support.Diagnostics.AA.ObjectModel.Tests
             {
                 Shell.FileOpened -= onOpened;
                 Shell.ActiveTabClosed -= onClosed;
+            }
+        }
+
+        [Fact]
+        public void ClosingTheSelectedTabShowsTheOneLeft_AndClosingTheLastEmptiesTheWindow()
+        {
+            // The window subscribes to Shell's static events; they are put back as they were after.
+            FieldInfo[] events = typeof(Shell).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => f.FieldType == typeof(EventHandler)).ToArray();
+            object[] before = events.Select(f => f.GetValue(null)).ToArray();
+            // The window opens its first command-line argument, here the test host's own switch, and
+            // reports in a message box that it is no diagnostics file: the box is closed as it opens.
+            System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer { Interval = 100 };
+            dismiss.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+            dismiss.Start();
+            SldMainWindow window = new SldMainWindow();
+            dismiss.Stop();
+            try
+            {
+                window.Show();
+                TabControl tabs = (TabControl)window.Controls.Find("_TabControl", true).Single();
+                ToolStripItem close = window.Controls.OfType<ToolStrip>().Select(t => t.Items["_ToolStripButtonClose"]).Single(i => i != null);
+                Shell.Open(SamplePath);
+                Shell.Open(SamplePath);
+                TabPage second = tabs.TabPages[1];
+                tabs.SelectedIndex = 0;
+
+                close.PerformClick();
+                Assert.Same(second, tabs.SelectedTab);
+                Assert.Equal((Guid)second.Tag, Shell.ActiveTab.ID);
+                // Its tree is loaded in the background, then its root's view is shown beside it.
+                SplitContainer split = (SplitContainer)second.Controls[0].Controls[0];
+                TreeView tree = split.Panel1.Controls.OfType<TreeView>().Single();
+                for (int i = 0; i < 100 && tree.Nodes.Count == 0; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.True(tree.Visible);
+                Assert.Single(tree.Nodes);
+                Assert.True(split.Panel2.Controls[0].Visible);
+
+                close.PerformClick();
+                Assert.Equal(0, tabs.TabCount);
+                Assert.False(close.Enabled);
+            }
+            finally
+            {
+                window.Dispose();
+                for (int i = 0; i < events.Length; i++)
+                    events[i].SetValue(null, before[i]);
             }
         }
 

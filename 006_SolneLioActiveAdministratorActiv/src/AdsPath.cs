@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Text;
 using SolneLio.ActiveAdministrator.AAHelper;
 
 namespace SolneLio.Active_Administrator.Active_Templates
@@ -15,33 +13,12 @@ namespace SolneLio.Active_Administrator.Active_Templates
 
         public AdsPath(string path)
         {
-            m_pathname = new CWADsPathname(path, false);
+            m_pathname = new CWADsPathname(path, true);
         }
 
         public string SimpleDisplayPath
         {
-            get
-            {
-                List<string> values = new List<string>();
-                StringBuilder rdn = new StringBuilder();
-                string dn = m_pathname.GetX500DN();
-                for (int i = 0; i <= dn.Length; i++)
-                {
-                    if (i == dn.Length || dn[i] == ',')
-                    {
-                        string part = rdn.ToString();
-                        values.Add(part.Substring(part.IndexOf('=') + 1).Trim());
-                        rdn.Length = 0;
-                        continue;
-                    }
-                    if (dn[i] == '\\' && i + 1 < dn.Length)
-                    {
-                        rdn.Append(dn[i++]);
-                    }
-                    rdn.Append(dn[i]);
-                }
-                return string.Join(",", values);
-            }
+            get { return m_pathname.GetSimpleDisplayPath(); }
         }
     }
 }

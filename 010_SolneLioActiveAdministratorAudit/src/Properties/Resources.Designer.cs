@@ -1022,7 +1022,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Report generated on.
+        ///   Looks up a localized string similar to Report generated on {0}.
         /// </summary>
         internal static string ReportGeneratedMessage {
             get {
@@ -1130,7 +1130,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to To see each event&apos;s details, mouse over the row and click on the magnifying glass (If present).
+        ///   Looks up a localized string similar to Total events: {0}. To see each event&apos;s details, mouse over the row and click on the magnifying glass (If present).
         /// </summary>
         internal static string ReportSummaryMessage {
             get {

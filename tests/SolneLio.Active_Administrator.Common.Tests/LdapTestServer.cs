@@ -18,6 +18,7 @@ namespace SolneLio.Active_Administrator.Common.Tests
         readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
         readonly Dictionary<string, Dictionary<string, List<byte[]>>> _entries =
             new Dictionary<string, Dictionary<string, List<byte[]>>>(StringComparer.OrdinalIgnoreCase);
+        readonly List<Socket> _clients = new List<Socket>();
 
         public LdapTestServer()
         {
@@ -50,6 +51,10 @@ namespace SolneLio.Active_Administrator.Common.Tests
         public void Dispose()
         {
             _listener.Stop();
+            // Open connections are ended too, so no reader waits on them once the test is done.
+            lock (_clients)
+                foreach (Socket client in _clients)
+                    try { client.Shutdown(SocketShutdown.Both); } catch (ObjectDisposedException) { }
         }
 
         void Accept()
@@ -59,6 +64,8 @@ namespace SolneLio.Active_Administrator.Common.Tests
                 while (true)
                 {
                     TcpClient client = _listener.AcceptTcpClient();
+                    lock (_clients)
+                        _clients.Add(client.Client);
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }

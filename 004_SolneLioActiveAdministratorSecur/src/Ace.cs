@@ -31,7 +31,7 @@ namespace SolneLio.Active_Administrator.Security
         private string _guidInheritedObjectType = "";
 
         private string _inheritanceFlags;
-        private string _inheritedObjectAceType;
+        private string _inheritedObjectAceType = "";
         private int _accessMask;
         private int _aceFlags;
 

@@ -43,7 +43,7 @@ namespace SolneLio.Active_Administrator.Security.UI
 			m_filter = new FilterBuilder();
 			m_worker = new AsyncSearchWorker(path);
 			m_worker.PageCompleted += (_, args) => AddItems(args.PageResults);
-			m_worker.SearchFinished += (_, __) => FinishSearching();
+			m_worker.SearchFinished += (_, args) => FinishSearching(((System.ComponentModel.AsyncCompletedEventArgs)args).Error);
 			// This flag is what AddItems and FinishSearching check, since worker events can still
 			// arrive after the form is disposed.
 			Disposed += (sender, e) => m_disposed = true;
@@ -167,7 +167,7 @@ namespace SolneLio.Active_Administrator.Security.UI
 		/// <summary>
 		/// Prepares controls after search finished
 		/// </summary>
-		private void FinishSearching()
+		private void FinishSearching(Exception error)
 		{
 			// The worker can raise this after the form is gone, so a disposed form skips the
 			// update; the catch covers disposal that races past this check.
@@ -175,7 +175,7 @@ namespace SolneLio.Active_Administrator.Security.UI
 
 			try
 			{
-				ultraStatusBar1.Panels["StatusMessage"].Text = "Searching Finished.";
+				ultraStatusBar1.Panels["StatusMessage"].Text = error == null ? "Searching Finished." : "Searching failed: " + error.Message;
 				ubtnRun.Text = "Start";
 			}
 			catch(ObjectDisposedException)

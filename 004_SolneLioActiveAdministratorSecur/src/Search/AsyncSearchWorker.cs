@@ -177,9 +177,10 @@ namespace SolneLio.Active_Administrator.Security.Search
 
             if (handlers != null)
             {
-                // SearchFinished fires on both success and error; the exception is not passed on
-                // to handlers.
-                m_operation.Post(st => handlers(this, EventArgs.Empty), null);
+                // SearchFinished fires on both success and error; the exception is passed on to
+                // handlers in AsyncCompletedEventArgs.Error.
+                AsyncCompletedEventArgs args = new AsyncCompletedEventArgs(error, m_canceled, null);
+                m_operation.Post(st => handlers(this, args), null);
             }
             IsBusy = false;
             m_connection.Dispose();

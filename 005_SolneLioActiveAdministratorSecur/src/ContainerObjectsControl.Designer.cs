@@ -416,7 +416,7 @@ namespace SolneLio.Active_Administrator.Security.UI
             this.Controls.Add(this._ContainerObjectsControl_Toolbars_Dock_Area_Top);
             this.Controls.Add(this._ContainerObjectsControl_Toolbars_Dock_Area_Bottom);
             this.Name = "ContainerObjectsControl";
-            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.Size = new System.Drawing.Size(627, 296);
             this.Load += new System.EventHandler(this.ContainerObjectsControl_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ultraDataSourceContainerObjects)).EndInit();

@@ -100,8 +100,11 @@ namespace SolneLio.Active_Administrator.Security.UI
                 _adBrowser.treeViewMain.Refresh();
                 base.Execute();
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                base.Execute();
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Loading Active Directory...",
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }	
         }
     }

@@ -91,12 +91,14 @@ namespace SolneLio.Active_Administrator.Security.UI
             }
             catch (NullReferenceException )
             {
+                base.Execute();
                 // A null reference here is reported as partitions that could not be found. Other
                 // failures show the full exception.
                 MessageBox.Show("Unable to locate partitions for Domain Controller:  " + _dc.Name, "Error Locating Partitions", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
+                base.Execute();
                 ExceptionMessageBox emsg = new ExceptionMessageBox(ex);
                 emsg.Show(System.Windows.Forms.Application.OpenForms["Framework"]);
             }

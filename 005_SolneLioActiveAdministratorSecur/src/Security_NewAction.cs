@@ -18,6 +18,8 @@ namespace SolneLio.Active_Administrator.Security.UI
         
         public override void Execute()
         {
+            if (_adObject == null)
+                return;
             // Call new object.
             bool enable = false;
             // The wizard is started without its option enabled and with an empty last argument.

@@ -159,7 +159,7 @@ namespace SolneLio.Active_Administrator.Active_Templates
         /// <param name="toRemove"></param>
         public void RemovePermissions(IEnumerable<TemplatePermission> toRemove)
         {
-            foreach (TemplatePermission tp in toRemove)
+            foreach (TemplatePermission tp in toRemove.ToList())
             {
                 m_permissions.Remove(tp);
             }

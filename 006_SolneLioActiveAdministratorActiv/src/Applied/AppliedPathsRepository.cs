@@ -67,13 +67,16 @@ namespace SolneLio.Active_Administrator.Active_Templates.Applied
 				throw new ArgumentNullException("appliance", "Appliance should be not null to add to repository");
 			}
 			AppliedPath ap;
-			m_appliedPaths.TryGetValue(appliance.ContainerPath, out ap);
+			// The key is the LDAP form first cached for the container's GUID path, so the same
+			// container written in another LDAP form finds its existing entry.
+			string key = GetLdapPath(GetGuidPath(appliance.ContainerPath));
+			m_appliedPaths.TryGetValue(key, out ap);
 			if (ap == null)
 			{
 				// New entries store the GUID form of the path; the dictionary key stays the LDAP
 				// form.
 				ap = new AppliedPath(GetGuidPath(appliance.ContainerPath));
-				m_appliedPaths.Add(appliance.ContainerPath, ap);
+				m_appliedPaths.Add(key, ap);
 			}
 
 			AppliedActiveTemplate at = ap.FindTemplateById(template.ID);
@@ -188,7 +191,10 @@ namespace SolneLio.Active_Administrator.Active_Templates.Applied
 			if (!m_ldapPathsCache.ContainsKey(ldapPath))
 			{
 				var guidPath = m_adsService.GetGuidPathForLdapPath(ldapPath);
-				m_guidPathsCache.Add(guidPath, ldapPath);
+				if (!m_guidPathsCache.ContainsKey(guidPath))
+				{
+					m_guidPathsCache.Add(guidPath, ldapPath);
+				}
 				m_ldapPathsCache.Add(ldapPath, guidPath);
 			}
 

@@ -33,15 +33,15 @@ namespace SolneLio.Active_Administrator.Active_Templates
 		private void Rotate()
 		{
 			// Copies run from the highest number downward, so each file is copied before it would
-			// be overwritten. Example with count 2: file1 is copied to file2, then file0 to file1
-			// (the bare name).
+			// be overwritten. Example with count 2: file1 is copied to file2, then the current
+			// file (FulllPath) to file1.
 			for (int i = m_userPreferences.BackupFilesCount; i > 0; i--)
 			{
-				string fileTo = string.Format("{0}{1}.xml", m_userPreferences.FulllPath, i > 1 ? i.ToString() : "");
-				string fileFrom = string.Format("{0}{1}.xml", m_userPreferences.FulllPath, i - 1);
+				string fileTo = string.Format("{0}{1}.xml", m_userPreferences.FulllPath, i);
+				string fileFrom = i > 1 ? string.Format("{0}{1}.xml", m_userPreferences.FulllPath, i - 1) : m_userPreferences.FulllPath;
 
-				// File.Copy without overwrite throws if the target already exists.
-				File.Copy(fileFrom, fileTo);
+				// File.Copy with overwrite replaces an existing target.
+				File.Copy(fileFrom, fileTo, true);
 			}
 
 			// The count grows by one on every save and is stored at once.

@@ -43,14 +43,17 @@ namespace SolneLio.Active_Administrator.Active_Templates
                    Registry.LocalMachine.OpenSubKey(PATH, false) ??
                    Registry.LocalMachine.CreateSubKey(PATH))
             {
-                // When the values are absent, GetValue returns null. The int cast then throws, and
-                // StoragePath stays null. A count stored as anything other than a DWORD also fails
+                // When the values are absent, GetValue returns null. The count then keeps its default, and
+                // StoragePath stays null. A count stored as anything other than a DWORD fails
                 // the cast.
-                return new Preferences(m_fileName)
+                object count = rk.GetValue(m_filesCountEntryName);
+                Preferences prefs = new Preferences(m_fileName)
                 {
-                    StoragePath = (string) rk.GetValue(STORAGE),
-                    BackupFilesCount = (int) rk.GetValue(m_filesCountEntryName)
+                    StoragePath = (string) rk.GetValue(STORAGE)
                 };
+                if (count != null)
+                    prefs.BackupFilesCount = (int) count;
+                return prefs;
             }
         }
 

@@ -34,12 +34,13 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI
             if (_activeTemplate == null)
             {
                 MessageBox.Show("Please select an Active Template", "Active Administrator", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                EndCursor();
                 return;
             }
             // The second argument has the form "Name|UniqueID", for example "Helpdesk|42".
             _activeTemplate.AddDelegation(_path, _activeTemplate.Name + "|" + _activeTemplate.UniqueID, AALicensing.Ous);
-            // The wait cursor is begun before the template check, so the early return skips
-            // EndCursor.
+            // The wait cursor is begun before the template check, so the early return ends it
+            // first.
             new ActiveTemplates_LoadDelegationLinksAction().Execute();
 
             EndCursor();

@@ -38,25 +38,27 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI
 
         public override void Execute()
         {
-            // Each early return below leaves the wait cursor set, because EndCursor is reached
-            // only at the end.
+            // Each early return below calls EndCursor first, because the EndCursor at the end
+            // is reached only on the full path.
             BeginCursor();
 
             if (_activeTemplate == null)
             {
+                EndCursor();
                 return;
             }
 
             if (_linksList.Count <= 0)
             {
                 MessageBox.Show("Please select 1 or more delegation links.", "Active Administrator", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                EndCursor();
                 return;
             }
 
             DialogResult result = MessageBox.Show("Are you sure you wish to remove the selected delegation?", "Active Administrator",
                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 
-            if (result != DialogResult.Yes) { return; }
+            if (result != DialogResult.Yes) { EndCursor(); return; }
 
             ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates aAHelpClass = new ActiveAdministrator.AAHelper.ActiveTemplates.WActiveTemplates();
 

@@ -78,6 +78,27 @@ namespace SolneLio.Active_Administrator.Active_Templates.Tests
             }
         }
 
+        [Fact]
+        public void LinkedTemplateCannotTakeAnotherTemplatesName()
+        {
+            using (TemplateFolder folder = new TemplateFolder())
+            {
+                folder.Create("First", TemplateFolder.AllowRead);
+                folder.Create("Second", TemplateFolder.DenyDelete);
+                WActiveTemplates.ActiveTemplate stored = folder.Templates.Single(t => t.Name == "Second");
+                stored.GetATDelegationLinksList().Add(new WActiveTemplates.ActiveTemplate.ATDelegationLink { AccountSID = "S-1-5-32-544", ContainerPath = "LDAP://OU=Sales,DC=corp,DC=example" });
+                FakeView view = new FakeView();
+                WActiveTemplatePresenter presenter = new WActiveTemplatePresenter(folder.Manager.wActiveTemplates.GetActiveTemplateList(false), stored) { View = view };
+
+                view.Load();
+                view.TemplateName = "First";
+                view.Raise(ActiveTemplateCommand.Save);
+
+                Assert.Contains("already exists", view.Error);
+                Assert.Equal(new[] { "First", "Second" }, folder.Templates.Select(t => t.Name).OrderBy(n => n));
+            }
+        }
+
         /// <summary>
         /// The dialog's side as the presenter sees it: the name typed and the buttons pressed.
         /// </summary>

@@ -532,6 +532,15 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTempla
                 return false;
             }
 
+            // When modifying, a matching name is accepted only if it belongs to this same
+            // template, compared by ID.
+            if (m_templates.Exists(item => item.Name == View.TemplateName &&
+                                          new Guid(item.UniqueID) != m_currentActiveTemplate.ID))
+            {
+                View.ShowError(Properties.Resources.TemplateNamesDuplicatedMessage);
+                return false;
+            }
+
             // A template that is already linked needs explicit confirmation, showing the link
             // count; once confirmed, its permissions are removed from existing assignments before
             // saving.
@@ -543,18 +552,9 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTempla
                     return false;
                 }
 
-                var oldStyle = ConvertBack(m_currentActiveTemplate);
+                var oldStyle = new CSWActiveTemplate(m_oldStyleTemplate.UniqueID);
                 oldStyle.DeletePermissionsFromApplied(String.Empty, String.Empty);
                 return true;
-            }
-
-            // When modifying, a matching name is accepted only if it belongs to this same
-            // template, compared by ID.
-            if (m_templates.Exists(item => item.Name == View.TemplateName &&
-                                          new Guid(item.UniqueID) != m_currentActiveTemplate.ID))
-            {
-                View.ShowError(Properties.Resources.TemplateNamesDuplicatedMessage);
-                return false;
             }
 
             return true;
@@ -674,15 +674,15 @@ namespace SolneLio.Active_Administrator.Active_Templates.UI.Dialogs.ActiveTempla
             m_currentActiveTemplate.Description = View.TemplateDescription;
 
             CSWActiveTemplate template = ConvertBack(m_currentActiveTemplate);
-            // Here changes are applied before the container is updated, the reverse of the order
-            // used for creation.
-            template.ForceChangesToApplied(String.Empty, String.Empty);
 
             CSWActiveTemplatesContainer container = new CSWActiveTemplatesContainer();
             container.Load(String.Empty);
             // The stored entry is found by the original template's ID, so a renamed template
             // replaces its old entry.
             container.ModifyTemplate(m_oldStyleTemplate.UniqueID, template);
+            // As for creation, changes are applied after the container is updated; ModifyTemplate
+            // gave the copy the template's ID, so its delegations are found even after a rename.
+            template.ForceChangesToApplied(String.Empty, String.Empty);
         }
     }
 }

@@ -143,7 +143,7 @@ namespace Solnelio.Common.AdmxReader
                 + "ns:category[@name='" + categoryName + "']", _XmlNamespaceManager);
 
             // Add current category
-            admlDisplayName = AdmlResources.GetString(rdcNameNode.Attributes["name"].Value);
+            admlDisplayName = AdmlResources.GetString(rdcNameNode.Attributes["displayName"].Value);
 
             _CategoryList.Add(admlDisplayName);
 

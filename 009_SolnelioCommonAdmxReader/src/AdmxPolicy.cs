@@ -382,8 +382,8 @@ namespace Solnelio.Common.AdmxReader
                 // breaks the query.
                 XmlNode node = _PolicyDocument.SelectSingleNode("ns:policyDefinitions/ns:categories/ns:category[@name='" + categoryName + "']", _XmlNamespaceManager);
 
-                // The category's name attribute is used as the resource id for its display name.
-                displayName = _References["local"].AdmlResources.GetString(node.Attributes["name"].Value);
+                // The category's displayName attribute is used as the resource id for its display name.
+                displayName = _References["local"].AdmlResources.GetString(node.Attributes["displayName"].Value);
                 _CategoryList[_CurrentRootCategory].Add(displayName);
 
                 if (node.SelectSingleNode("ns:parentCategory", _XmlNamespaceManager) != null)
@@ -472,12 +472,11 @@ namespace Solnelio.Common.AdmxReader
         }
 
         /// <summary>
-        /// Returns the prefix of the first "using" element, not the target prefix. It throws when
-        /// the file declares no "using".
+        /// Returns the prefix of the file's own "target" element.
         /// </summary>
         private static string GetPolicyPrefix()
         {
-            var node = _PolicyDocument.SelectSingleNode("ns:policyDefinitions/ns:policyNamespaces/ns:using", _XmlNamespaceManager);
+            var node = _PolicyDocument.SelectSingleNode("ns:policyDefinitions/ns:policyNamespaces/ns:target", _XmlNamespaceManager);
             return node.Attributes["prefix"].Value;
         }
 

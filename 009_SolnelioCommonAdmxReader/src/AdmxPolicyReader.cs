@@ -271,6 +271,7 @@ namespace Solnelio.Common.AdmxReader
         {
             AsyncCallback handler = new AsyncCallback(EndLoadPolicies);
             LoadPolicesHandler synch = new LoadPolicesHandler(LoadPolicies);
+            _IsPoliciesLoading = true;
 
             return (synch.BeginInvoke(handler, null));
             
@@ -311,6 +312,8 @@ namespace Solnelio.Common.AdmxReader
             }
 
             _IsPoliciesLoading = true;
+            try
+            {
             AdmxPoliciesCollection policies = new AdmxPoliciesCollection();
             PolicyCategories = new AdmxCategoryCollection();
             // Clears the lookup table, because keys that remain from an earlier load would block
@@ -336,7 +339,11 @@ namespace Solnelio.Common.AdmxReader
             }
             this.IsPoliciesLoaded = true;
             OnPoliciesLoaded(EventArgs.Empty);
-            _IsPoliciesLoading = false;
+            }
+            finally
+            {
+                _IsPoliciesLoading = false;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using Solnelio.Common.AdmxReader;
 using Xunit;
 
@@ -42,6 +43,18 @@ namespace Solnelio.Common.AdmxReader.Tests
         public void UnknownRegistryEntryGivesEmpty()
         {
             Assert.True(CreateReader().GetPolicyInfo(Key, "NoSuchValue", "1").IsEmpty);
+        }
+
+        [Fact]
+        public void FailedLoadDoesNotBlockLaterCalls()
+        {
+            AdmxPolicyReader reader = new AdmxPolicyReader(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), "en-US");
+            Assert.ThrowsAny<System.Exception>(() => reader.GetPolicyInfo(Key, "ScreenSaveActive", "1"));
+
+            Task<System.Exception> second = Task.Run(() => Record.Exception(() => reader.GetPolicyInfo(Key, "ScreenSaveActive", "1")));
+
+            Assert.True(second.Wait(10000));
+            Assert.NotNull(second.Result);
         }
     }
 }

@@ -115,8 +115,8 @@ namespace Solnelio.Common.AdmxReader
 
             // Set parent key for children
             SetPresentationId();
-            // When the policy node has no key attribute, ParentKey keeps the value from the
-            // previous policy processed, so child elements without a key can inherit a stale key.
+            // When the policy node has no key attribute, ParentKey is cleared, so child elements
+            // without a key do not inherit the key of a previously processed policy.
             SetParentKey();
             
             // To build the Presentation, the Presentation's Name needs to be obtained from
@@ -149,10 +149,14 @@ namespace Solnelio.Common.AdmxReader
         /// </summary>
         private static void SetParentKey()
         {
-            // If the attribute is absent the previous value is left in place rather than cleared.
+            // If the attribute is absent the previous value is cleared.
             if (PolicyNode.Attributes["key"] != null)
             {
                 ParentKey = PolicyNode.Attributes["key"].InnerText;
+            }
+            else
+            {
+                ParentKey = null;
             }
         }
 

@@ -72,9 +72,8 @@ namespace Solnelio.Common.AdmxReader
         {
             // Names are compared ignoring case, so "WIN7" and "win7" are equal. GetHashCode and
             // Equals(object) are not overridden here, so hash-based collections and non-generic
-            // comparisons still use reference identity. Passing null throws a
-            // NullReferenceException.
-            return String.Compare(_Name, other.Name, true) == 0;
+            // comparisons still use reference identity. Passing null returns false.
+            return other != null && String.Compare(_Name, other.Name, true) == 0;
         }
     }
 }

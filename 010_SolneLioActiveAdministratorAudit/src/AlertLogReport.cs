@@ -265,8 +265,8 @@ namespace SolneLio.Active_Administrator.Auditing.UI
         {
             // A missing HideReportCompanyInfo value counts as 0 and shows the company labels. Any
             // nonzero value hides them. The cast needs a DWORD value. This runs for every page.
-            RegistryKey aaSettings = Registry.LocalMachine.CreateSubKey("SOFTWARE\\SolneLio Corporation\\Active Administrator\\Settings");
-            int hideReportCompanyInfo = (int)aaSettings.GetValue("HideReportCompanyInfo", 0);
+            RegistryKey aaSettings = Registry.LocalMachine.OpenSubKey("SOFTWARE\\SolneLio Corporation\\Active Administrator\\Settings", false);
+            int hideReportCompanyInfo = aaSettings == null ? 0 : (int)aaSettings.GetValue("HideReportCompanyInfo", 0);
             bool displayCompanyInfo = hideReportCompanyInfo == 0;
             labCompanyName.Visible = displayCompanyInfo;
             labCompanyLink.Visible = displayCompanyInfo;

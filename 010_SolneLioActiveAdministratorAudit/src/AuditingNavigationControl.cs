@@ -744,7 +744,10 @@ namespace SolneLio.Active_Administrator.Auditing.UI
                 else
                 {
                     utReports.SelectedNodes.Clear();
-                    utReports.ActiveNode.Selected = true;
+                    if (utReports.ActiveNode != null)
+                    {
+                        utReports.ActiveNode.Selected = true;
+                    }
                 }
             }
             else if (e.Tool.Key.Equals("AuditingMenu"))

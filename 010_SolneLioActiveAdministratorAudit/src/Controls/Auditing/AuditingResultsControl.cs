@@ -64,6 +64,11 @@ namespace SolneLio.Active_Administrator.Auditing.UI.Controls.Auditing
                 r.ReportFilter.Updated += ReportFilter_Updated;
             }
             _currentReport = AuditingManager.Instance.CurrentReport;
+            if (_currentReport != null)
+            {
+                _currentReport.ScheduleCreated += actReportScheduleCreated;
+                _currentReport.ScheduleDeleted += actReportScheduleDeleted;
+            }
             UpdateReportResultsView();
             AuditingManager.Instance.CurrentReportChanging += Instance_CurrentReportChanging;
             AuditingManager.Instance.CurrentReportChanged += Instance_CurrentReportChanged;
@@ -147,6 +152,10 @@ namespace SolneLio.Active_Administrator.Auditing.UI.Controls.Auditing
                     worker.ReportProgress(0, readFromDb);
                 }
                 e.Result = null;
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                }
             }
             catch (Exception x)
             {

@@ -123,6 +123,10 @@ namespace SolneLio.Active_Administrator.Auditing.UI
                         return;
                     }
 
+                    ReportSqlAuthenticationModeType oldAuthenticationMode = _Report.AuthenticationMode;
+                    string oldUserName = _Report.UserName;
+                    string oldPassword = _Report.Password;
+
                     //Server and Instance for reports are always AA, set here.
                     _Report.DatabaseServer = AuditingManager.Instance.DefaultReportSqlInstance;
                     _Report.DatabaseInstance = AuditingManager.Instance.DefaultReportDatabaseName;
@@ -142,8 +146,8 @@ namespace SolneLio.Active_Administrator.Auditing.UI
                     }
 
                     // The report is filled in before the check because DataConnection is built
-                    // from it. If the check fails, those settings stay on the report and only the
-                    // close is cancelled. Only an existing report is saved here; a new one is left
+                    // from it. If the check fails, the earlier sign-in mode, user name and password
+                    // are put back and the close is cancelled. Only an existing report is saved here; a new one is left
                     // to the caller.
                     if (ValidateSqlConnection())
                     {
@@ -156,6 +160,9 @@ namespace SolneLio.Active_Administrator.Auditing.UI
                     }
                     else
                     {
+                        _Report.AuthenticationMode = oldAuthenticationMode;
+                        _Report.UserName = oldUserName;
+                        _Report.Password = oldPassword;
                         e.Cancel = true;
                     }
                 }

@@ -68,6 +68,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
 			{
 				// The view is reset first, so a null item leaves option 0 with an empty, disabled
 				// list.
+				_filterItem = null;
 				this.ultraOptionSet.CheckedIndex = 0;
 				this.lvUsers.Items.Clear();
 				this.lvUsers.Enabled = false;

@@ -40,5 +40,18 @@ namespace SolneLio.Active_Administrator.Auditing.UI.Tests
             Assert.Equal(DateTimeFilterType.LastAge, stored.DateTimeType);
             Assert.Equal(7, stored.TimeInterval);
         }
+
+        [Fact]
+        public void UsersEditor_ShowingAnotherFilter_LeavesThePreviousOneAsItWas()
+        {
+            AaUsersFilterItem first = _report.UsersFilter;
+            first.AllUsed = false;
+            first.IsInclusive = true;
+            UsersFilterItemEditor editor = new UsersFilterItemEditor(first);
+
+            editor.FilterItem = new AaUsersFilterItem(_report.ID);
+
+            Assert.False(first.AllUsed);
+        }
     }
 }

@@ -1340,16 +1340,15 @@ namespace SolneLio.Active_Administrator.Auditing
 
         internal string RetrieveDefaultReportSqlServerInstance()
         {
-            // CreateSubKey creates the key under HKLM when it is missing, so it needs write access
-            // there. An absent value yields an empty string.
-            RegistryKey dbKey = Registry.LocalMachine.CreateSubKey(DbRegistryKeyPath);
-            return dbKey.GetValue("ServerName", string.Empty) as string;
+            // The key is opened for reading only; a missing key or value yields an empty string.
+            RegistryKey dbKey = Registry.LocalMachine.OpenSubKey(DbRegistryKeyPath);
+            return null == dbKey ? string.Empty : dbKey.GetValue("ServerName", string.Empty) as string;
         }
 
         internal string RetrieveDefaultReportDatabaseName()
         {
-            RegistryKey dbKey = Registry.LocalMachine.CreateSubKey(DbRegistryKeyPath);
-            return dbKey.GetValue("DatabaseName", string.Empty) as string;
+            RegistryKey dbKey = Registry.LocalMachine.OpenSubKey(DbRegistryKeyPath);
+            return null == dbKey ? string.Empty : dbKey.GetValue("DatabaseName", string.Empty) as string;
         }
 
         /// <summary>
@@ -1369,10 +1368,10 @@ namespace SolneLio.Active_Administrator.Auditing
         }
         internal int RetrieveDefaultReportDatabaseTimeout()
         {
-            RegistryKey dbKey = Registry.LocalMachine.CreateSubKey(DbRegistryKeyPath);
+            RegistryKey dbKey = Registry.LocalMachine.OpenSubKey(DbRegistryKeyPath);
             // Only a string value is parsed, so a missing, non-string or non-numeric value gives
             // 15.
-            string strVal = dbKey.GetValue("Timeout", string.Empty) as string;
+            string strVal = null == dbKey ? null : dbKey.GetValue("Timeout", string.Empty) as string;
             int val = 15;
             if (!int.TryParse(strVal, out val))
             {
@@ -1391,8 +1390,8 @@ namespace SolneLio.Active_Administrator.Auditing
 
         internal string RetrieveAaSharePath()
         {
-            RegistryKey key = Registry.LocalMachine.CreateSubKey(PreferencesRegistryKeyPath);
-            string sharePathTemplate = key.GetValue("PreferredShare", string.Empty) as string;
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(PreferencesRegistryKeyPath);
+            string sharePathTemplate = null == key ? string.Empty : key.GetValue("PreferredShare", string.Empty) as string;
             // The value is null only when it exists but is not a string, because the default
             // covers a missing value.
             if (sharePathTemplate == null)

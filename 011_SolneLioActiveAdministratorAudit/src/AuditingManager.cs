@@ -385,12 +385,12 @@ namespace SolneLio.Active_Administrator.Auditing
             get
             {
                 // SMTP settings live under LocalMachine and are shared by every user of the
-                // machine, unlike the per-user preferences under CurrentUser. CreateSubKey opens
-                // the key, or creates it if it is missing.
-                RegistryKey key = Registry.LocalMachine.CreateSubKey(AppRegistryKeyPath);
+                // machine, unlike the per-user preferences under CurrentUser. OpenSubKey opens
+                // the key for reading; a missing key reads as an empty string.
+                RegistryKey key = Registry.LocalMachine.OpenSubKey(AppRegistryKeyPath);
                 // A value of another registry type makes the "as" cast yield null, which is why
                 // SendEmail and CanSendEmail test for null as well as blank.
-                return (key.GetValue("SMTPFromEmail", string.Empty)) as string;
+                return null == key ? string.Empty : (key.GetValue("SMTPFromEmail", string.Empty)) as string;
             }
             set
             {
@@ -411,8 +411,8 @@ namespace SolneLio.Active_Administrator.Auditing
         {
             get
             {
-                RegistryKey key = Registry.LocalMachine.CreateSubKey(AppRegistryKeyPath);
-                return (key.GetValue("SMTPHost", string.Empty)) as string;
+                RegistryKey key = Registry.LocalMachine.OpenSubKey(AppRegistryKeyPath);
+                return null == key ? string.Empty : (key.GetValue("SMTPHost", string.Empty)) as string;
             }
             set
             {
@@ -435,10 +435,10 @@ namespace SolneLio.Active_Administrator.Auditing
         {
             get
             {
-                RegistryKey key = Registry.LocalMachine.CreateSubKey(AppRegistryKeyPath);
+                RegistryKey key = Registry.LocalMachine.OpenSubKey(AppRegistryKeyPath);
                 // An int written by the setter is stored as a DWORD and unboxes back to int. An
                 // absent value gives the standard SMTP port 25.
-                return (int)(key.GetValue("SMTPPort", 25));
+                return null == key ? 25 : (int)(key.GetValue("SMTPPort", 25));
             }
             set
             {
@@ -576,7 +576,8 @@ namespace SolneLio.Active_Administrator.Auditing
                 throw new InvalidOperationException("SMTP Host must have a value");
             }
 
-            MailMessage message = new MailMessage();
+            using (MailMessage message = new MailMessage())
+            {
             // MailAddress throws FormatException for a malformed address, here for both the sender
             // and the recipient.
             message.From = new MailAddress(SMTPFromEmail);
@@ -602,6 +603,7 @@ namespace SolneLio.Active_Administrator.Auditing
                 client.Credentials = new NetworkCredential(EmailUserName.Trim(), EmailPassword);
             }
             client.Send(message);
+            }
         }
 
         #endregion

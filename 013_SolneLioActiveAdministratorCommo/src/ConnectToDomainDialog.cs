@@ -147,7 +147,7 @@ namespace SolneLio.Active_Administrator.Common.UI
 			catch (Exception ex)
 			{
 				ExceptionMessageBox emb = new ExceptionMessageBox(ex);
-				emb.Show(this.Parent);
+				this.Invoke((MethodInvoker)delegate { emb.Show(this.Parent); });
 			}
 		}
 

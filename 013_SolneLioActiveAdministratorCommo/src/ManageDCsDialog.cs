@@ -197,7 +197,8 @@ namespace SolneLio.Active_Administrator.Common.UI
 
       public void StartBusyMode()
       {
-         // Busy mode disables Add, OK, Connect, Remove and the domain box while the worker runs.
+         // Busy mode disables Add, OK, Connect, Remove, the domain box and the extended-information
+         // box while the worker runs.
          // RunWorkerAsync throws if the worker is already busy, so controls that start it must
          // stay disabled until EndBusyMode.
          OnBusyModeChanged(true, "Loading...");
@@ -374,6 +375,7 @@ namespace SolneLio.Active_Administrator.Common.UI
             buttonConnectToDomain.Enabled = false;
             buttonRemove.Enabled = false;
             textBoxCurrentDomain.Enabled = false;
+            checkBoxRetrieveExtendedInformation.Enabled = false;
             labelLoadingStatusAvailableDCs.Visible = true;
             labelLoadingStatusAvailableDCs.Text = args.LoadingStatus;
          }
@@ -386,6 +388,7 @@ namespace SolneLio.Active_Administrator.Common.UI
             buttonConnectToDomain.Enabled = true;
             buttonRemove.Enabled = true;
             textBoxCurrentDomain.Enabled = true;
+            checkBoxRetrieveExtendedInformation.Enabled = true;
 
             labelLoadingStatusAvailableDCs.Visible = false;
          }

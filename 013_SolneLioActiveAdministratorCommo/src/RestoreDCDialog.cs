@@ -281,6 +281,7 @@ namespace SolneLio.Active_Administrator.Common.UI
                 buttonOK.Enabled = false;
                 buttonConnectToDomain.Enabled = false;
                 textBoxCurrentDomain.Enabled = false;
+                checkBoxRetrieveExtendedInformation.Enabled = false;
 
                 labelLoadingAvailableDCs.Visible = true;
             }
@@ -291,6 +292,7 @@ namespace SolneLio.Active_Administrator.Common.UI
                 buttonOK.Enabled = true;
                 buttonConnectToDomain.Enabled = true;
                 textBoxCurrentDomain.Enabled = true;
+                checkBoxRetrieveExtendedInformation.Enabled = true;
 
                 labelLoadingAvailableDCs.Visible = false;
             }

@@ -224,7 +224,7 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
                     // Path.GetDirectoryName returns "" for a bare file name such as "db.mdf", so a
                     // value with no folder part is rejected. Invalid path characters make it
                     // throw, and that lands in the catch below.
-                    if (filePath == "" )
+                    if (string.IsNullOrEmpty(filePath))
                     {
                         errorProvider1.SetError(textBoxDataFilePath, Properties.Resources.DataFilePathIllegalError);
                         return true;
@@ -256,7 +256,7 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
                     string fileName = Path.GetFileName(textBoxLogFilePath.Text);
                     string filePath = Path.GetDirectoryName(textBoxLogFilePath.Text);
 
-                    if (filePath == "" )
+                    if (string.IsNullOrEmpty(filePath))
                     {
                         errorProvider2.SetError(textBoxLogFilePath, Properties.Resources.LogFilePathIllegalError);
                         return true;

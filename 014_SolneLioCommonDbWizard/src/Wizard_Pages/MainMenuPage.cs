@@ -181,6 +181,11 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
         {
             try
             {
+                if (this.listBoxOpName.SelectedIndex < 0)
+                {
+                    return;
+                }
+
                 this.EnableNextButton();
 
                 this.LoadDescription();

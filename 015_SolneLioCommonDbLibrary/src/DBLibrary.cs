@@ -253,6 +253,7 @@ namespace SolneLio.Common.DbLibrary
 
         public void PerformDatabaseMaintenance(bool performConsistencyChecks, bool resetIdentityColumns, bool rebuildIndexes, BackgroundWorkerExt backgroundWorkerExt)
         {
+            bool singleUserModeSet = false;
             try
             {
                 // The current access mode is captured before switching to Single so that the same
@@ -267,6 +268,7 @@ namespace SolneLio.Common.DbLibrary
                     // may impact
                     ReportProgress.Update("Set User Access Mode", backgroundWorkerExt);
                     _smoServices.SetUserAccessMode(_currentDatabase, DatabaseUserAccess.Single, backgroundWorkerExt);
+                    singleUserModeSet = true;
                 }
 
                 if (performConsistencyChecks)
@@ -307,6 +309,20 @@ namespace SolneLio.Common.DbLibrary
             catch (Exception e)
             {
                 EventLogger.WriteToEventLog(e, EventLogEntryType.Error);
+
+                // Return the database to its original access mode if a task failed
+                if (singleUserModeSet)
+                {
+                    try
+                    {
+                        _smoServices.SetUserAccessMode(_currentDatabase, _userMode, backgroundWorkerExt);
+                    }
+                    catch (Exception restoreException)
+                    {
+                        EventLogger.WriteToEventLog(restoreException, EventLogEntryType.Error);
+                    }
+                }
+
                 throw e;
             }
         }

@@ -444,7 +444,7 @@ namespace SolneLio.Common.DbLibrary.Services
             {
                 // If creation fails, the error is shown to the user. Which form is used depends on
                 // whether a form is active, since ExceptionMessageBox needs an owner window. The
-                // method then carries on and returns the login object.
+                // exception is then passed on to the caller.
                 sqlLogin.Create();
             }
             catch (Exception ex)
@@ -459,6 +459,7 @@ namespace SolneLio.Common.DbLibrary.Services
                     ExceptionMessageBox emb = new ExceptionMessageBox(exception);
                     emb.Show(Form.ActiveForm);
                 }
+                throw;
             }
 
             EventLogger.AppendJournal("Login created successfully: " + sqlLogin.Name);

@@ -887,6 +887,7 @@ namespace SolneLio.Active_Administrator.Common
 			if (string.Compare(_dirEntry.SchemaClassName, "organizationalUnit", StringComparison.OrdinalIgnoreCase) == 0 ||
 				string.Compare(_dirEntry.SchemaClassName, "container", StringComparison.OrdinalIgnoreCase) == 0 ||
 				string.Compare(_dirEntry.SchemaClassName, "domain", StringComparison.OrdinalIgnoreCase) == 0 ||
+				string.Compare(_dirEntry.SchemaClassName, "domainDNS", StringComparison.OrdinalIgnoreCase) == 0 ||
 				string.Compare(_dirEntry.SchemaClassName, "site", StringComparison.OrdinalIgnoreCase) == 0)
 				return true;
 
@@ -896,7 +897,7 @@ namespace SolneLio.Active_Administrator.Common
 		protected bool HasChildren(ADObject _obj)
 		{
 			DirectoryEntry _dirEntry = new DirectoryEntry(_obj.Path);
-			return _dirEntry.Children == null;
+			return _dirEntry.Children.GetEnumerator().MoveNext();
 		}
 
 		protected int GetChildCount(DirectoryEntry directoryEntry)

@@ -465,10 +465,10 @@ namespace SolneLio.Active_Administrator.Common
 		{
 			try
 			{
-                // The key is opened for writing even though it is only read. A caller without
-                // write access gets a SecurityException that is caught below, so it never reaches
-                // the handler in LoadRegistrySettings.
-                RegistryKey settingsKey = Registry.LocalMachine.OpenSubKey( keyPath, true );
+                // The key is opened for reading only. A caller without read access gets a
+                // SecurityException that is caught below, so it never reaches the handler in
+                // LoadRegistrySettings.
+                RegistryKey settingsKey = Registry.LocalMachine.OpenSubKey( keyPath, false );
 
 				if( settingsKey==null )
 					return null;

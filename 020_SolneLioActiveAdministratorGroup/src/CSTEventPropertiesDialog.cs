@@ -49,9 +49,13 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
             InitializeComponent();
 
             // With no row the dialog opens empty: _groupPolicyManager stays null, so the Up and
-            // Down buttons would throw on click.
+            // Down buttons are disabled.
             if (row == null)
+            {
+                buttonUp.Enabled = false;
+                buttonDown.Enabled = false;
                 return;
+            }
 
             _groupPolicyManager = GroupPolicyManager.Instance;
             _event = row.Tag as CWGPEventComputerNode.CWOUEvent;
@@ -64,9 +68,8 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
         private void RegisterEventHandlers()
         {
             _eventPropertiesChangedDelegate = new GroupPolicyManager.cstEventPropertiesChanged_EventHandler(this.OnEventPropertiesChanged);
-            // The handler is added to the shared GroupPolicyManager instance and is never removed
-            // in this class, so the manager keeps the dialog reachable after it closes unless it
-            // is removed elsewhere.
+            // The handler is added to the shared GroupPolicyManager instance and is removed
+            // when the dialog is disposed.
             _groupPolicyManager.cstEventPropertiesChanged_Event += _eventPropertiesChangedDelegate;
         }
 
@@ -131,6 +134,9 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
         {
             if (disposing && components != null)
                 components.Dispose();
+
+            if (disposing && _groupPolicyManager != null && _eventPropertiesChangedDelegate != null)
+                _groupPolicyManager.cstEventPropertiesChanged_Event -= _eventPropertiesChangedDelegate;
 
             base.Dispose(disposing);
         }

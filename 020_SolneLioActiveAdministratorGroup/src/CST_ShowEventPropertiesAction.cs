@@ -18,8 +18,10 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
 
         public override void Execute()
         {
-            CSTEventPropertiesDialog dlgEventProperties = new CSTEventPropertiesDialog(_row);
-            dlgEventProperties.ShowDialog();
+            using (CSTEventPropertiesDialog dlgEventProperties = new CSTEventPropertiesDialog(_row))
+            {
+                dlgEventProperties.ShowDialog();
+            }
         }
     }
 }

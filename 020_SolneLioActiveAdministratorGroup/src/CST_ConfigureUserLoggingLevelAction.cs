@@ -10,9 +10,9 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
         public CST_ConfigureUserLoggingLevelAction()
         {
             _comboUserLoggingLevel = _cstVerboseLoggingCtl.ultraComboEditorUserLoggingLevel;
-            // The checkbox value is negated, so Execute enables the level combo when the box is
-            // unchecked at construction time.
-            _generateUserLoggingEnabled = !_cstVerboseLoggingCtl.ultraCheckEditorGenerateVerboseUserConfigurationLogging.Checked;
+            // The checkbox value is taken as is, so Execute enables the level combo when the box is
+            // checked at construction time.
+            _generateUserLoggingEnabled = _cstVerboseLoggingCtl.ultraCheckEditorGenerateVerboseUserConfigurationLogging.Checked;
         }
 
         public override void Execute()

@@ -100,9 +100,11 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
         }
         private void treeViewMain_AfterExpand(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)
         {
-            object obj = e.TreeNode.Tag;
-            // Only nodes whose Tag is a DomainController change the current domain controller and
-            // domain. Expanding any other node leaves both unchanged.
+            // A domain controller node's Tag wraps its DomainController in a TagObjectHelper.
+            TagObjectHelper helper = e.TreeNode.Tag as TagObjectHelper;
+            object obj = helper != null ? helper.WrappedObject : e.TreeNode.Tag;
+            // Only domain controller nodes change the current domain controller and domain.
+            // Expanding any other node leaves both unchanged.
             if (obj is System.DirectoryServices.ActiveDirectory.DomainController)
             {
                 System.DirectoryServices.ActiveDirectory.DomainController dc = obj as System.DirectoryServices.ActiveDirectory.DomainController;

@@ -120,6 +120,11 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
         /// <param name="args"></param>
         private void OnSelectionChanged(object sender, CSTSelectionChanged_EventArgs args)
         {
+            if (ultraGridGpoEvents.ActiveRow == null)
+            {
+                return;
+            }
+
             // UpDownFlag true steps up one row and false steps down one row.
             if (args.UpDownFlag == true)
             {

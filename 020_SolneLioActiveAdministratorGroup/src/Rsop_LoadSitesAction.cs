@@ -47,9 +47,9 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
                 }
             }
 
-            // With no default, the first site is chosen; with an empty site list, index 0 is out
-            // of range.
-            if (_comboEditor.Text == "")
+            // With no default, the first site is chosen; with an empty site list, nothing is
+            // selected.
+            if (_comboEditor.Text == "" && _comboEditor.Items.Count > 0)
             {
                 _comboEditor.SelectedIndex = 0;
                 _comboEditor.Tag = _comboEditor.Text;

@@ -16,7 +16,7 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
         {
             // The handle is ignored here; subclasses that override the parameterless Execute get
             // that behaviour through this call.
-            base.Execute();
+            Execute();
         }
     }
 }

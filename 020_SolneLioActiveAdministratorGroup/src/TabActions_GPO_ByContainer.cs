@@ -507,7 +507,7 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI {
         {
             UltraTreeNode _node = this._browserTreeView.ActiveNode;
             // Returns null when the active node is tagged with anything other than a GPO item.
-            CWGPOHistory.GPOItem _sGpoItem = _node.Tag as CWGPOHistory.GPOItem;
+            CWGPOHistory.GPOItem _sGpoItem = (_node == null) ? null : _node.Tag as CWGPOHistory.GPOItem;
             return _sGpoItem;
         }
 

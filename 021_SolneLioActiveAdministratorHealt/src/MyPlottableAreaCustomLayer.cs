@@ -112,7 +112,7 @@ namespace SolneLio.Active_Administrator.Health_Monitoring
     public bool Visible
     {
       get { return _visible; }
-      set { _visible = false; }
+      set { _visible = value; }
     }
   }
 }

@@ -20,6 +20,11 @@ namespace SolneLio.Active_Administrator.Health_Monitoring
     private CounterSample oldSample;
     private CounterSample newSample;
 
+    /// <summary>
+    /// Counter kept between calls to GetNextPerfCounter, so NextValue has a previous reading.
+    /// </summary>
+    private PerformanceCounter nextValueCounter;
+
     public PerformanceHealthMonitors()
     {
     }
@@ -93,7 +98,13 @@ namespace SolneLio.Active_Administrator.Health_Monitoring
       {
         // Uses the counter's own NextValue instead of the sample fields, so this path does not
         // touch oldSample or newSample.
-        PerformanceCounter perfCounter = new PerformanceCounter(healthParams.CounterObject, healthParams.CounterName, healthParams.CounterInstance);
+        if (nextValueCounter == null || nextValueCounter.CategoryName != healthParams.CounterObject || nextValueCounter.CounterName != healthParams.CounterName || nextValueCounter.InstanceName != healthParams.CounterInstance)
+        {
+          if (nextValueCounter != null)
+            nextValueCounter.Dispose();
+          nextValueCounter = new PerformanceCounter(healthParams.CounterObject, healthParams.CounterName, healthParams.CounterInstance);
+        }
+        PerformanceCounter perfCounter = nextValueCounter;
         float eventValue = perfCounter.NextValue();
        
         UpdateDataTable(dataTable, eventValue);

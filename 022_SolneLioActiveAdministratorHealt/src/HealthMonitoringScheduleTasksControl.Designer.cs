@@ -225,6 +225,7 @@ namespace SolneLio.Active_Administrator.Health_Monitoring.UI
             // Use HealthMonitoringParams as the common link in the drag/drop operation
             HealthMonitoringParams gb = se[0].Tag as HealthMonitoringParams;
             UltraGridRow row = ultraGrid1.ActiveRow;
+            if (row == null) { return; }
             int TestId = (int) row.Cells["TestID"].Value;
             DataTable table =   _dataSet.Tables["Tasks"];
 

@@ -31,7 +31,7 @@ namespace SolneLio.Active_Administrator.Health_Monitoring.UI
             {
                 //Send using .NET 2.0 Code
                 MailMessage mail = new MailMessage();
-                mail.From = new MailAddress ("AA 5.0 Health Monitoring Test");
+                mail.From = new MailAddress (_toEmail, "AA 5.0 Health Monitoring Test");
                 mail.To.Add(new MailAddress (_toEmail));
                 mail.Subject = _msgSubject;
                 mail.Body = _msgBody;

@@ -654,9 +654,10 @@ namespace SolneLio.Active_Administrator.Restore.UI
             
             foreach (String dom in _domainFolders)
                 _adRestoreDomainsCombo.Items.Add(dom);
-            // SelectedIndex 0 assumes at least one domain folder was found. An empty list would
-            // set an index that does not exist in the combo.
-            _adRestoreDomainsCombo.SelectedIndex = 0;
+            // SelectedIndex 0 is set only when at least one domain folder was found. An empty list
+            // leaves the combo with no selection.
+            if (_adRestoreDomainsCombo.Items.Count > 0)
+                _adRestoreDomainsCombo.SelectedIndex = 0;
         }
 
         private List<String> GetDomainFolders() 

@@ -49,6 +49,14 @@ namespace SolneLio.Active_Administrator.Restore.Tests
             ADRestoreBrowserControl browser = new ADRestoreBrowserControl();
             browser.CreateControl();
             ADRestoreTab tab = (ADRestoreTab)new ADRestoreView().Items[0].Control;
+
+            // A backup folder with no domain folders leaves the domain list empty.
+            string backupDir = NavigationManager.Instance.ADBackupDir;
+            NavigationManager.Instance.ADBackupDir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
+            new ADRestore_LoadDomainsAction().Execute();
+            Assert.Empty(Named<UltraComboEditor>(tab, "ultraComboEditorDomains").Items);
+            NavigationManager.Instance.ADBackupDir = backupDir;
+
             // The location control shows the backup folder when the page loads.
             Named<Control>(tab, "ultraTextEditorArchivePath").Text = NavigationManager.Instance.ADBackupDir;
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.DirectoryServices;
 using System.Text;
 using System.Net;
+using System.Diagnostics;
 
 namespace SolneLio.AA.Auditing
 {
@@ -314,9 +315,9 @@ namespace SolneLio.AA.Auditing
         /// <seealso cref="IAsyncResult"/>
         public IAsyncResult BeginWriteEntry()
         {
-            // EndWriteEntry is passed as the completion callback, so the delegate is always ended
-            // on the pool thread and the caller does not need to call it.
-            var cb = new AsyncCallback(EndWriteEntry);
+            // EndWriteEntryCallback is passed as the completion callback, so the delegate is always
+            // ended on the pool thread and the caller does not need to call EndWriteEntry.
+            var cb = new AsyncCallback(EndWriteEntryCallback);
             var writer = new WriteAuditEntryHandler(WriteEntry);
             return writer.BeginInvoke(cb, null);
         }
@@ -333,6 +334,21 @@ namespace SolneLio.AA.Auditing
             // EndInvoke rethrows any exception raised by WriteEntry on the worker thread, such as
             // an AuditingException.
             writer.EndInvoke(ar);
+        }
+
+        /// <summary>
+        /// Completion callback for BeginWriteEntry; ends the write and traces any error.
+        /// </summary>
+        private void EndWriteEntryCallback(IAsyncResult ar)
+        {
+            try
+            {
+                EndWriteEntry(ar);
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError(ex.ToString());
+            }
         }
 
         /// <summary>

@@ -193,8 +193,9 @@ namespace SolneLio.AA.DB.Control
 						//
 						CDataFieldAttribute dfAttribute = (CDataFieldAttribute) attr;
 						// Every annotated column must be present in the reader, and its value must
-						// be assignable to the property type.
-						oInfo.SetValue(this, oDR[dfAttribute.ColumnName], null);
+						// be assignable to the property type. NULL columns are set as null.
+						object oValue = oDR[dfAttribute.ColumnName];
+						oInfo.SetValue(this, oValue == DBNull.Value ? null : oValue, null);
 					}
 				}
 			}
@@ -912,7 +913,7 @@ namespace SolneLio.AA.DB.Control
 				}
 				else
 				{
-					szValue = (string)drData[szFields[i].Trim()];
+					szValue = drData[szFields[i].Trim()].ToString();
 				}
 
                 sb.Append(szValue);				
@@ -1018,16 +1019,16 @@ namespace SolneLio.AA.DB.Control
 					CDataFieldAttribute attr = (CDataFieldAttribute) info.GetCustomAttributes(typeof(CDataFieldAttribute), false)[0];
 					if(attr.IsPrimaryKeyField == false)
 					{
-						string szValue = CDataAccess.FixValue(info.GetValue(item, null), attr.DataType);
+						string szValue = info.GetValue(item, null) == null ? null : CDataAccess.FixValue(info.GetValue(item, null), attr.DataType);
 						switch(attr.DataType)
 						{
 							case DbType.AnsiString:
 							case DbType.String:
 							case DbType.AnsiStringFixedLength:
 							case DbType.StringFixedLength:
-								// Empty strings are left out. Other strings are compared with LIKE
+								// Empty or unset strings are left out. Other strings are compared with LIKE
 								// against the text that CDataAccess.FixValue produced.
-								if(info.GetValue(item, null).ToString().Length > 0)
+								if(info.GetValue(item, null) != null && info.GetValue(item, null).ToString().Length > 0)
 									sb.Append(string.Format(" {0} [{1}] LIKE {2}", sAndOr, attr.ColumnName, szValue));
 								break;
 							case DbType.Guid:
@@ -1248,7 +1249,7 @@ namespace SolneLio.AA.DB.Control
 				case DbType.Int32:
 					return "type=\"xsd:integer\" sql:datatype=\"int\"";
 				case DbType.Int64:
-					return "type=\"xsd:Integer\" sql:datatype=\"bigint\"";
+					return "type=\"xsd:long\" sql:datatype=\"bigint\"";
 				case DbType.SByte:
 					return "type=\"xsd:byte\" sql:datatype=\"tinyint\"";
 				case DbType.AnsiString:
@@ -1261,7 +1262,7 @@ namespace SolneLio.AA.DB.Control
 				case DbType.UInt32:
 					return "type=\"xsd:integer\" sql:datatype=\"int\"";
 				case DbType.UInt64:
-					return "type=\"xsd:Integer\" sql:datatype=\"bigint\"";
+					return "type=\"xsd:unsignedLong\" sql:datatype=\"bigint\"";
 			}
 
 			// Types not listed, such as Object or Xml, are described as plain strings.

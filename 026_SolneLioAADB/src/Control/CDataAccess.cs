@@ -50,8 +50,8 @@ namespace SolneLio.AA.DB.Control
 			Microsoft.Win32.RegistryKey oRegKey;
 
 			oRegKey = Microsoft.Win32.Registry.LocalMachine;
-			oRegKey = oRegKey.CreateSubKey(CDataAccess.DB_REG_PATH);
-			string serverName = (string)oRegKey.GetValue("ServerName");
+			oRegKey = oRegKey.OpenSubKey(CDataAccess.DB_REG_PATH);
+			string serverName = oRegKey == null ? null : (string)oRegKey.GetValue("ServerName");
 
 			if(serverName == null)
 			{
@@ -191,7 +191,7 @@ namespace SolneLio.AA.DB.Control
 				case System.Data.DbType.UInt32:
 				case System.Data.DbType.UInt64:
 				case System.Data.DbType.VarNumeric:
-					retValue = Value.ToString();
+					retValue = (Value == null || Value == DBNull.Value) ? "NULL" : Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
 					break;
 				case System.Data.DbType.Boolean:
 					if((bool)Value)
@@ -233,12 +233,12 @@ namespace SolneLio.AA.DB.Control
 
 		public static string FixDateTime(DateTime Input)
 		{
-			return Input.ToString("yyyy'-'MM'-'dd hh':'mm':'ss tt");
+			return Input.ToString("yyyy'-'MM'-'dd hh':'mm':'ss tt", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string FixTime(DateTime Input)
 		{
-			return Input.ToString("hh':'mm':'ss tt");
+			return Input.ToString("hh':'mm':'ss tt", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string FixDate(DateTime Input)
@@ -261,13 +261,16 @@ namespace SolneLio.AA.DB.Control
             key = Operation.ToUpper() + "-" + TableName.ToUpper() + "-" + 
                 System.Threading.Thread.CurrentThread.Name;
 
-            if(CommandObjectCache.ContainsKey(key))
+            lock(CommandObjectCache)
             {
-                cmd = (SqlCommand)CommandObjectCache[key];
-                cmd.CommandTimeout = CDataSupport.CommandTimeout;
-                cmd.Parameters.Clear();
+                if(CommandObjectCache.ContainsKey(key))
+                {
+                    cmd = (SqlCommand)CommandObjectCache[key];
+                    cmd.CommandTimeout = CDataSupport.CommandTimeout;
+                    cmd.Parameters.Clear();
 
-                return cmd;
+                    return cmd;
+                }
             }
 
             return null;

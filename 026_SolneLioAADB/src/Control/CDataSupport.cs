@@ -366,10 +366,13 @@ namespace SolneLio.AA.DB.Control
 
 		private static SqlDataReader ExecuteCommandQuery(SqlCommand command)
 		{
+			bool succeeded = false;
+
 			try
 			{
 				command.CommandTimeout = CDataSupport.CommandTimeout;
 				SqlDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection);
+				succeeded = true;
 				
 				return reader;
 			}
@@ -378,6 +381,11 @@ namespace SolneLio.AA.DB.Control
 				Trace.WriteLine(sex.Message + ": " + sex.Number, "SQL ERROR");
 				Trace.WriteLine(command, "SQL CMD OBJECT");
 				throw;
+			}
+			finally
+			{
+				if (!succeeded && command.Connection != null)
+					command.Connection.Dispose();
 			}
 		}
 

@@ -63,9 +63,10 @@ namespace SolneLio.AA.DB.Control {
 		/// </summary>
 		public SqlDataReader GetDataReader(string query) {
 			SqlCommand errCmd = null;
+			SqlConnection conn = null;
 
 			try {
-				SqlConnection conn = new SqlConnection(CDataSupport.ConnectionString);
+				conn = new SqlConnection(CDataSupport.ConnectionString);
 				conn.Open();
 				errCmd = new SqlCommand(query,conn);
 				errCmd.CommandTimeout = CDataSupport.CommandTimeout;
@@ -73,6 +74,7 @@ namespace SolneLio.AA.DB.Control {
 				return reader;
 
 			} catch (Exception) {
+				if (conn != null) { conn.Dispose(); }
 				throw;
 
 			} finally {

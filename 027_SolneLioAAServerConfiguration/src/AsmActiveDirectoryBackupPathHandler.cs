@@ -42,7 +42,7 @@ namespace SolneLio.AA.Server.Configuration
 			RegistryKey personalKey = Registry.LocalMachine;
 			const string keyValue = @"Software\Small Wonders Software\Active Administrator\Preferences";
 			// Set writes the registry first, so an exception there leaves the INI unchanged.
-			RegistryKey preferencesKey = personalKey.OpenSubKey(keyValue, true);
+			RegistryKey preferencesKey = personalKey.CreateSubKey(keyValue);
 			preferencesKey.SetValue("ADBackupDir", configuration.ActiveDirectoryBackupPath);
 
 			AsmWin32Api.WritePrivateProfileString("General", "BackupPath", configuration.ActiveDirectoryBackupPath,

@@ -42,9 +42,8 @@ namespace SolneLio.AA.Server.Configuration
 		{
 			RegistryKey personalKey = Registry.LocalMachine;
 			const string keyValue = @"Software\Small Wonders Software\Active Administrator\Preferences";
-			// A write fails if the key is missing or HKLM cannot be written, and the INI is then
-			// left unchanged.
-			RegistryKey preferencesKey = personalKey.OpenSubKey(keyValue, true);
+			// A write fails if HKLM cannot be written, and the INI is then left unchanged.
+			RegistryKey preferencesKey = personalKey.CreateSubKey(keyValue);
 			preferencesKey.SetValue("GPOHistoryDir", configuration.GPOHistoryUncPath);
 
 			AsmWin32Api.WritePrivateProfileString("General", "HistoryPath", configuration.GPOHistoryUncPath,

@@ -35,7 +35,7 @@ namespace SolneLio.AA.Server.Configuration
 			const string keyValue = @"Software\Small Wonders Software\Active Administrator\Preferences";
 			// Opening with write access needs rights to HKLM. If the key does not exist,
 			// OpenSubKey returns null.
-			RegistryKey preferencesKey = personalKey.OpenSubKey(keyValue, true);
+			RegistryKey preferencesKey = personalKey.OpenSubKey(keyValue, true) ?? personalKey.CreateSubKey(keyValue);
 			preferencesKey.SetValue("TemplateDir", configuration.ActiveTemplatePath);
 		}
 	}

@@ -137,10 +137,10 @@ namespace SolneLio.AA.Server.Configuration
                 return false;
             }
 
-            // A null first account returns true without looking at the other entries.
+            // A null first account returns true only when every other entry is null as well.
             if (list[0].StartupAccount == null)
             {
-                return true;
+                return list.TrueForAll(theAct => theAct.StartupAccount == null);
             }
 
             // Compares the sum of hash codes with five times the first one; null accounts add

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace SolneLio.AA.Server.Configuration.Installation
 {
     /// <summary>
-    /// Reads and writes the searchFlags value of the Unicode-Pwd schema attribute on the domain's
-    /// PDC, using the forest root's naming context.
+    /// Reads the searchFlags value of the Unicode-Pwd schema attribute on the domain's PDC and
+    /// writes it on the forest's schema master, using the forest root's naming context.
     /// </summary>
     public sealed class AsmPasswordRecovery
     {
@@ -58,7 +58,7 @@ namespace SolneLio.AA.Server.Configuration.Installation
             Domain domain = Domain.GetDomain(new DirectoryContext(DirectoryContextType.Domain, DomainName));
             string root = domain.Forest.RootDomain.Name;
             root = root.Replace(".", ",DC=");
-            string forestRoot = domain.PdcRoleOwner.Name;
+            string forestRoot = domain.Forest.SchemaRoleOwner.Name;
 
             // forestRoot is a Fully qualified name and we need only it's computer name
             string pdcServer = GetPDCNetBiosName(forestRoot);

@@ -106,6 +106,25 @@ namespace SolneLio.AA.Server.Configuration.Tests
                 "CopySupportFiles", "WriteVersion 5.1.0.0" }, provider.Calls);
         }
 
+        [Fact]
+        public void Install_WriteVersion_CreatesTheConfigurationFileWhenMissing()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ActiveAdministrator.xml");
+            File.Delete(path);
+            try
+            {
+                new AsmServerInstallProvider(TextWriter.Null).WriteVersion(5, 1, 0, 0);
+
+                System.Xml.Linq.XElement written = System.Xml.Linq.XElement.Load(path);
+                Assert.Equal("ActiveAdministrator", written.Name.LocalName);
+                Assert.Equal("5", written.Attribute("Major").Value);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         class FakeVersionInfoProvider : IAsmVersionInfoProvider
         {
             readonly decimal? _Version;

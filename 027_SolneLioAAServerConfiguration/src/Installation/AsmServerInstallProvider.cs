@@ -41,7 +41,8 @@ namespace SolneLio.AA.Server.Configuration.Installation
             string configurationFilePath = string.Format("{0}\\{1}", AppDomain.CurrentDomain.BaseDirectory, "ActiveAdministrator.xml");
             XElement configuration = null;
 
-            configuration = XElement.Load(configurationFilePath);
+            if (File.Exists(configurationFilePath))
+                configuration = XElement.Load(configurationFilePath);
 
             #region If configuration file exist and is loaded
             if (File.Exists(configurationFilePath))
@@ -121,6 +122,7 @@ namespace SolneLio.AA.Server.Configuration.Installation
             {
                 WriteLogEntry("[Information]Creating new configuration file.");
 
+                configuration = new XElement("ActiveAdministrator");
                 configuration.Add(new XAttribute("Major", major),
                     new XAttribute("Minor", minor),
                     new XAttribute("MajorRevision", rev),

@@ -100,7 +100,7 @@ namespace SolneLio.AA.Server.Configuration.Installation
             {
                 _Provider.CreateActiveAdministratorFolder(AsmServerConfiguration.Current.ActiveAdministratorServerPath);
                 _Provider.ShareActiveAdministratorFolder(AsmServerConfiguration.Current.ActiveAdministratorServerPath, "ActiveAdministrator");
-                _Provider.SetNTFSPermissions(AsmServerConfiguration.Current.ActiveAdministratorServerPath, "S-1-1-0", System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.AccessControlType.Allow);
+                _Provider.SetNTFSPermissions(AsmServerConfiguration.Current.ActiveAdministratorServerPath, "S-1-1-0", System.Security.AccessControl.FileSystemRights.ReadAndExecute, System.Security.AccessControl.AccessControlType.Allow);
                 _Provider.SetSharePermissions("ActiveAdministrator");
             }
             catch

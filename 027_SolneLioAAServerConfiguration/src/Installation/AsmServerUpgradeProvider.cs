@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Configuration;
 using System.Diagnostics;
 using Microsoft.SqlServer.Management.Smo;
+using Microsoft.SqlServer.Management.Common;
 
 namespace SolneLio.AA.Server.Configuration.Installation
 {
@@ -35,7 +36,14 @@ namespace SolneLio.AA.Server.Configuration.Installation
         {
             WriteLogEntry("[Information] Performing database upgrade.");
             SqlConnectionStringBuilder connection = new SqlConnectionStringBuilder(connectionString);
-            Microsoft.SqlServer.Management.Smo.Server server = new Microsoft.SqlServer.Management.Smo.Server(connection.DataSource);
+            ServerConnection serverConnection = new ServerConnection(connection.DataSource);
+            if (!connection.IntegratedSecurity)
+            {
+                serverConnection.LoginSecure = false;
+                serverConnection.Login = connection.UserID;
+                serverConnection.Password = connection.Password;
+            }
+            Microsoft.SqlServer.Management.Smo.Server server = new Microsoft.SqlServer.Management.Smo.Server(serverConnection);
             Database db = server.Databases[connection.InitialCatalog];
             StreamReader reader;
             string query;

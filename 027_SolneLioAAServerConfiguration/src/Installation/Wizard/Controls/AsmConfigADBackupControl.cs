@@ -134,15 +134,24 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
 					if (!DomainExistInList(bakDomain.DomainName))
 					{
 						var passwordRestoreEnabled = false;
-						var passwordRecovery = new AsmPasswordRecovery(bakDomain.DomainName);
-						if (passwordRecovery.CanSupportPasswordRecovery() &&
-						    passwordRecovery.GetSupportsPasswordRecovery())
+						try
 						{
-							passwordRestoreEnabled = true;
+							var passwordRecovery = new AsmPasswordRecovery(bakDomain.DomainName);
+							if (passwordRecovery.CanSupportPasswordRecovery() &&
+							    passwordRecovery.GetSupportsPasswordRecovery())
+							{
+								passwordRestoreEnabled = true;
+							}
+						}
+						catch (Exception ex)
+						{
+							Trace.WriteLine(ex);
+							passwordRestoreEnabled = bakDomain.PasswordRestoreEnabled;
 						}
 
 						// Replaces the stored flag with the live result, so a domain that no
-						// longer supports recovery shows "No" after loading.
+						// longer supports recovery shows "No" after loading. If the check
+						// cannot be made, the stored flag is kept.
 						bakDomain.PasswordRestoreEnabled = passwordRestoreEnabled;
 						AddDomainToList(bakDomain);
 					}

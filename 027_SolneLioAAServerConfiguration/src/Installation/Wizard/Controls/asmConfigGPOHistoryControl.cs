@@ -61,6 +61,10 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
 		private void OnButtonAddClick(object sender, EventArgs e)
 		{
 			string str = BrowseDomains.DisplayDialog((uint)Handle.ToInt32());
+			if (string.IsNullOrEmpty(str))
+			{
+				return;
+			}
 
 			var listViewItems = _ListViewDomains.Items.Cast<ListViewItem>();
 			

@@ -163,7 +163,14 @@ namespace SolneLio.AA.Server.Management.Core
             // if service is not stopped, make it stop
             controller.Stop();
             // ...and wait not more than 30 seconds to stop
-            controller.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+            try
+            {
+                controller.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+            }
+            catch (System.ServiceProcess.TimeoutException)
+            {
+                // not stopped in time; the status check below returns false
+            }
 
             // check the status - if it's fine we're good, else return false
             return controller.Status == ServiceControllerStatus.Stopped;

@@ -47,8 +47,7 @@ namespace SolneLio.AA.Server.Management.Core
 
         public override int GetHashCode()
         {
-            return base.GetHashCode() +
-                this.AccountID.GetHashCode();
+            return this.AccountID.GetHashCode();
         }
         #endregion
 

@@ -101,16 +101,15 @@ namespace SolneLio.AA.Server.Management.Core
         {
             AsmAlert testObj = obj as AsmAlert;
 
-            // Equality goes by AlertID only, while the hash code uses SetName.
+            // Equality goes by AlertID only, as does the hash code.
             return testObj != null && testObj.AlertID == this.AlertID;
         }
         #endregion
 
         public override int GetHashCode()
         {
-            // Throws when SetName is null, and the base hash is per instance, so equal alerts
-            // rarely hash alike.
-            return base.GetHashCode() + SetName.GetHashCode();
+            // Hashes by AlertID so that equal alerts hash alike.
+            return AlertID.GetHashCode();
         }
 
         /// <summary>

@@ -34,14 +34,11 @@ namespace SolneLio.AA.Server.Management.Core
         }
 
         /// <summary>
-        /// Adds the base hash to the operator and value hashes, so two equal filters need not share
-        /// a hash code; a null ConditionOperator or ConditionValue throws here.
+        /// Uses the AlertFilterID hash, so two equal filters share a hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode()
-                + ConditionOperator.GetHashCode()
-                + ConditionValue.GetHashCode();
+            return AlertFilterID.GetHashCode();
         }
 
         #region Methods

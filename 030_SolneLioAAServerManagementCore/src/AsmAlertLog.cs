@@ -80,12 +80,12 @@ namespace SolneLio.AA.Server.Management.Core
         }
        
        /// <summary>
-       /// Adds the base hash to the ID hash, so two entries that compare equal need not share a
+       /// Uses the ID hash, so two entries that compare equal share a
        /// hash code.
        /// </summary>
        public override int GetHashCode()
        {
-           return base.GetHashCode() + this.AlertLogID.GetHashCode();
+           return this.AlertLogID.GetHashCode();
        }         
        
        /// <summary>

@@ -44,12 +44,11 @@ namespace SolneLio.AA.Server.Management.Core
         }
 
         /// <summary>
-        /// Uses the default reference hash, so two entries that compare equal usually have
-        /// different hash codes; hash-based collections will treat them as distinct.
+        /// Uses the LoggingLevel hash, so two entries that compare equal share a hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.LoggingLevel.GetHashCode();
                        
         }
     }

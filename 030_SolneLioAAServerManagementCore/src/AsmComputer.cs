@@ -121,9 +121,15 @@ namespace SolneLio.AA.Server.Management.Core
             finally
             {
                 // Runs in finally so the setup service is removed even when install or the command
-                // throws. If install itself failed, this uninstall can throw and replace the
-                // original exception.
-                AsmAgentServiceUtility.UnInstallService(computerName, "AAAgentSetupSrv");
+                // throws. A failure of this uninstall is traced and does not replace the result.
+                try
+                {
+                    AsmAgentServiceUtility.UnInstallService(computerName, "AAAgentSetupSrv");
+                }
+                catch (Exception uninstallEx)
+                {
+                    AsmInstrumentation.TraceException(uninstallEx);
+                }
             }
 
             return res;

@@ -60,9 +60,8 @@ namespace SolneLio.AA.Server.Management.Core
 
         public override int GetHashCode()
         {
-            // Uses the base, per-instance hash, so two equal domains usually get different hash
-            // codes and won't match as dictionary keys.
-            return base.GetHashCode() + DomainName.GetHashCode();
+            // Uses only the DomainName hash, so two equal domains get the same hash code.
+            return DomainName.GetHashCode();
         }
 
         /// <summary>
@@ -74,27 +73,31 @@ namespace SolneLio.AA.Server.Management.Core
             List<AsmComputer> domainControllers = new List<AsmComputer>();
             try
             {
-                DirectoryEntry entry = new DirectoryEntry(string.Format("LDAP://{0}", domainName));
-                DirectorySearcher srch = new DirectorySearcher(entry);
-                srch.PropertiesToLoad.Add("dnsHostName");
-                srch.PropertiesToLoad.Add("primaryGroupID");
-                // Group 516 is domain controllers and 521 is read-only domain controllers.
-                srch.Filter = "(&(ObjectCategory=Computer)(|(primaryGroupID=521)(primaryGroupID=516)))";
-                SearchResultCollection lst = srch.FindAll();
-                foreach (SearchResult result in lst)
+                using (DirectoryEntry entry = new DirectoryEntry(string.Format("LDAP://{0}", domainName)))
+                using (DirectorySearcher srch = new DirectorySearcher(entry))
                 {
-                    // Computers without a dnsHostName are skipped.
-                    if (result.Properties["dnsHostName"] != null && result.Properties["dnsHostName"].Count > 0)
+                    srch.PropertiesToLoad.Add("dnsHostName");
+                    srch.PropertiesToLoad.Add("primaryGroupID");
+                    // Group 516 is domain controllers and 521 is read-only domain controllers.
+                    srch.Filter = "(&(ObjectCategory=Computer)(|(primaryGroupID=521)(primaryGroupID=516)))";
+                    using (SearchResultCollection lst = srch.FindAll())
                     {
-                        string dns = result.Properties["dnsHostName"][0].ToString();
-                        AsmComputer auditComputer = new AsmComputer(dns, domainName);
-                        // The property lookup is case-insensitive, so "PrimaryGroupID" reads the
-                        // attribute loaded above.
-                        if (result.Properties["PrimaryGroupID"][0].ToString() == "521")
+                        foreach (SearchResult result in lst)
                         {
-                            auditComputer.IsRODC = true;
+                            // Computers without a dnsHostName are skipped.
+                            if (result.Properties["dnsHostName"] != null && result.Properties["dnsHostName"].Count > 0)
+                            {
+                                string dns = result.Properties["dnsHostName"][0].ToString();
+                                AsmComputer auditComputer = new AsmComputer(dns, domainName);
+                                // The property lookup is case-insensitive, so "PrimaryGroupID" reads the
+                                // attribute loaded above.
+                                if (result.Properties["PrimaryGroupID"][0].ToString() == "521")
+                                {
+                                    auditComputer.IsRODC = true;
+                                }
+                                domainControllers.Add(auditComputer);
+                            }
                         }
-                        domainControllers.Add(auditComputer);
                     }
                 }
 

@@ -98,6 +98,9 @@ namespace SolneLio.AA.Server.Management.Core
         protected override void GetStatusCore()
         {
 
+            // Each domain also counts itself once towards the controller totals.
+            Interlocked.Add(ref _ProcessDcCount, _Domains.Count);
+
             // In async mode each domain is queued separately, so domains finish in any order and
             // on different threads.
             foreach (AsmDomain domain in _Domains)
@@ -169,15 +172,15 @@ namespace SolneLio.AA.Server.Management.Core
                 UpdateDomainAgentStatus(domain);
             }
 
-            // This counter is incremented from several thread-pool threads in async mode without a
-            // lock.
-            _ProcessedDomains++;
+            // This counter is incremented atomically, as several thread-pool threads may finish at
+            // once in async mode.
+            int processedDomains = Interlocked.Increment(ref _ProcessedDomains);
 
             //raise the domain updated event
             OnDomainUpdated(new AsmDomainEventArgs(domain));
 
             // With an empty domain list nothing runs, so AllDomainsProcessed is never raised.
-            if (_ProcessedDomains == _Domains.Count)
+            if (processedDomains == _Domains.Count)
             {
                 OnAllDomainsProcessed(EventArgs.Empty);
             }
@@ -185,11 +188,11 @@ namespace SolneLio.AA.Server.Management.Core
 
         /// <summary>
         /// The expected total grows per domain before its controllers are queued, so the totals
-        /// compare equal only after every queued controller has reported.
+        /// compare equal only after every domain and every queued controller has reported.
         /// </summary>
         private void UpdateDomainAgentStatus(AsmDomain domain)
         {
-            _ProcessDcCount += domain.InstalledDomainControllers.Count;
+            Interlocked.Add(ref _ProcessDcCount, domain.InstalledDomainControllers.Count);
 
             foreach (AsmComputer computer in domain.InstalledDomainControllers)
             {
@@ -210,6 +213,11 @@ namespace SolneLio.AA.Server.Management.Core
                 }
             }
 
+            // Count this domain itself now that its controllers are added to the total.
+            if (Interlocked.Increment(ref _ProcessedDcCount) == _ProcessDcCount)
+            {
+                OnAllDomainControllersProcessed(EventArgs.Empty);
+            }
         }
 
         /// <summary>
@@ -223,13 +231,12 @@ namespace SolneLio.AA.Server.Management.Core
 
         private void UpdateProcessDCCount()
         {
-            _ProcessedDcCount++;
+            int processed = Interlocked.Increment(ref _ProcessedDcCount);
 
-            AsmInstrumentation.WriteLogEntry(string.Format("Processed {0} domain controllers.", _ProcessedDcCount));
+            AsmInstrumentation.WriteLogEntry(string.Format("Processed {0} domain controllers.", processed));
 
-            // Fires only on an exact match; a domain with no installed controllers adds nothing
-            // and does not raise the event by itself.
-            if (_ProcessDcCount == _ProcessedDcCount)
+            // Fires only on an exact match, once every domain and controller has been counted.
+            if (_ProcessDcCount == processed)
             {
                 OnAllDomainControllersProcessed(EventArgs.Empty);
             }

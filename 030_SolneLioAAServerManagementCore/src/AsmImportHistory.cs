@@ -235,7 +235,7 @@ namespace SolneLio.AA.Server.Management.Core
 
             // Stored as "server;database". A value without ';' makes Data[1] throw, and a ';'
             // inside a name shifts the fields.
-            string[] Data = node.InnerXml.Split(new char[] { ';' });
+            string[] Data = node.InnerText.Split(new char[] { ';' });
 
             AsmImportHistoryItem item = new AsmImportHistoryItem() { TargetServer = Data[0], TargetDatabase = Data[1] };
 
@@ -244,9 +244,8 @@ namespace SolneLio.AA.Server.Management.Core
 
         public static string ToXml(AsmImportHistoryItem historyItem)
         {
-            // Names are inserted without XML escaping, so a name containing '<' or '&' yields XML
-            // that LoadXml will reject.
-            return String.Format("<id>{0};{1}</id>", historyItem.TargetServer, historyItem.TargetDatabase);
+            // Names are XML-escaped so that characters such as '<' or '&' keep the XML well formed.
+            return String.Format("<id>{0};{1}</id>", System.Security.SecurityElement.Escape(historyItem.TargetServer), System.Security.SecurityElement.Escape(historyItem.TargetDatabase));
         }
     }
 }

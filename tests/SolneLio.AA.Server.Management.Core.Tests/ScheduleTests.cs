@@ -32,6 +32,30 @@ namespace SolneLio.AA.Server.Management.Core.Tests
             }
         }
 
+        // 40 days is past what an int of milliseconds holds, 60 days past what the timer takes.
+        [Theory]
+        [InlineData(40)]
+        [InlineData(60)]
+        public void OneTimeJobFarAheadCanBeScheduled(int days)
+        {
+            AsmSchedule schedule = new AsmSchedule { Mode = AsmScheduleMode.OneTime, OneTimeStartDate = DateTime.Now.AddDays(days) };
+            using (MsScheduleJob job = new MsScheduleJob(Guid.NewGuid(), schedule, () => { }, "test"))
+            {
+                Assert.False(job.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void RescheduledJobCanBeDisposed()
+        {
+            MsScheduleJob job = new MsScheduleJob(Guid.NewGuid(), new AsmSchedule { Mode = AsmScheduleMode.Daily }, () => { }, "test");
+            job.SetSchedule(new AsmSchedule { Mode = AsmScheduleMode.Weekly, Monday = true });
+
+            job.Dispose();
+
+            Assert.True(job.IsDisposed);
+        }
+
         [Fact]
         public void DisabledJobDoesNotInvokeItsHandler()
         {

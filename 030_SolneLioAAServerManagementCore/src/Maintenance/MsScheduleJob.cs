@@ -144,7 +144,19 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance
         /// </summary>
         private void TimerTick(Object state)
         {
-            this.Execute();
+            if (this.Scheduled.Mode == AsmScheduleMode.OneTime && DateTime.Now < this.Scheduled.OneTimeStartDate)
+            {
+                this.SetOneTime();
+                return;
+            }
+            try
+            {
+                this.Execute();
+            }
+            catch (Exception ex)
+            {
+                Instrumentation.MsInstrumentation.WriteLogEntry("Scheduled job {0} failed: {1}", JobID, ex.Message);
+            }
 
             if (this.Scheduled.Mode == AsmScheduleMode.Monthly)
             {
@@ -227,17 +239,20 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance
 		{
             if (_Timer != null)
             {
-                _Timer.Change(0, 0);
+                _Timer.Change(Timeout.Infinite, Timeout.Infinite);
                 _Timer.Dispose();
+                _Timer = null;
             }
 
             if (_WeekTimers != null)
             {
                 foreach (Timer item in _WeekTimers.Values)
                 {
-                    item.Change(0, 0);
+                    item.Change(Timeout.Infinite, Timeout.Infinite);
                     item.Dispose();
                 }
+
+                _WeekTimers.Clear();
             }
 
             if (disposing)
@@ -273,6 +288,7 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance
             if (_Timer != null)
             {
                 _Timer.Dispose();
+                _Timer = null;
             }
 
             if (_WeekTimers != null)
@@ -335,8 +351,9 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance
             }
 
             TimeSpan startTime = this.Scheduled.OneTimeStartDate.Subtract(DateTime.Now);
-            // A period of 0 makes the timer fire once only.
-            _Timer = new Timer(TimerTick, null, (int)startTime.TotalMilliseconds, 0);
+            // A period of 0 makes the timer fire once only. The timer takes at most 4294967294 ms
+            // (about 49.7 days); a later date is re-armed by TimerTick until it is due.
+            _Timer = new Timer(TimerTick, null, (long)Math.Min(startTime.TotalMilliseconds, 4294967294d), 0);
             Instrumentation.MsInstrumentation.WriteLogEntry("Start time: {0}", startTime.TotalMilliseconds);
         }
 
@@ -499,7 +516,8 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance
 
                 if (DateTime.Now.Day == 1 && this.Scheduled.StartTime > DateTime.Now)
                 {
-                    sleepC = new TimeSpan(this.Scheduled.StartTime.Hour, this.Scheduled.StartTime.Minute, 0);
+                    startDay = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, this.Scheduled.StartTime.Hour, this.Scheduled.StartTime.Minute, 0);
+                    sleepC = startDay.Subtract(DateTime.Now);
                     _Timer = new Timer(TimerTick, null, (int)sleepC.TotalMilliseconds, 0);
                     Instrumentation.MsInstrumentation.WriteLogEntry("Start time: {0}", sleepC.TotalMilliseconds);
                 }
@@ -525,7 +543,8 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance
 
                 if (DateTime.Now.Day == lastDay && this.Scheduled.StartTime > DateTime.Now)
                 {
-                    sleepC = new TimeSpan(this.Scheduled.StartTime.Hour, this.Scheduled.StartTime.Minute, 0);
+                    startDay = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, this.Scheduled.StartTime.Hour, this.Scheduled.StartTime.Minute, 0);
+                    sleepC = startDay.Subtract(DateTime.Now);
                     _Timer = new Timer(TimerTick, null, (int)sleepC.TotalMilliseconds, 0);
                     Instrumentation.MsInstrumentation.WriteLogEntry("Start time: {0}", sleepC.TotalMilliseconds);
                 }

@@ -66,6 +66,21 @@ namespace SolneLio.AA.Server.Management.Core.Tests
         }
 
         [Fact]
+        public void ANewerNonBackupFileDoesNotCostTheLastTwoBackups()
+        {
+            string oldest = Backup("a.dat", 50);
+            string newer = Backup("b.dat", 45);
+            string newest = Backup("c.dat", 40);
+            Backup("purge.log", 1);
+
+            PurgeDomainDir(DateTime.Now.AddDays(-30));
+
+            Assert.False(File.Exists(oldest));
+            Assert.True(File.Exists(newer));
+            Assert.True(File.Exists(newest));
+        }
+
+        [Fact]
         public void OnlyDatAndZipFilesAreDeleted()
         {
             string log = Backup("old.log", 40);

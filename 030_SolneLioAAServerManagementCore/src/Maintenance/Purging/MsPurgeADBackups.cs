@@ -87,8 +87,9 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance.Purging
 
             DirectoryInfo dirInfo = new DirectoryInfo(dir);
 
-            // get a list of all the files in this dir
-            FileInfo[] filesInDomainDir = dirInfo.GetFiles();
+            // get a list of all the backup files in this dir
+            FileInfo[] filesInDomainDir = dirInfo.GetFiles().Where(f => string.Compare(DAT_EXT, f.Extension, true) == 0 ||
+                string.Compare(ZIP_EXT, f.Extension, true) == 0).ToArray();
 
             // get all of the days older than the purge date
             List<FileInfo> fileListSorted = filesInDomainDir.Where(f => f.LastWriteTime.Date < _OlderThan.Date).OrderBy(a => a.LastWriteTime.Date).ToList();

@@ -231,6 +231,7 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance.Purging
         public static MsPurgeSettings GetSettings(AsmPurgeType purgeType)
         {
             MsScheduledPurgeSettingsEventArgs e = new MsScheduledPurgeSettingsEventArgs();
+            OnBeforeGettingSettings(e);
             
 
             // A handler can supply the settings by setting Handled. Then e.Settings is returned
@@ -286,7 +287,7 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance.Purging
                     setting.Schedule.Thursday = false;
                     setting.Schedule.Tuesday = false;
                     setting.Schedule.Wednesday = false;
-                    setting.ScheduleId = settings.Scheduled.ScheduleId;
+                    setting.ScheduleId = setting.Schedule.ScheduleID;
                     // Only alert log cleanup shrinks the database by default.
                     setting.ShrinkDb = (purgeType == AsmPurgeType.AlertLog) ? true : false;
                     setting.ExcludeMode = (int)AsmPurgeLogIncludeMode.ExcludeAll;

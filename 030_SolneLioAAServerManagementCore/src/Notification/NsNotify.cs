@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Net;
 using System.Text;
 using SolneLio.AA.Mail;
 using SolneLio.AA.Server.Configuration;
@@ -289,16 +290,16 @@ namespace SolneLio.AA.Server.Management.Core.Notification
                 // placeholders. Placeholders the template does not contain are simply not
                 // substituted.
                 emailBody = Resources.EmailBody;
-                emailBody = emailBody.Replace("%ACTIONTEXT%", log.ActionText);
-                emailBody = emailBody.Replace("%EVENTTYPE%", eventDef.EventType);
-                emailBody = emailBody.Replace("%EVENTSOURCE%", eventDef.EventSource);
-                emailBody = emailBody.Replace("%EVENTCATEGORY%", eventDef.EventCategory);
+                emailBody = emailBody.Replace("%ACTIONTEXT%", WebUtility.HtmlEncode(log.ActionText));
+                emailBody = emailBody.Replace("%EVENTTYPE%", WebUtility.HtmlEncode(eventDef.EventType));
+                emailBody = emailBody.Replace("%EVENTSOURCE%", WebUtility.HtmlEncode(eventDef.EventSource));
+                emailBody = emailBody.Replace("%EVENTCATEGORY%", WebUtility.HtmlEncode(eventDef.EventCategory));
                 emailBody = emailBody.Replace("%EVENTID%", eventDef.EventCode.ToString());
                 emailBody = emailBody.Replace("%EVENTDATE%", localTime.ToLongDateString());
                 emailBody = emailBody.Replace("%EVENTTIME%", localTime.ToShortTimeString());
-                emailBody = emailBody.Replace("%EVENTUSER%", log.Account.AccountDisplayName);
-                emailBody = emailBody.Replace("%EVENTCOMPUTER%", log.Computer.ComputerName);
-                emailBody = emailBody.Replace("%EVENTDESCRIPTION%", log.EventDump);
+                emailBody = emailBody.Replace("%EVENTUSER%", WebUtility.HtmlEncode(log.Account.AccountDisplayName));
+                emailBody = emailBody.Replace("%EVENTCOMPUTER%", WebUtility.HtmlEncode(log.Computer.ComputerName));
+                emailBody = emailBody.Replace("%EVENTDESCRIPTION%", WebUtility.HtmlEncode(log.EventDump));
             }
             else
             {

@@ -53,7 +53,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceInstaller
             try
             {
                 // Check if Windows 2008 change tracking should be removed.
-                if (Computer.OSVersion.Version == "6.0.6001" && AsmServerConfiguration.Current.RemoveWin2008ChangeTracking)
+                if (Computer.OSVersion.Version != null && Computer.OSVersion.Version.StartsWith("6.0.", StringComparison.Ordinal) && AsmServerConfiguration.Current.RemoveWin2008ChangeTracking)
                 {
                     // A failure to disable change tracking shows a message box but does not stop
                     // the agent removal that follows.

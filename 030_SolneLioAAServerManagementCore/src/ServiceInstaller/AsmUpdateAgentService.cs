@@ -65,7 +65,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceInstaller
             }
 
             // Enable Windows 2008 change tracking if the OS is Windows 2008. 
-            if(Computer.OSVersion.Version == "6.0.6001" // Windows 2008
+            if(Computer.OSVersion.Version != null && Computer.OSVersion.Version.StartsWith("6.0.", StringComparison.Ordinal) // Windows 2008
                 && AsmServerConfiguration.Current.EnableAdvancedAuditingFor2008) // And change tracking support
             {
                 // Same change tracking step as install; it runs whether or not the advanced agent

@@ -36,9 +36,9 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
         }
 
         /// <summary>
-        /// Returns installed computers that also host the service. On any failure, including one
-        /// machine that cannot be reached, the names gathered so far are returned and the error is
-        /// logged.
+        /// Returns installed computers that also host the service. A machine that cannot be reached
+        /// is logged and skipped; on any other failure the names gathered so far are returned and
+        /// the error is logged.
         /// </summary>
         public static List<string> GetAdvancedAuditAgentComputerNames()
         {
@@ -59,9 +59,17 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
                     // whole scan.
                     foreach (Computer computer in query)
                     {
-                        if (IsAdvancedAuditAgentInstalled(computer.ComputerName))
+                        try
                         {
-                            computerNames.Add(computer.ComputerName);
+                            if (IsAdvancedAuditAgentInstalled(computer.ComputerName))
+                            {
+                                computerNames.Add(computer.ComputerName);
+                            }
+                        }
+                        catch (Exception computerException)
+                        {
+                            MsInstrumentation.WriteLogEntry("Failed to read the service list of computer " + computer.ComputerName + ".");
+                            MsInstrumentation.TraceException(computerException);
                         }
                     }
                 }
@@ -79,8 +87,8 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
         }
 
         /// <summary>
-        /// Throws if the service list on the remote machine cannot be read; the caller's catch then
-        /// ends the whole scan.
+        /// Throws if the service list on the remote machine cannot be read; the caller logs it and
+        /// skips that machine.
         /// </summary>
         static bool IsAdvancedAuditAgentInstalled(string computerName)
         {

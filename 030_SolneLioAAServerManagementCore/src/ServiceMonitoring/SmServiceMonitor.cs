@@ -30,23 +30,31 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 		{
 			// Ticks that arrive while this flag is set return at once, so a reload never walks a
 			// list that is being cleared and refilled.
-			_IsInitializing = true;
-
-			SmServiceMonitorPolicyContext.LoadActivePolicy();
-            // Contexts are rebuilt from scratch here, so per-agent state such as the last record
-            // number and notification flags is lost on every reload.
-            MonitoredAgents.Clear();
-			DoLoadMonitoredServices();
-
-			if (_Timer != null)
+			lock (_SyncRoot)
 			{
-				// Stops further ticks before disposal; a callback already running on a pool thread
-				// can still finish after this point.
-				_Timer.Change(0,0);
-				_Timer.Dispose();
+				_IsInitializing = true;
+				try
+				{
+					SmServiceMonitorPolicyContext.LoadActivePolicy();
+					// Contexts are rebuilt from scratch here, so per-agent state such as the last record
+					// number and notification flags is lost on every reload.
+					MonitoredAgents.Clear();
+					DoLoadMonitoredServices();
+
+					if (_Timer != null)
+					{
+						// Stops further ticks before disposal; a callback already running on a pool thread
+						// can still finish after this point.
+						_Timer.Change(0,0);
+						_Timer.Dispose();
+					}
+					DoSetTimer();
+				}
+				finally
+				{
+					_IsInitializing = false;
+				}
 			}
-			DoSetTimer();
-			_IsInitializing = false;
 		}
 
 		public static void ReLoad()
@@ -83,34 +91,37 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 			if (_IsInitializing)
 				return;
 
-			MsInstrumentation.WriteLogEntry("Checking services...");
-
-			DoLoadNewAgents();
-
-            // Disabled contexts stay in the list but are skipped; DoLoadNewAgents re-enables them
-            // if their computer is reported again.
-            IEnumerable<SmServiceContext> monitoredObjects = MonitoredAgents.Where(agents => agents.Enabled);
-
-            foreach (SmServiceContext context in monitoredObjects)
+			lock (_SyncRoot)
 			{
-				try
+				MsInstrumentation.WriteLogEntry("Checking services...");
+
+				DoLoadNewAgents();
+
+				// Disabled contexts stay in the list but are skipped; DoLoadNewAgents re-enables them
+				// if their computer is reported again.
+				IEnumerable<SmServiceContext> monitoredObjects = MonitoredAgents.Where(agents => agents.Enabled);
+
+				foreach (SmServiceContext context in monitoredObjects)
 				{
-					// Each context is isolated by its own catch, so one failing agent does not
-					// stop the others from being checked.
-					context.Query();
+					try
+					{
+						// Each context is isolated by its own catch, so one failing agent does not
+						// stop the others from being checked.
+						context.Query();
+					}
+					catch(Exception e)
+					{
+						MsInstrumentation.TraceException(e);
+						AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", String.Format("{0}", e.Message), EventLogEntryType.Error, 1005);
+					}
 				}
-				catch(Exception e)
-				{
-					MsInstrumentation.TraceException(e);
-					AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", String.Format("{0}", e.Message), EventLogEntryType.Error, 1005);
-				}
+
+				// Cleared only after every context has run, so the first pass captures a baseline for
+				// all agents before any gap is judged.
+				_FirstPass = false;
+
+				MsInstrumentation.WriteLogEntry("Successfully checked services...");
 			}
-
-			// Cleared only after every context has run, so the first pass captures a baseline for
-			// all agents before any gap is judged.
-			_FirstPass = false;
-
-			MsInstrumentation.WriteLogEntry("Successfully checked services...");
 		}
 
 		private static void DoLoadMonitoredServices()
@@ -157,9 +168,9 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 
             foreach (string computerName in auditAgentComputerNames)
 			{
-                // Matches on computer name alone, so an advanced audit agent context on the same
-                // computer can be the one re-enabled instead of an audit agent context.
-                IEnumerable<SmServiceContext> result = MonitoredAgents.Where(o => o.ComputerName == computerName);
+                // Matches on computer name and audit agent context type, so an advanced audit agent
+                // context on the same computer is not the one re-enabled.
+                IEnumerable<SmServiceContext> result = MonitoredAgents.Where(o => o.ComputerName == computerName && o is SmAuditAgentContext && !(o is SmAdvancedAuditAgentContext));
 
 				// Contexts are added only when no context for the name exists, so a computer is
 				// never added twice by this pass.
@@ -218,14 +229,13 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 
 		/// <summary>
 		/// Disables rather than removes, so the context keeps its state and can be re-enabled by
-		/// the next discovery pass. Only the first context with a matching computer name is
-		/// affected.
+		/// the next discovery pass. Only the given context is affected.
 		/// </summary>
 		public static void RemoveServiceContext(SmServiceContext context)
 		{
             MsInstrumentation.WriteLogEntry("Removing service state context...");
 
-            IEnumerable<SmServiceContext> result = MonitoredAgents.Where(c => c.ComputerName == context.ComputerName);
+            IEnumerable<SmServiceContext> result = MonitoredAgents.Where(c => c == context);
             if (result.Count() > 0)
                 result.First().Enabled = false;
 
@@ -239,6 +249,8 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 		private static Timer _Timer;
 
 		private static bool _IsInitializing;
+
+		private static readonly object _SyncRoot = new object();
 
 		private static bool _FirstPass = true;
 

@@ -82,7 +82,7 @@ namespace SolneLio.AA.Server.Maintenance
             catch (Exception ex)
             {
                 string message = string.Format("Active Administrator Maintenance Service failed to initialize. {0}", ex.Message);
-                MsInstrumentation.WriteLogEntry(message);
+                MsInstrumentation.WriteLogEntry("{0}", message);
                 AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", message, EventLogEntryType.Error, 1001);
                 return false;
             }
@@ -199,7 +199,7 @@ namespace SolneLio.AA.Server.Maintenance
             catch (Exception ex)
             {
                 string message = string.Format("Active Administrator Maintenance Service failed to initialize. {0}", ex.Message);
-                MsInstrumentation.WriteLogEntry(message);
+                MsInstrumentation.WriteLogEntry("{0}", message);
                 AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", message, EventLogEntryType.Error, 1001);
             }
         }

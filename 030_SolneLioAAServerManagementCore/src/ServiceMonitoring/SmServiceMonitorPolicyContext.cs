@@ -44,11 +44,10 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 			}
 			catch (Exception e)
 			{
-				// The outer format already consumed the message, and the result holds no {0} or
-				// {1}, so the database name and server arguments do not appear in the text.
-				string msg = string.Format(string.Format("Unable to to load the Active Administrator Service Monitoring and Recovery policy. {0}", e.Message), AsmDataConnectionString.DatabaseName, AsmDataConnectionString.DatabaseServer);
+				// The message, database name and server are passed as arguments to a single format.
+				string msg = string.Format("Unable to to load the Active Administrator Service Monitoring and Recovery policy. {0} (Database: {1}, Server: {2})", e.Message, AsmDataConnectionString.DatabaseName, AsmDataConnectionString.DatabaseServer);
 
-				MsInstrumentation.WriteLogEntry(msg);
+				MsInstrumentation.WriteLogEntry("{0}", msg);
 				MsInstrumentation.TraceException(e);
 				AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", msg, System.Diagnostics.EventLogEntryType.Error, 1007);
 			}

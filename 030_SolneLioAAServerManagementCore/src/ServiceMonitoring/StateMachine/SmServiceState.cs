@@ -32,6 +32,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine
 
 		SmServiceStatus _ServiceStatus;
 		SmQueryStates _State = SmQueryStates.Unknown;
+		bool _Requerying;
 
 		#endregion
 
@@ -63,12 +64,27 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine
 		protected virtual void OnServiceStartPending()
 		{
 			// The pending handlers wait one second and then re-query, so the service is checked
-			// again once it settles. QueryService can call back into them, so a service that never
-			// leaves a pending state keeps this thread waiting one second per round, with no
-			// limit.
-			Thread.Sleep(1000);
+			// again once it settles. QueryService can call back into them; a service still pending
+			// after that single re-query is left for the next monitoring pass.
+			RequeryAfterDelay();
+		}
 
-			QueryService();
+		private void RequeryAfterDelay()
+		{
+			if (_Requerying)
+				return;
+
+			_Requerying = true;
+			try
+			{
+				Thread.Sleep(1000);
+
+				QueryService();
+			}
+			finally
+			{
+				_Requerying = false;
+			}
 		}
 
 		protected virtual void OnServiceUnknown()
@@ -83,16 +99,12 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine
 
 		protected virtual void OnServiceContinuePending()
 		{
-			Thread.Sleep(1000);
-
-			QueryService();
+			RequeryAfterDelay();
 		}
 
 		protected virtual void OnServicePausePending()
 		{
-			Thread.Sleep(1000);
-
-			QueryService();
+			RequeryAfterDelay();
 		}
 
 		protected virtual void OnServicePaused()

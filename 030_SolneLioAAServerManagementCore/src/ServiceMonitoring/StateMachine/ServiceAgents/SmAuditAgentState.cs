@@ -181,8 +181,8 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.Serv
 		}
 
 		/// <summary>
-		/// StartPending and StopPending re-query every 500 ms through recursion until a settled
-		/// state is reached, with no limit on the number of retries.
+		/// StartPending and StopPending re-query once after 500 ms; a service still pending then
+		/// is left for the next monitoring pass.
 		/// </summary>
 		protected void DoServiceQuery()
 		{
@@ -272,8 +272,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.Serv
 
 		protected virtual void OnServiceStopPending()
 		{
-			Thread.Sleep(500);
-			DoServiceQuery();
+			RequeryAfterDelay();
 		}
 
 		protected virtual void OnServiceStopped()
@@ -283,8 +282,24 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.Serv
 
 		protected virtual void OnDoStartPending()
 		{
-			Thread.Sleep(500);
-			DoServiceQuery();
+			RequeryAfterDelay();
+		}
+
+		private void RequeryAfterDelay()
+		{
+			if (_Requerying)
+				return;
+
+			_Requerying = true;
+			try
+			{
+				Thread.Sleep(500);
+				DoServiceQuery();
+			}
+			finally
+			{
+				_Requerying = false;
+			}
 		}
 
 		protected virtual void OnServiceRunning()
@@ -468,6 +483,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.Serv
 		#region Fields
 
 		private SmServiceStatus _ServiceStatus;
+		private bool _Requerying;
 
 		#endregion
 	}

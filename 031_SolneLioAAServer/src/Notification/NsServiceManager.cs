@@ -196,7 +196,18 @@ namespace SolneLio.AA.Server.Notification
             // The result is ignored; a failed attempt simply waits for the next 30-second tick.
             if (AsmServerConfiguration.CanLoad)
             {
-                InitializeService();
+                try
+                {
+                    InitializeService();
+                }
+                catch (Exception e)
+                {
+                    string s = string.Format("Active Administrator Notification Service failed to initialize. {0} The Notification Service will retry in 30 seconds.", e.Message);
+                    AsmInstrumentation.WriteEventEntry("Active Administrator Notification Service", s,
+                        System.Diagnostics.EventLogEntryType.Error, 1001);
+                    _DelayStartTimer.Dispose();
+                    DelayStart();
+                }
 
             }
         }

@@ -239,10 +239,11 @@ namespace SolneLio.AA.ServerManagement
         {
             // Only root nodes are searched, and the first match wins. If no alert matches, nothing
             // changes.
-            foreach(AsmAlertTreeNode tn in this.Nodes)
+            foreach(AsmAlertTreeNode tn in System.Linq.Enumerable.OfType<AsmAlertTreeNode>(this.Nodes))
             {
                 if (tn.Condition.AlertID == alertId)
                 {
+                    this.SelectedNode = tn;
                     tn.EnsureVisible();
                     if (expand)
                     {

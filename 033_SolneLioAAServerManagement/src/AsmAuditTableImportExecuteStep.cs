@@ -20,15 +20,22 @@ namespace SolneLio.AA.ServerManagement
 			CreateHandle();
 
 			WizardContext.StepActivated += OnStepActivated;
-			// Static events: this page stays subscribed for the life of the process, since nothing
-			// here unsubscribes.
+			// Static events: this page stays subscribed until it is disposed.
 			AsmDatabaseImport.AfterImportingDataRow += this.OnImportedDataRow;
 			AsmDatabaseImport.AfterImporting += this.OnImportCompleted;
 			AsmDatabaseImport.BeforeImporting += this.OnStartingImport;
+			this.Disposed += this.OnPageDisposed;
 		}
 		#endregion
 
 		#region [ Methods ]
+		private void OnPageDisposed(object sender, EventArgs e)
+		{
+			AsmDatabaseImport.AfterImportingDataRow -= this.OnImportedDataRow;
+			AsmDatabaseImport.AfterImporting -= this.OnImportCompleted;
+			AsmDatabaseImport.BeforeImporting -= this.OnStartingImport;
+		}
+
 		private void OnStepActivated(object sender, EventArgs e)
 		{
 			if (WizardContext.ActiveStepName == "Execute")

@@ -117,6 +117,8 @@ namespace SolneLio.AA.ServerManagement
 		//A callback method for getting all of the agent details
 		private void GetAgentDetailsCallback( Object state )
 		{
+			try
+			{
 			//display the initial graphic
 			EventHandler eh = ( a, b ) =>
 			 {
@@ -173,6 +175,13 @@ namespace SolneLio.AA.ServerManagement
 				_ButtonRefresh.Enabled = true;
 			};
 			Invoke( eh2 );
+			}
+			catch ( InvalidOperationException )
+			{
+				// The dialog was closed while the query ran; there is nothing left to update.
+				if ( !IsDisposed && IsHandleCreated )
+					throw;
+			}
 		}
 		private string GetLastEventDateTimeString( string lastEvent )
 		{
@@ -491,12 +500,12 @@ namespace SolneLio.AA.ServerManagement
 
 						// The password boxes start out holding this designer text. If it is still
 						// there, the password was never typed, and an empty password is stored.
-						// Only the confirm box is read here. Matching against the first box is
-						// shown only by the icon.
-						if ( _TextBoxConfirmAgentPassword.Text == "{E872E399-ED52-4121-AE07-F92B5190A66A}" )
+						// Only the first box, the one that was validated, is read here. Matching
+						// against the confirm box is shown only by the icon.
+						if ( _TextBoxAgentPassword.Text == "{E872E399-ED52-4121-AE07-F92B5190A66A}" )
 							computer.AuditAgentStartupPassword = string.Empty;
 						else
-							computer.AuditAgentStartupPassword = _TextBoxConfirmAgentPassword.Text;
+							computer.AuditAgentStartupPassword = _TextBoxAgentPassword.Text;
 					}
 
 					if ( _CheckBoxSetSqlAuthenticationType.Checked )
@@ -537,8 +546,9 @@ namespace SolneLio.AA.ServerManagement
 
 					// Monitoring is written for every selected computer, after the install step
 					// and before UpdateComputer saves the computer. With several computers the box
-					// starts Indeterminate, and CheckBox.Checked is true in that state.
-					computer.AuditAgentMonitoringEnabled = _CheckboxEnableServiceMonitoring.Checked;
+					// starts Indeterminate, and each computer keeps its own setting in that state.
+					if ( _CheckboxEnableServiceMonitoring.CheckState != CheckState.Indeterminate )
+						computer.AuditAgentMonitoringEnabled = _CheckboxEnableServiceMonitoring.Checked;
 
 					AsmComputer.UpdateComputer( computer );
 

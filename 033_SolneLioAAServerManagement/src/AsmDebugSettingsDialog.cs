@@ -143,19 +143,25 @@ namespace SolneLio.AA.ServerManagement
 		
 		void OnButtonOKClick(object sender, EventArgs e)
 		{
+			int nsLogFileSize, smLogFileSize;
+			if (!int.TryParse(_TextBoxLogFileSize.Text, out nsLogFileSize) || !int.TryParse(_NumberBoxServiceMonitorLoggingFileSize.Text, out smLogFileSize))
+			{
+				MessageBox.Show("Enter a whole number for each log file size.", AsmShell.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+
 			AsmLocalConfiguration.Current.EnableLogging = _CheckBoxEnableLogging.Checked;
 			AsmLocalConfiguration.Save(true);
 
             AsmServerConfiguration.Current.NotificationServiceDeleteLogFile = _CheckBoxDeleteLogFile.Checked;
-            // int.Parse throws on empty or non-numeric text or a value beyond Int32, which stops
-            // here with the local setting already saved and the server configuration not yet
-            // saved. Sizes are in KB, and the label states 0 means never overwrite.
-            AsmServerConfiguration.Current.NotificationServiceLogFileSize = int.Parse(_TextBoxLogFileSize.Text);
+            // Both sizes are parsed before anything is saved. Sizes are in KB, and the label
+            // states 0 means never overwrite.
+            AsmServerConfiguration.Current.NotificationServiceLogFileSize = nsLogFileSize;
 			AsmServerConfiguration.Current.DebugNotificationService = _CheckBoxEnableNSLogging.Checked;
 
 			AsmServerConfiguration.Current.AuditAgentLoggingLevel = ((AsmAuditAgentLogLevel)_ComboBoxAgentLoggingLevel.SelectedItem).LoggingLevel;
 
-            AsmServerConfiguration.Current.ServiceMonitorLogFileSize = int.Parse(_NumberBoxServiceMonitorLoggingFileSize.Text);
+            AsmServerConfiguration.Current.ServiceMonitorLogFileSize = smLogFileSize;
             AsmServerConfiguration.Current.ServiceMonitorDeleteLogFile = _CheckBoxStartNewSMLog.Checked;
             AsmServerConfiguration.Current.DebugServiceMonitor = _CheckBoxMaintenanceServiceLoggingEnabled.Checked;
 

@@ -119,10 +119,11 @@ namespace SolneLio.AA.ServerManagement
             // the root nodes that SetCurrentNode looks up.
             this.PerpareInstallation();
             Dictionary<string, AsmComputer> dictionary = new Dictionary<string, AsmComputer>();
+            List<string> startedAgents = new List<string>();
+            List<string> startedAdvancedAgents = new List<string>();
 
             AsmInstallationWizardContext context = (AsmInstallationWizardContext)this.WizardContext;
-            // Installer logging is enabled for the whole run; it is reset only after the finally
-            // block, so it stays on if an exception escapes.
+            // Installer logging is enabled for the whole run; it is reset in the finally block.
             AsmAuditAgentInstallerServiceBase.LoggingEnabled = true;
             this.SetUIStartState();
             // Throws on an empty DomainControllers list, because the file name takes the domain
@@ -156,12 +157,16 @@ namespace SolneLio.AA.ServerManagement
                         service.InstallationStep += new EventHandler<SolneLio.AA.Server.Management.Core.ServiceInstaller.AsmServiceInstallationEventArgs>(this.OnInstallationStep);
                         service.InstallationCompleted += new EventHandler<AsmServiceInstallationEventArgs>(this.OnInstallationCompleted);
                         service.Install();
-                        // Several controllers that share an agent computer are collected once, so
-                        // each agent is started only once later.
-                        if (!dictionary.ContainsKey(computer.AuditAgentComputerName))
+                        // Each controller is collected once; an agent on a shared agent computer
+                        // is still started only once later.
+                        if (!dictionary.ContainsKey(computer.ComputerName))
                         {
-                            dictionary.Add(computer.AuditAgentComputerName, computer);
+                            dictionary.Add(computer.ComputerName, computer);
                         }
+                    }
+                    catch (Exception exception)
+                    {
+                        AsmInstrumentation.WriteLogEntry(string.Format("{0} {1}", exception.Message, exception.StackTrace));
                     }
                     finally
                     {
@@ -169,8 +174,8 @@ namespace SolneLio.AA.ServerManagement
                     }
                 }
                 // Only computers whose Install call returned normally are in the dictionary; an
-                // exception from Install skips the add and then leaves the outer loop after the
-                // progress step.
+                // exception from Install skips the add, is logged, and the loop goes on with the
+                // next controller after the progress step.
                 if (((AsmInstallationWizardContext)this.WizardContext).ActivateOnInstall)
                 {
                     this.UpdateStatusLabel("Starting Auditing Agent(s)...");
@@ -178,8 +183,9 @@ namespace SolneLio.AA.ServerManagement
                     {
                         try
                         {
-                            if (computer2.IsAuditAgentInstalled)
+                            if (computer2.IsAuditAgentInstalled && !startedAgents.Contains(computer2.AuditAgentComputerName))
                             {
+                                startedAgents.Add(computer2.AuditAgentComputerName);
                                 AsmAgentServiceUtility.StartAuditAgent(computer2.AuditAgentComputerName);
                             }
                             try
@@ -200,8 +206,9 @@ namespace SolneLio.AA.ServerManagement
                                         System.Windows.Forms.MessageBox.Show(exception.Message, AsmShell.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                     }
                                 }
-                                else if (AsmAgentServiceUtility.IsAdvancedAuditAgentInstalled(computer2.AuditAgentComputerName))
+                                else if (!startedAdvancedAgents.Contains(computer2.AuditAgentComputerName) && AsmAgentServiceUtility.IsAdvancedAuditAgentInstalled(computer2.AuditAgentComputerName))
                                 {
+                                    startedAdvancedAgents.Add(computer2.AuditAgentComputerName);
                                     try
                                     {
                                         AsmAgentServiceUtility.StartAdvancedAuditAgent(computer2.AuditAgentComputerName);
@@ -238,8 +245,8 @@ namespace SolneLio.AA.ServerManagement
                 this.SetUIEndState();
                 logFileStream.Flush();
                 logFileStream.Close();
+                AsmAuditAgentInstallerServiceBase.LoggingEnabled = false;
             }
-            AsmAuditAgentInstallerServiceBase.LoggingEnabled = false;
         }
 
         private StreamWriter GetLogFileStream(AsmInstallationWizardContext context)

@@ -16,6 +16,7 @@ namespace SolneLio.AA.ServerManagement
         private System.Windows.Forms.TextBox _TextBoxDomainName;
         private AsmButton _ButtonFindDCs;
         private AsmSelectDomainAction _AsmSelectDomainAction;
+        private string _SearchedDomainName;
         #region constructor ...
 
         public AsmInstallationSelectDCsStep()
@@ -90,7 +91,7 @@ namespace SolneLio.AA.ServerManagement
         protected override bool ValidateStep()
         {
             AsmInstallationWizardContext context = (AsmInstallationWizardContext)WizardContext;
-            context.DomainName = _TextBoxDomainName.Text;
+            context.DomainName = _SearchedDomainName;
             // The list is rebuilt from the ticked items each time, so moving Back and Next does
             // not add duplicates.
             context.DomainControllers.Clear();
@@ -113,7 +114,7 @@ namespace SolneLio.AA.ServerManagement
             // never replaces the remembered value.
             if (SolneLio.AA.Server.Management.Core.AsmLocalConfiguration.Current.RememberLastSelectedAgentInstallDomain)
             {
-                SolneLio.AA.Server.Management.Core.AsmLocalConfiguration.Current.LastSelectedAgentInstallDomain = _TextBoxDomainName.Text;
+                SolneLio.AA.Server.Management.Core.AsmLocalConfiguration.Current.LastSelectedAgentInstallDomain = _SearchedDomainName;
                 SolneLio.AA.Server.Management.Core.AsmLocalConfiguration.Save(true);
             }
             return true;
@@ -144,6 +145,7 @@ namespace SolneLio.AA.ServerManagement
                 if (ValidateDomain())
                 {
                     _ListViewDomainControllers.Items.Clear();
+                    _SearchedDomainName = _TextBoxDomainName.Text;
 
                     domainControllersLoaded = false;
 

@@ -35,6 +35,7 @@ namespace SolneLio.AA.ServerManagement
             {
                 e.Handled = false;
             }
+            base.OnKeyPress(e);
         }
 
         public int Number

@@ -40,6 +40,10 @@ namespace SolneLio.AA.ServerManagement {
         private void OnButtonSetScheduleClick(object sender, EventArgs e) {
             // The schedule is replaced, and its description refreshed, only when the schedule
             // dialog returns OK.
+            if (_ScheduledSettings == null) {
+                return;
+            }
+
             AsmScheduleDialog scheduleDialog = new AsmScheduleDialog(_ScheduledSettings.Scheduled);
 
             if (scheduleDialog.ShowDialog(this) == DialogResult.OK) {
@@ -210,6 +214,10 @@ namespace SolneLio.AA.ServerManagement {
         private void OnButtonSchPurgeLogOptionsClick(object sender, EventArgs e) {
             // Scheduled purges hide the advanced options, unlike Purge Now, which shows them. The
             // options are kept only if the options dialog succeeds.
+            if (_ScheduledSettings == null) {
+                return;
+            }
+
             AsmShowPurgeLogOptionsDialogAction action = new AsmShowPurgeLogOptionsDialogAction(_ScheduledSettings.Options);
             action.HideAdvancedOptions = true;
             action.Execute();

@@ -33,7 +33,7 @@ namespace SolneLio.AA.ServerManagement
                 //GET THE COMPUTER NAME
                 String computerName = CommandLineArguments[1];
                 // Removes a UNC-style prefix, so "\\DC01" becomes "DC01".
-                if (computerName.StartsWith("\\")) computerName = computerName.Remove(0, 2);
+                if (computerName.StartsWith("\\")) computerName = computerName.TrimStart('\\');
 
                 // The removal itself is left to a separate action aimed at the named computer.
                 AsmRemove4xAgentAction action = new AsmRemove4xAgentAction(computerName);

@@ -26,7 +26,7 @@ namespace SolneLio.AA.ServerManagement
             {
                 string computerName = CommandLineArguments[1];
                 // Removes a UNC-style prefix, so "\\DC01" becomes "DC01".
-                if (computerName.StartsWith("\\")) computerName = computerName.Remove(0, 2);
+                if (computerName.StartsWith("\\")) computerName = computerName.TrimStart('\\');
 
                 AsmRemoveOrphanedAgentAction action = new AsmRemoveOrphanedAgentAction(computerName);
                 action.Execute();

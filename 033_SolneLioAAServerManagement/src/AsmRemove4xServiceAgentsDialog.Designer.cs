@@ -73,7 +73,7 @@ namespace SolneLio.AA.ServerManagement
             this._ListViewDomainControllers.Size = new System.Drawing.Size(450, 265);
             this._ListViewDomainControllers.TabIndex = 9;
             this._ListViewDomainControllers.Text = "ultraListView1";
-            this._ListViewDomainControllers.View = Infragistics.Win.UltraWinListView.UltraListViewStyle.List;
+            this._ListViewDomainControllers.View = Infragistics.Win.UltraWinListView.UltraListViewStyle.Details;
             this._ListViewDomainControllers.ViewSettingsDetails.CheckBoxStyle = Infragistics.Win.UltraWinListView.CheckBoxStyle.CheckBox;
             this._ListViewDomainControllers.ViewSettingsDetails.ImageSize = new System.Drawing.Size(0, 0);
             this._ListViewDomainControllers.ItemCheckStateChanged += new Infragistics.Win.UltraWinListView.ItemCheckStateChangedEventHandler(this.OnListViewDomainControllersItemCheckStateChanged);

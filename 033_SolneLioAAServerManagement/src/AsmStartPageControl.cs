@@ -170,7 +170,11 @@ namespace SolneLio.AA.ServerManagement
         private void OnCheckBoxAlwaysShowAsStartPageCheckedChanged(object sender, EventArgs e)
         {
             // Runs on every change, including the one raised from OnLoad, and saves at once.
-            // Current must be non-null whenever the box is toggled.
+            // With no loaded configuration the change is not stored.
+            if (AsmLocalConfiguration.Current == null)
+            {
+                return;
+            }
             AsmLocalConfiguration.Current.AlwaysShowTaskAsStartPage = _CheckBoxAlwaysShowAsStartPage.Checked;
             AsmLocalConfiguration.Save(true);
         }

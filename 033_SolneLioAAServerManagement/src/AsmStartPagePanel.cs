@@ -111,6 +111,7 @@ namespace SolneLio.AA.ServerManagement
 
             arcRect.X = rect.Left;
             path.AddArc(arcRect, 90, 90);
+            path.CloseFigure();
 
             return path;
         }

@@ -122,11 +122,20 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                     if (AsmShell.CollectionMonitor.Computers.Count > 0)
                     {
                         // v3.0 Refs #1069 start - if DC status fails to load do not include code to grab DC status for all DCs
-                        _IsInitializingDcStatus = true;
-                        // _IsInitializingDcStatus is cleared only by
-                        // OnStatusProcessorAllDomainControllersProcessed, so from here until that
-                        // event fires every ReInitialize call returns without reloading.
-                        InitializeDCStatus();
+                        // Set only when agent status is acquired, since only then does the processor
+                        // raise AllDomainControllersProcessed. It is cleared by
+                        // OnStatusProcessorAllDomainControllersProcessed, or here if acquisition
+                        // throws, so until then every ReInitialize call returns without reloading.
+                        _IsInitializingDcStatus = AsmLocalConfiguration.Current.AcquireDCStatusAtStartup;
+                        try
+                        {
+                            InitializeDCStatus();
+                        }
+                        catch
+                        {
+                            _IsInitializingDcStatus = false;
+                            throw;
+                        }
                         // v3.0 Refs #1069 end
                     }
                 }
@@ -388,7 +397,7 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                     // create activated group if it is not in group dictionary
                     if (!listGroupDictionary.ContainsKey("ACTIVATED"))
                     {
-                        var listGroup = new UltraListViewGroup {Text = "Activated"};
+                        var listGroup = new UltraListViewGroup {Key = "ACTIVATED", Text = "Activated"};
                         _ListViewCollectionAgents.Groups.Add(listGroup);
                         listGroupDictionary.Add("ACTIVATED", listGroup);
                     }
@@ -396,7 +405,7 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                     // create deactivated group if it is not in group dictionary
                     if (!listGroupDictionary.ContainsKey("DEACTIVATED"))
                     {
-                        var listGroup = new UltraListViewGroup {Text = "Deactivated"};
+                        var listGroup = new UltraListViewGroup {Key = "DEACTIVATED", Text = "Deactivated"};
                         _ListViewCollectionAgents.Groups.Add(listGroup);
                         listGroupDictionary.Add("DEACTIVATED", listGroup);
                     }
@@ -492,10 +501,14 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
 
             AsmShell.MainWindow.Invoke(new EventHandler(delegate
             {
-                // Reset on every call; only a matching live row whose version differs from the
-                // configured one turns UpdateAll back on, and nothing here turns UpdateSelected
-                // on.
-                AsmShell.CollectionMonitor.ShowUpdateAllDCAgentDialogAction.Enabled = false;
+                // UpdateAll stays on while another live row with an agent has a version differing
+                // from the configured one, and a matching live row that differs turns it on;
+                // UpdateSelected is reset on every call and nothing here turns it on.
+                AsmShell.CollectionMonitor.ShowUpdateAllDCAgentDialogAction.Enabled =
+                    _ListViewCollectionAgents.Items.Cast<AsmComputerListViewItem>().Any(i =>
+                        !i.Computer.Equals(computer) && i.Computer.IsAuditAgentInstalled &&
+                        i.Computer.IsAlive &&
+                        i.Computer.AuditAgentVersion != AsmLocalConfiguration.Current.AgentVersionNumber);
                 AsmShell.CollectionMonitor.ShowUpdateSelectedDCAgentDialogAction.Enabled = false;
 
                 foreach (
@@ -802,7 +815,15 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
         {
             Invoke(new EventHandler(delegate
             {
-                foreach (UltraListViewGroup group in _ListViewCollectionAgents.Groups)
+                foreach (var item in _ListViewCollectionAgents.Items.Cast<AsmComputerListViewItem>().Where(i =>
+                    (i.Group != null && i.Group.Key == string.Format("NEW-DC {0}", domain.DomainName)) ||
+                    (!i.Computer.IsAuditAgentInstalled &&
+                     domain.NotInstalledDomainControllers.Any(c => c.Equals(i.Computer)))).ToList())
+                {
+                    _ListViewCollectionAgents.ItemActivated -= item.OnSelected;
+                    _ListViewCollectionAgents.Items.Remove(item);
+                }
+                foreach (UltraListViewGroup group in _ListViewCollectionAgents.Groups.Cast<UltraListViewGroup>().ToList())
                 {
                     if (group.Key == string.Format("NEW-DC {0}", domain.DomainName))
                     {

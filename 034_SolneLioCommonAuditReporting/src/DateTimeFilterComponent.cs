@@ -163,6 +163,9 @@ namespace SolneLio.Common.AuditReporting
             this.LastError = dateTimeFilter.LastError;
             this.StartTime = dateTimeFilter.StartTime;
             this.TimeInterval = dateTimeFilter.TimeInterval;
+            this.TimeIntervalUnit = dateTimeFilter.TimeIntervalUnit;
+            this.TimeSpanUnit = dateTimeFilter.TimeSpanUnit;
+            this.TimeZoneTransform = dateTimeFilter.TimeZoneTransform;
         }
 
 		#endregion

@@ -37,6 +37,21 @@ namespace SolneLio.Common.AuditReporting.Tests
         }
 
         [Fact]
+        public void CopyFromTakesTheEditedUnits()
+        {
+            DateTimeItem live = new DateTimeItem();
+            DateTimeItem edited = new DateTimeItem();
+            edited.DateTimeType = DateTimeFilterType.LastAge;
+            edited.TimeInterval = 2;
+            edited.TimeIntervalUnit = DateTimeSpanUnit.Days;
+            edited.TimeSpanUnit = DateTimeSpanUnit.Days;
+
+            live.CopyFrom(edited);
+
+            Assert.StartsWith("The past 2 days from ", live.Text);
+        }
+
+        [Fact]
         public void ScheduledRunWindowReadsAsStartToEnd()
         {
             DateTimeItem item = new DateTimeItem();

@@ -47,6 +47,10 @@ namespace SolneLio.Common.AuditReporting
 						_model.CreateReportQuery(reportName, info);
 						done=true;
 					}
+					else
+					{
+						reportName=_view.GetNewReportName(reportName);
+					}
 				}
 			}
 		}

@@ -57,13 +57,7 @@ namespace SolneLio.Common.Reflection
 
 		public int Compare(object x, object y)
 		{
-			int xcnt = 0;
-			int ycnt = 0;
-
-			// Weights fall from Count to 1, so with three definitions a win on the first (3)
-			// outweighs one on the second (2), though wins on the second and third together (2+1)
-			// only tie it.
-			int weight = sortDefs.Count;
+			// The first definition on which the items differ decides; later ones only break ties.
 			SingleSort ss;
 			int result;
 
@@ -72,15 +66,11 @@ namespace SolneLio.Common.Reflection
 				ss = new SingleSort(sortDef);
 				result = ss.Compare(x, y);
 				
-				if (result < 0) ycnt += weight;
-				else if (result > 0) xcnt += weight;
-
-				weight--;
+				if (result < 0) return -1;
+				else if (result > 0) return 1;
 			}
 
-			if (xcnt > ycnt) return 1;
-			else if (xcnt < ycnt) return -1;
-			else return 0;
+			return 0;
 		}
 
 		#endregion

@@ -87,8 +87,8 @@ namespace SolneLio.Common.Reflection
 					break;
 			}
 
-			// If either value is null the pair counts as equal, so nulls keep no fixed place in
-			// the sort order.
+			// A null value sorts before any non-null value, and two nulls count as equal; the
+			// direction reverses this as it does for other values.
 			if (ix!=null && iy!=null)
 			{
 				if (sortDirection == SortDirection.Descending)
@@ -97,7 +97,10 @@ namespace SolneLio.Common.Reflection
 					return ix.CompareTo(iy);
 			}
 			
-			return 0;
+			if (ix == null && iy == null) return 0;
+
+			int nullOrder = (ix == null) ? -1 : 1;
+			return (sortDirection == SortDirection.Descending) ? -nullOrder : nullOrder;
 		}
 
 		#endregion

@@ -225,6 +225,7 @@ namespace SolneLio.Common.Reporting.Export
             this.imageResolution.Name = "imageResolution";
             this.imageResolution.Size = new System.Drawing.Size(104, 21);
             this.imageResolution.TabIndex = 4;
+            this.imageResolution.SelectionChangeCommitted += new System.EventHandler(this.generalOptions_Changed);
             // 
             // imageQuality
             // 
@@ -233,6 +234,7 @@ namespace SolneLio.Common.Reporting.Export
             this.imageQuality.Name = "imageQuality";
             this.imageQuality.Size = new System.Drawing.Size(104, 21);
             this.imageQuality.TabIndex = 2;
+            this.imageQuality.SelectionChangeCommitted += new System.EventHandler(this.generalOptions_Changed);
             // 
             // convertMetaToPng
             // 
@@ -241,6 +243,7 @@ namespace SolneLio.Common.Reporting.Export
             this.convertMetaToPng.Size = new System.Drawing.Size(200, 16);
             this.convertMetaToPng.TabIndex = 0;
             this.convertMetaToPng.Text = "Convert Windows Metafiles to PNG";
+            this.convertMetaToPng.CheckedChanged += new System.EventHandler(this.generalOptions_Changed);
             // 
             // version
             // 
@@ -249,6 +252,7 @@ namespace SolneLio.Common.Reporting.Export
             this.version.Name = "version";
             this.version.Size = new System.Drawing.Size(172, 21);
             this.version.TabIndex = 1;
+            this.version.SelectionChangeCommitted += new System.EventHandler(this.generalOptions_Changed);
             // 
             // label1
             // 
@@ -266,6 +270,7 @@ namespace SolneLio.Common.Reporting.Export
             this.exportBookmarks.Size = new System.Drawing.Size(116, 16);
             this.exportBookmarks.TabIndex = 2;
             this.exportBookmarks.Text = "Export Bookmarks";
+            this.exportBookmarks.CheckedChanged += new System.EventHandler(this.generalOptions_Changed);
             // 
             // documentSecurity
             // 
@@ -599,6 +604,7 @@ namespace SolneLio.Common.Reporting.Export
             this.title.Name = "title";
             this.title.Size = new System.Drawing.Size(220, 20);
             this.title.TabIndex = 1;
+            this.title.TextChanged += new System.EventHandler(this.options_TextChanged);
             // 
             // displayTitle
             // 
@@ -1107,6 +1113,21 @@ namespace SolneLio.Common.Reporting.Export
 		private void displayTitle_CheckedChanged(object sender, System.EventArgs e)
 		{
 			title.Enabled = displayTitle.Checked;
+			Export.Options.DisplayTitle = displayTitle.Checked;
+		}
+
+		private void generalOptions_Changed(object sender, System.EventArgs e)
+		{
+			if(sender == this.version)
+				Export.Version = (PdfVersion)version.SelectedValue;
+			else if(sender == this.imageQuality)
+				Export.ImageQuality = (ImageQuality)imageQuality.SelectedValue;
+			else if(sender == this.imageResolution)
+				Export.ImageResolution = Convert.ToInt32(imageResolution.SelectedValue);
+			else if(sender == this.convertMetaToPng)
+				Export.ConvertMetaToPng = convertMetaToPng.Checked;
+			else if(sender == this.exportBookmarks)
+				Export.ExportBookmarks = exportBookmarks.Checked;
 		}
 
 		private void displayMode_SelectionChangeCommitted(object sender, System.EventArgs e)

@@ -238,7 +238,17 @@ namespace SolneLio.Common.Reporting.Export
 		private void ExportResultsWizardPage_Load(object sender, System.EventArgs e)
 		{
 			loadDelimiters();
-			textDelimiter.SelectedValue = FieldDelimiter;
+			string delimiter = FieldDelimiter;
+			foreach (object item in textDelimiter.Items)
+			{
+				if (item is SolneLio.Common.Reflection.ILookupItem && ((SolneLio.Common.Reflection.ILookupItem)item).Value.ToString() == delimiter)
+				{
+					textDelimiter.SelectedItem = item;
+					break;
+				}
+			}
+			if (textDelimiter.SelectedItem == null)
+				textDelimiter.Text = delimiter;
 		}
 
 		private void exportBrowse_Click(object sender, System.EventArgs e)

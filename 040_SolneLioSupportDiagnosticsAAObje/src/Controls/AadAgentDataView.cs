@@ -27,6 +27,7 @@ namespace SolneLio.Support.Diagnostics.AA.ObjectModel.Controls
 
             // The SLD Diagnostics Client always passes the Data in a List of Computer Data items
             List<AadComputer> data = (List<AadComputer>)this.Data;
+            this._ListView.Items.Clear();
 
             // Add Data to ListView Items from the Data Source, labelled with the Computer Name
             foreach (AadComputer cmpData in data)

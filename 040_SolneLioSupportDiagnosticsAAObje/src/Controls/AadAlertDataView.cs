@@ -18,6 +18,7 @@ namespace SolneLio.Support.Diagnostics.AA.ObjectModel.Controls
             base.OnDataChanged(e);
             // Data must be a List<AadAlert>; any other type throws InvalidCastException here.
             List<AadAlert> alerts = (List<AadAlert>)this.Data;
+            this._ListViewAlerts.Items.Clear();
             ListViewItem lvi;
             foreach (AadAlert alert in alerts)
             {

@@ -36,6 +36,8 @@ namespace SolneLio.Support.Diagnostics.AA.ObjectModel.Controls
             // InvalidCastException.
             List<AadEventDefinition> eventDefinitions = (List<AadEventDefinition>)this.Data;
 
+            _ListViewEventDefinitions.Items.Clear();
+
             foreach (AadEventDefinition eventDefinition in eventDefinitions)
             {
                 // Each row reads "name(code)", for example "Startup(17)". Image index 0 is the

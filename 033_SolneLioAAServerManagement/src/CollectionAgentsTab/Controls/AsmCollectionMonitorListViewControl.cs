@@ -22,7 +22,7 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
         /// </summary>
         private readonly object _ListViewLock = new object();
 
-        // v3.0 Refs #1069 - Set while the DC status is being acquired
+        // Set while the DC status is being acquired
         private bool _IsInitializingDcStatus;
 
         /// <summary>
@@ -47,12 +47,11 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
 
         public void ReInitialize()
         {
-            // v3.0 Refs #1069 start - if the status is still initializing then do nothing
+            // If the status is still initializing then do nothing
             if (_IsInitializingDcStatus)
             {
                 return;
             }
-            // v3.0 Refs #1069 end
             Initialize();
         }
 
@@ -121,7 +120,7 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                     // With no computers no status pass starts and the flag stays clear.
                     if (AsmShell.CollectionMonitor.Computers.Count > 0)
                     {
-                        // v3.0 Refs #1069 start - if DC status fails to load do not include code to grab DC status for all DCs
+                        // If DC status fails to load do not include code to grab DC status for all DCs
                         // Set only when agent status is acquired, since only then does the processor
                         // raise AllDomainControllersProcessed. It is cleared by
                         // OnStatusProcessorAllDomainControllersProcessed, or here if acquisition
@@ -136,7 +135,6 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                             _IsInitializingDcStatus = false;
                             throw;
                         }
-                        // v3.0 Refs #1069 end
                     }
                 }
                 catch (Exception exception)
@@ -157,7 +155,7 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
             }));
         }
 
-        // v4.0 Refs #1209 start - if the status column is not shown in the details view the items will not display the correct background color
+        // If the status column is not shown in the details view the items will not display the correct background color
         // this function will hide or show the columns in the details view based on the stored in the local configuration
         private void ShowHideColumns()
         {
@@ -175,7 +173,6 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                     : DefaultableBoolean.False;
             }
         }
-        // v4.0 Refs #1209 end
 
         private void InitializeDCStatus()
         {
@@ -542,7 +539,7 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                                 string.Format("{0}\\{1}", computer.AuditAgentDatabaseServer,
                                     computer.AuditAgentDatabaseName);
                         }
-                        //v3.3 Refs #1085 - Added RODC icon status
+                        // Added RODC icon status
 
                         if (computer.IsAlive)
                         {
@@ -560,8 +557,8 @@ namespace SolneLio.AA.ServerManagement.CollectionAgentsTab.Controls
                             computerLviItem.Appearance.Image = Resources.server_down;
                         }
 
-                        // v3.3 Refs #1151 - Added MPC status icon updates.
-                        // v3.3 Refs #1137 - Updaed the .Net (2.0) version of the agent to 2.2.0, because the audit and advanced audit version number are different. (2.0.0.0) vs (2.2.0.0) respectively.
+                        // Added MPC status icon updates.
+                        // Updated the .Net (2.0) version of the agent to 2.2.0, because the audit and advanced audit version number are different. (2.0.0.0) vs (2.2.0.0) respectively.
                         if (computer.AuditAgentVersion ==
                             AsmLocalConfiguration.Current.AgentVersionNumber)
                         {

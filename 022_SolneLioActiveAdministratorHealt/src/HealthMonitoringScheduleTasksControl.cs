@@ -101,8 +101,7 @@ namespace SolneLio.Active_Administrator.Health_Monitoring.UI
 
         private ValueList GetStatusValueList()
         {
-            ValueList valueList = null;
-            valueList = new ValueList();
+            ValueList valueList = new ValueList();
 
             valueList.ValueListItems.Add(true, "Enabled");
             valueList.ValueListItems.Add(false, "Disabled");

@@ -353,7 +353,7 @@ namespace SolneLio.AA.Server.Configuration
                 //set to default value if we were unable to parse the string.
                 intValue = Int32.Parse(attribute.DefaultValue);
 
-            property.SetValue(AsmServerConfiguration.Current, (Int32)intValue, null);
+            property.SetValue(AsmServerConfiguration.Current, intValue, null);
             Trace.WriteLine(String.Format("[Get][Int] {0}={1}", property.Name, property.GetValue(Current, null)));
         }
 

@@ -33,10 +33,7 @@ namespace SolneLio.AA.ServerManagement
 
 		private void DisplaySummary()
 		{
-			AsmInstallationWizardContext context;
-			// The cast through object is needed because WizardContext is typed as the base
-			// context.
-			context = (AsmInstallationWizardContext)(object)WizardContext;
+			AsmInstallationWizardContext context = (AsmInstallationWizardContext)WizardContext;
 
 			// Clear first, otherwise revisiting the step would append a second copy of the
 			// summary.

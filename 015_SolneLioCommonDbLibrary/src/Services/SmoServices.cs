@@ -215,8 +215,7 @@ namespace SolneLio.Common.DbLibrary.Services
         {
             Server server = GetServer(conn);
             // The lookup returns null when no database has this name.
-            Database myDatabase = server.Databases[databaseName];
-            return myDatabase;
+            return server.Databases[databaseName];
         }
         /// <summary>
         /// Creates a new, empty database.

@@ -40,8 +40,7 @@ namespace SolneLio.Common.CoreServices.Utility
 		public void SaveItem(string SectionName, string KeyName, string Value)
 		{
 			// Creates the section or key if absent and overwrites an existing value.
-			bool flag = Module1.API_WritePrivateProfileString(SectionName, KeyName, Value, this.m_szFileName);
-			if (!flag)
+			if (!Module1.API_WritePrivateProfileString(SectionName, KeyName, Value, this.m_szFileName))
 			{
 				// The error is read immediately after the failed call, before anything else can
 				// overwrite it.
@@ -61,8 +60,7 @@ namespace SolneLio.Common.CoreServices.Utility
     public void DeleteItem(string SectionName, string KeyName)
 		{
 			// A null value removes only this key; the section remains.
-			bool flag = Module1.API_WritePrivateProfileString(SectionName, KeyName, null, this.m_szFileName);
-			if (!flag)
+			if (!Module1.API_WritePrivateProfileString(SectionName, KeyName, null, this.m_szFileName))
 			{
 				throw new System.ComponentModel.Win32Exception(System.Runtime.InteropServices.Marshal.GetLastWin32Error());
 			}

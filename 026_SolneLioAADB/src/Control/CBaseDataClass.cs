@@ -83,7 +83,7 @@ namespace SolneLio.AA.DB.Control
 			{
 				foreach(Attribute attr in System.Attribute.GetCustomAttributes(oInfo))
 				{
-					if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+					if(attr.GetType() == typeof(CDataFieldAttribute))
 					{
 						CDataFieldAttribute dfAttribute = (CDataFieldAttribute) attr;
 
@@ -113,7 +113,7 @@ namespace SolneLio.AA.DB.Control
 			string szQL = "SELECT * FROM " + this.m_szTableName + " WHERE [" + szPKKey + "] = ";
 			// Guid keys are quoted in the hyphenated "D" form. Other keys are appended through
 			// ToString without quotes.
-			if(oPKValue.GetType() == (Type)typeof(System.Guid))
+			if(oPKValue.GetType() == typeof(System.Guid))
 			{
 				System.Guid pkValue = (Guid)oPKValue;
 				szQL = szQL + "'" + pkValue.ToString("D") + "'";
@@ -186,7 +186,7 @@ namespace SolneLio.AA.DB.Control
 				//
 				foreach(Attribute attr in System.Attribute.GetCustomAttributes(oInfo))
 				{
-					if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+					if(attr.GetType() == typeof(CDataFieldAttribute))
 					{
 						//
 						// save the value of the attribute to the property value
@@ -286,13 +286,13 @@ namespace SolneLio.AA.DB.Control
 					{
 						foreach(Attribute attr in System.Attribute.GetCustomAttributes(oInfo))
 						{
-							if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+							if(attr.GetType() == typeof(CDataFieldAttribute))
 							{
 								CDataFieldAttribute dfAttribute = (CDataFieldAttribute) attr;
 
 								if(dfAttribute.IsPrimaryKeyField)
 								{
-									if(oInfo.PropertyType == (System.Type)typeof(System.Guid))
+									if(oInfo.PropertyType == typeof(System.Guid))
 									{
 										//
 										// empty guids is our indicator to do an insert
@@ -305,7 +305,7 @@ namespace SolneLio.AA.DB.Control
 											break;
 										}
 									}
-									if(oInfo.PropertyType == (System.Type)typeof(System.Int32))
+									if(oInfo.PropertyType == typeof(System.Int32))
 									{
 										//
 										// a zero key is our indicator to do an insert
@@ -317,7 +317,7 @@ namespace SolneLio.AA.DB.Control
 											break;
 										}
 									}
-									if(oInfo.PropertyType == (System.Type)typeof(System.Int64))
+									if(oInfo.PropertyType == typeof(System.Int64))
 									{
 										//
 										// a zero key is our indicator to do an insert
@@ -398,7 +398,7 @@ namespace SolneLio.AA.DB.Control
 					{
 						foreach(Attribute attr in System.Attribute.GetCustomAttributes(oInfo))
 						{
-							if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+							if(attr.GetType() == typeof(CDataFieldAttribute))
 							{
 								CDataFieldAttribute dfAttribute = (CDataFieldAttribute) attr;
 
@@ -598,7 +598,7 @@ namespace SolneLio.AA.DB.Control
 					{
 						foreach(Attribute attr in System.Attribute.GetCustomAttributes(oInfo))
 						{
-							if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+							if(attr.GetType() == typeof(CDataFieldAttribute))
 							{
 								CDataFieldAttribute dfAttribute = (CDataFieldAttribute) attr;
 
@@ -789,7 +789,7 @@ namespace SolneLio.AA.DB.Control
 			{
 				foreach(Attribute attr in System.Attribute.GetCustomAttributes(oInfo))
 				{
-					if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+					if(attr.GetType() == typeof(CDataFieldAttribute))
 					{
 						CDataFieldAttribute dfAttribute2 = (CDataFieldAttribute) attr;
 
@@ -887,12 +887,12 @@ namespace SolneLio.AA.DB.Control
 				// "yyyy-MM-dd HH:mm:ss" and Guids take the "D" form.
 				Type oType = drData[szFields[i].Trim()].GetType();
 
-				if(oType == (Type)typeof(System.DateTime))
+				if(oType == typeof(System.DateTime))
 				{
 					DateTime dt = (DateTime) drData[szFields[i].Trim()];
 					szValue = dt.ToString("yyyy-MM-dd HH:mm:ss");
 				}
-				else if(oType == (Type)typeof(System.Guid))
+				else if(oType == typeof(System.Guid))
 				{
 					Guid id = (Guid) drData[szFields[i].Trim()];
 					szValue = id.ToString("D");
@@ -1199,7 +1199,7 @@ namespace SolneLio.AA.DB.Control
 			{
 				foreach(Attribute attr in System.Attribute.GetCustomAttributes(info))
 				{
-					if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+					if(attr.GetType() == typeof(CDataFieldAttribute))
 					{
 						CDataFieldAttribute dfAttribute = (CDataFieldAttribute) attr;
 						// EncodeName escapes characters not allowed in XML names, so "First Name"
@@ -1286,7 +1286,7 @@ namespace SolneLio.AA.DB.Control
 			{
 				foreach(Attribute attr in System.Attribute.GetCustomAttributes(info))
 				{
-					if(attr.GetType() == (System.Type)typeof(CDataFieldAttribute))
+					if(attr.GetType() == typeof(CDataFieldAttribute))
 					{
 						CDataFieldAttribute dfAttribute = (CDataFieldAttribute) attr;
 						

@@ -13,8 +13,8 @@ namespace SolneLio.AA.DB.Data
 		#region Instance Variables
 		protected Guid m_gAlertConditionSetID = Guid.Empty;
 		protected string m_szSetName = string.Empty;
-		protected bool m_bOrConditions = (bool)false;
-		protected bool m_bOverridesDefaultEmail = (bool)false;
+		protected bool m_bOrConditions = false;
+		protected bool m_bOverridesDefaultEmail = false;
 		#endregion
 
 		#region Basic Methods

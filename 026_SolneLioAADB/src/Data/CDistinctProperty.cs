@@ -15,12 +15,12 @@ namespace SolneLio.AA.DB.Data
 	{
 		public static ArrayList GetDistinctProperties()
 		{
-			return GetDistinctProperties((string)null, (string)null);
+			return GetDistinctProperties(null, null);
 		}
 
 		public static ArrayList GetDistinctProperties(string WhereClause)
 		{
-			return GetDistinctProperties(WhereClause, (string)null);
+			return GetDistinctProperties(WhereClause, null);
 		}
 
 		public static ArrayList GetDistinctProperties(string WhereClause, String SortOrder)
@@ -167,12 +167,12 @@ namespace SolneLio.AA.DB.Data
 
 		public ArrayList GetAlertLogProperties()
 		{
-			return this.GetAlertLogProperties((string)null, (string)null);
+			return this.GetAlertLogProperties(null, null);
 		}
 
 		public ArrayList GetAlertLogProperties(string WhereClause)
 		{
-			return this.GetAlertLogProperties(WhereClause, (string)null);
+			return this.GetAlertLogProperties(WhereClause, null);
 		}
 
 		public ArrayList GetAlertLogProperties(string WhereClause, string SortOrder)

@@ -236,8 +236,7 @@ namespace SolneLio.AA.DB.Data
 			}
 			try
 			{
-				CComputer		temp				=	new CComputer(m_gComputerID);
-				return temp;
+				return new CComputer(m_gComputerID);
 			}
 			catch(Exception)
 			{

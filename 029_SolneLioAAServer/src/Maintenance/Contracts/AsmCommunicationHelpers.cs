@@ -44,8 +44,7 @@ namespace SolneLio.AA.Server.Maintenance.Contracts
 
         public static XElement CreateDataResponseElement()
         {
-            XElement es = new XElement("Data");
-            return es;
+            return new XElement("Data");
         }
 
         public static bool ResponseHasErrors(XDocument rs)

@@ -33,20 +33,20 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.Serv
         if (!SmServiceMonitor.FirstPass)
         {
           string serviceAgentStoppedSubject = this.GetServiceAgentStoppedSubject();
-          // The subject alone becomes the email subject; str, with details appended when
+          // The subject alone becomes the email subject; eventText, with details appended when
           // SendDetails is set, is both event text and email body.
-          string str = serviceAgentStoppedSubject;
+          string eventText = serviceAgentStoppedSubject;
           if (SmServiceMonitorPolicyContext.ActivePolicy.SendDetails)
           {
             SmServiceConfigurationDesc serviceDescription = SmServiceConfigurationDesc.GetServiceDescription(this.ComputerName, SERVICE_AGENT_NAME);
             string verboseMessage = this.DoFormatVerboseMessage(serviceDescription);
-            str = string.Format("{0} {1}", (object) str, (object) verboseMessage);
+            eventText = string.Format("{0} {1}", eventText, verboseMessage);
           }
-          AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", str, EventLogEntryType.Warning, 1013);
+          AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", eventText, EventLogEntryType.Warning, 1013);
           if (SmServiceMonitorPolicyContext.ActivePolicy.EmailAddresses.Count > 0)
           {
             MailPriority priority = SmServiceMonitorPolicyContext.ActivePolicy.AuditAgentStoppedPriority;
-            this.DoSendNotifications(serviceAgentStoppedSubject, str, priority);
+            this.DoSendNotifications(serviceAgentStoppedSubject, eventText, priority);
             // Updated only when recipients exist.
             this.Context.LastNotificationSent = DateTime.UtcNow;
           }

@@ -58,19 +58,19 @@ namespace SolneLio.Common.CoreServices
 		///-------------------------------------------------------------------------------------------------
 		/// <summary>	Raise on found object. </summary>
 		///
-		///	<param name="value0"> The object that was found. </param>
-		///	<param name="value1"> If we should cancel the query. </param>
+		///	<param name="foundObject"> The object that was found. </param>
+		///	<param name="cancel"> If we should cancel the query. </param>
 		///-------------------------------------------------------------------------------------------------
-		protected void raise_OnFoundObject(object value0, ref bool value1)
+		protected void raise_OnFoundObject(object foundObject, ref bool cancel)
 		{
 			// Copied first so that a handler removed on another thread between the check and the
 			// call cannot cause a null invocation.
-			var local = OnFoundObject;
-			if (local != null)
+			var handler = OnFoundObject;
+			if (handler != null)
 			{
 				// All handlers share the same Cancel variable, so each one sees what earlier
 				// handlers set.
-				local(value0, ref value1);
+				handler(foundObject, ref cancel);
 			}
 		}
 
@@ -84,10 +84,10 @@ namespace SolneLio.Common.CoreServices
 		///-------------------------------------------------------------------------------------------------
 		protected void raise_OnOperationComplete()
 		{
-			var local = OnOperationComplete;
-			if (local != null)
+			var handler = OnOperationComplete;
+			if (handler != null)
 			{
-				local();
+				handler();
 			}
 		}
 

@@ -201,34 +201,34 @@ namespace SolneLio.Active_Administrator.Health_Monitoring.UI
         private void ultraGrid1_DragOver(object sender, DragEventArgs e)
         {
             // Get selected object from the tree and determine what effect is permitted.
-            Infragistics.Win.UltraWinTree.SelectedNodesCollection se =
+            Infragistics.Win.UltraWinTree.SelectedNodesCollection selectedNodes =
                 (Infragistics.Win.UltraWinTree.SelectedNodesCollection)e.Data.GetData(typeof(Infragistics.Win.UltraWinTree.SelectedNodesCollection));
-            if (se == null || se.Count == 0) { return; }
-            se = se.Clone() as Infragistics.Win.UltraWinTree.SelectedNodesCollection;
+            if (selectedNodes == null || selectedNodes.Count == 0) { return; }
+            selectedNodes = selectedNodes.Clone() as Infragistics.Win.UltraWinTree.SelectedNodesCollection;
 
             // Use HealthMonitoringParams as the common link in the drag/drop operation
-            HealthMonitoringParams gb = se[0].Tag as HealthMonitoringParams;
-            if (gb != null)
+            HealthMonitoringParams healthParams = selectedNodes[0].Tag as HealthMonitoringParams;
+            if (healthParams != null)
             {
-                e.Effect = gb.DragDropEffects;
+                e.Effect = healthParams.DragDropEffects;
             }
         }
 
         private void ultraGrid1_DragDrop(object sender, DragEventArgs e)
         {
             // Add the dropped object as a task of the active test.
-            Infragistics.Win.UltraWinTree.SelectedNodesCollection se =
+            Infragistics.Win.UltraWinTree.SelectedNodesCollection selectedNodes =
                 (Infragistics.Win.UltraWinTree.SelectedNodesCollection)e.Data.GetData(typeof(Infragistics.Win.UltraWinTree.SelectedNodesCollection));
-            se = se.Clone() as Infragistics.Win.UltraWinTree.SelectedNodesCollection;
+            selectedNodes = selectedNodes.Clone() as Infragistics.Win.UltraWinTree.SelectedNodesCollection;
 
             // Use HealthMonitoringParams as the common link in the drag/drop operation
-            HealthMonitoringParams gb = se[0].Tag as HealthMonitoringParams;
+            HealthMonitoringParams healthParams = selectedNodes[0].Tag as HealthMonitoringParams;
             UltraGridRow row = ultraGrid1.ActiveRow;
             if (row == null) { return; }
             int TestId = (int) row.Cells["TestID"].Value;
             DataTable table =   _dataSet.Tables["Tasks"];
 
-            table.Rows.Add(new object[] { TestId, gb.Name, "",  null, gb});
+            table.Rows.Add(new object[] { TestId, healthParams.Name, "",  null, healthParams});
 
             
             // Synch the objects with the monitoring manager

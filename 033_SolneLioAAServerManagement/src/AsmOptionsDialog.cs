@@ -22,7 +22,7 @@ namespace SolneLio.AA.ServerManagement
             _ClearLastSqlAccount = false,
             _ClearLastSelectedDomain = false,
             _ADBackupControlInitialized = false,
-            _ServiceAccountControlInitilized = false;
+            _ServiceAccountControlInitialized = false;
 
         private List<AsmAAServiceAccountInfo> _ServiceAccountList;
         #endregion
@@ -206,10 +206,10 @@ namespace SolneLio.AA.ServerManagement
                 this._AsmConfigADBackupControl.LoadCurrentSettings();
                 _ADBackupControlInitialized = true;
             }
-            if (_TabControlPreferences.SelectedTab == this._TabPageServiceAccounts && !_ServiceAccountControlInitilized)
+            if (_TabControlPreferences.SelectedTab == this._TabPageServiceAccounts && !_ServiceAccountControlInitialized)
             {
                 _AsmConfigServiceAccountsControl.LoadCurrentSettings(GetServiceAccountList());
-                _ServiceAccountControlInitilized = true;
+                _ServiceAccountControlInitialized = true;
             }
         }
 

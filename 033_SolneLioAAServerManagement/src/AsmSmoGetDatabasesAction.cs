@@ -132,7 +132,7 @@ namespace SolneLio.AA.ServerManagement
             foreach (Database db in server.Databases)
             {
                 // Skip system databases
-                if (AddDatabase(db.Name))
+                if (IsUserDatabase(db.Name))
                 {
                     _DatabaseNames.Add(db.Name);
                 }
@@ -147,7 +147,7 @@ namespace SolneLio.AA.ServerManagement
         /// Returns false for the four system databases so callers see user databases only. The
         /// match ignores case, so "MASTER" and "Master" are excluded too.
         /// </summary>
-        private bool AddDatabase(string databaseName)
+        private bool IsUserDatabase(string databaseName)
         {
             string[] databasesToExclude = { "master", "model", "msdb", "tempdb" };
 

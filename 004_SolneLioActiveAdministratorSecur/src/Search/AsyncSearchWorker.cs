@@ -107,10 +107,10 @@ namespace SolneLio.Active_Administrator.Security.Search
         
             m_connection = CreateConnection(m_serverName);
 
-            AsyncSearcher searher = new AsyncSearcher(m_connection);
+            AsyncSearcher searcher = new AsyncSearcher(m_connection);
             // Passing null for the attribute list asks for all attributes, which covers name and
             // distinguishedName.
-            searher.BeginPagedSearch(m_baseDn, m_filter, null, PageSize, OnPageCompleted, OnSearchFinished);
+            searcher.BeginPagedSearch(m_baseDn, m_filter, null, PageSize, OnPageCompleted, OnSearchFinished);
         }
 
         public void Cancel()

@@ -776,9 +776,9 @@ namespace SolneLio.Common.DbLibrary.Services
         public void AttachDatabase(Microsoft.SqlServer.Management.Smo.Server server, string databaseName, string file,
             BackgroundWorkerExt backgroundWorkerExt)
         {
-            StringCollection file2 = new StringCollection();
-            file2.Add(file);
-            server.AttachDatabase(databaseName, file2);
+            StringCollection files = new StringCollection();
+            files.Add(file);
+            server.AttachDatabase(databaseName, files);
             EventLogger.AppendJournal("Database file attached: " + databaseName);
         }
 

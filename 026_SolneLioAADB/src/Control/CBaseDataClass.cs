@@ -110,17 +110,17 @@ namespace SolneLio.AA.DB.Control
 			//
 			// build the select clause
 			//
-			string szQL = "SELECT * FROM " + this.m_szTableName + " WHERE [" + szPKKey + "] = ";
+			string szSQL = "SELECT * FROM " + this.m_szTableName + " WHERE [" + szPKKey + "] = ";
 			// Guid keys are quoted in the hyphenated "D" form. Other keys are appended through
 			// ToString without quotes.
 			if(oPKValue.GetType() == typeof(System.Guid))
 			{
 				System.Guid pkValue = (Guid)oPKValue;
-				szQL = szQL + "'" + pkValue.ToString("D") + "'";
+				szSQL = szSQL + "'" + pkValue.ToString("D") + "'";
 			}
 			else
 			{
-				szQL = szQL + oPKValue.ToString();
+				szSQL = szSQL + oPKValue.ToString();
 			}
 
 			//
@@ -130,7 +130,7 @@ namespace SolneLio.AA.DB.Control
             SqlDataReader oDR = null;
 			try
             {
-                oDR = (SqlDataReader)SolneLio.AA.DB.Control.CDataSupport.ExecuteQuery(szQL, true);
+                oDR = (SqlDataReader)SolneLio.AA.DB.Control.CDataSupport.ExecuteQuery(szSQL, true);
             }
             catch (Exception ex)
             {
@@ -240,7 +240,7 @@ namespace SolneLio.AA.DB.Control
 			bool bFoundPK = false;
 
 			//! object to save the query in
-			string szQL = null;
+			string szSQL = null;
 
 			//! parameter holder
 			SqlParameter spParameter = null;
@@ -386,7 +386,7 @@ namespace SolneLio.AA.DB.Control
 					//
 					// first build the insert stored proc from the name of the table
 					//
-					szQL = "Insert" + GetSimpleTableName(m_szTableName);
+					szSQL = "Insert" + GetSimpleTableName(m_szTableName);
 
 
 
@@ -537,7 +537,7 @@ namespace SolneLio.AA.DB.Control
 					SqlCommand oCommand = CDataAccess.GetCommandObject(m_szTableName, "I");
 					if(oCommand == null)
 					{
-						oCommand = new SqlCommand(szQL);
+						oCommand = new SqlCommand(szSQL);
 						oCommand.CommandType = CommandType.StoredProcedure;
 						oCommand.CommandTimeout = SolneLio.AA.DB.Control.CDataSupport.CommandTimeout;
 						CDataAccess.AddCommandObject(m_szTableName, "I", oCommand);
@@ -588,7 +588,7 @@ namespace SolneLio.AA.DB.Control
 					//
 					// first build the update stored proc from the name of the table
 					//
-					szQL = "Update" + GetSimpleTableName(m_szTableName);
+					szSQL = "Update" + GetSimpleTableName(m_szTableName);
 
 					//
 					// then build the arrary of parameters
@@ -731,7 +731,7 @@ namespace SolneLio.AA.DB.Control
 					SqlCommand oCommand = CDataAccess.GetCommandObject(m_szTableName, "U");
 					if(oCommand == null)
 					{
-						oCommand = new SqlCommand(szQL);
+						oCommand = new SqlCommand(szSQL);
 						oCommand.CommandTimeout = SolneLio.AA.DB.Control.CDataSupport.CommandTimeout;
 						oCommand.CommandType = CommandType.StoredProcedure;
 						CDataAccess.AddCommandObject(m_szTableName, "U", oCommand);
@@ -818,7 +818,7 @@ namespace SolneLio.AA.DB.Control
 			//
 			// build the query
 			//
-			string szQL = "Delete" + GetSimpleTableName(m_szTableName);
+			string szSQL = "Delete" + GetSimpleTableName(m_szTableName);
 
 			//
 			// create the command
@@ -826,7 +826,7 @@ namespace SolneLio.AA.DB.Control
 			SqlCommand oCommand = CDataAccess.GetCommandObject(m_szTableName, "D");
 			if(oCommand == null)
 			{
-				oCommand = new SqlCommand(szQL);				
+				oCommand = new SqlCommand(szSQL);				
 				oCommand.CommandType = CommandType.StoredProcedure;
 				oCommand.CommandTimeout = SolneLio.AA.DB.Control.CDataSupport.CommandTimeout;
 				CDataAccess.AddCommandObject(m_szTableName, "D", oCommand);
@@ -834,7 +834,7 @@ namespace SolneLio.AA.DB.Control
 			else
 			{
 				// The procedure name is set again on reuse, unlike the insert and update commands.
-				oCommand.CommandText = szQL;
+				oCommand.CommandText = szSQL;
 			}
 
 			//

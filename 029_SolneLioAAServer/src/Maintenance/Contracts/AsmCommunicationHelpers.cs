@@ -28,18 +28,18 @@ namespace SolneLio.AA.Server.Maintenance.Contracts
 
         public static XElement CreateMessageResponseElement(string message, int status)
         {
-            XElement es = new XElement("Data",
+            XElement data = new XElement("Data",
                                         new XElement("Status", status),
                                         new XElement("Message", message));
             // Returns a copy of the built element, so the caller's tree never shares nodes with
             // it.
-            return new XElement(es);
+            return new XElement(data);
         }
 
         public static XElement CreateMessageResponseElement(string message)
         {
-            XElement es = new XElement("Data", new XElement("Message", message));
-            return new XElement(es);
+            XElement data = new XElement("Data", new XElement("Message", message));
+            return new XElement(data);
         }
 
         public static XElement CreateDataResponseElement()

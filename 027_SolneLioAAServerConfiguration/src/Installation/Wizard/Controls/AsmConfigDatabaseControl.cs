@@ -140,7 +140,7 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
                 // surface here and are reported by the catch block.
                 foreach (Database db in svr.Databases)
                 {
-                    if (AddDatabase(db.Name))
+                    if (IsUserDatabase(db.Name))
                     {
                         _ComboBoxDatabaseName.Items.Add(db.Name);
                     }
@@ -157,14 +157,14 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
             }
         }
 
-        private bool AddDatabase(string databaseName)
+        private bool IsUserDatabase(string databaseName)
         {
             // System databases are never offered. The match ignores case, so "MASTER" is skipped
             // too.
-            string[] tmphash = { "master", "model", "msdb", "tempdb" };
-            foreach (String str in tmphash)
+            string[] systemDatabases = { "master", "model", "msdb", "tempdb" };
+            foreach (String systemDatabase in systemDatabases)
             {
-                if (String.Compare(str, databaseName, true) == 0)
+                if (String.Compare(systemDatabase, databaseName, true) == 0)
                 {
                     return false;
                 }

@@ -32,16 +32,12 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
 		{
 			if (AsmServerConfiguration.IsLoaded)
 			{
-				bool flag;
 				// Merges into the list instead of clearing it. A domain already shown is skipped,
 				// so repeated loads add no duplicate rows.
 				foreach (string domain in AsmServerConfiguration.Current.GpoHistoryDomains)
 				{
 					IEnumerable<ListViewItem> listViewItems = _ListViewDomains.Items.Cast<ListViewItem>();
-					Func<ListViewItem, bool> func = null;
-					func = (ListViewItem item) => item.Text == domain;
-					flag = listViewItems.Where(func).Any();
-					if (!flag)
+					if (!listViewItems.Any(item => item.Text == domain))
 					{
 						_ListViewDomains.Items.Add(new ListViewItem(domain, 0));
 					}
@@ -60,24 +56,24 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
 
 		private void OnButtonAddClick(object sender, EventArgs e)
 		{
-			string str = BrowseDomains.DisplayDialog((uint)Handle.ToInt32());
-			if (string.IsNullOrEmpty(str))
+			string domainName = BrowseDomains.DisplayDialog((uint)Handle.ToInt32());
+			if (string.IsNullOrEmpty(domainName))
 			{
 				return;
 			}
 
 			var listViewItems = _ListViewDomains.Items.Cast<ListViewItem>();
 			
-			var where = from item in listViewItems
-						where item.Text == str
+			var matches = from item in listViewItems
+						where item.Text == domainName
 						select item;
 
-			var nowWhere = where.Any();
+			var alreadyListed = matches.Any();
 
 			// The same domain text is added only once. The comparison is case-sensitive.
-			if (!nowWhere)
+			if (!alreadyListed)
 			{
-				_ListViewDomains.Items.Add(new ListViewItem(str, 0));
+				_ListViewDomains.Items.Add(new ListViewItem(domainName, 0));
 			}
 		}
 

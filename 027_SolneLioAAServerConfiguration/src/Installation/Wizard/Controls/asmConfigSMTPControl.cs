@@ -65,20 +65,20 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
 			{
 				return;
 			}
-			int num = 25;
+			int port = 25;
 			// When a host name is present, ValidateFields has already shown this parse succeeds.
-			int.TryParse(_TextBoxPortNumber.Text, out num);
+			int.TryParse(_TextBoxPortNumber.Text, out port);
 			AsmToAddressDialog asmToAddressDialog = new AsmToAddressDialog();
 			// Cancelling the address dialog sends nothing and shows no message.
 			if (asmToAddressDialog.ShowDialog() == DialogResult.OK)
 			{
 				string toAddress = asmToAddressDialog.ToAddress;
 				// Tests the values currently on screen, not the saved configuration.
-				AsmResults asmResult = AsmSmtpSettingsUtility.TestSmtpSettings(_TextBoxSMTPHostName.Text, num, _TextBoxFromEmail.Text, toAddress, _TextBoxSMTPUserName.Text, _TextBoxPassword.Text);
+				AsmResults asmResult = AsmSmtpSettingsUtility.TestSmtpSettings(_TextBoxSMTPHostName.Text, port, _TextBoxFromEmail.Text, toAddress, _TextBoxSMTPUserName.Text, _TextBoxPassword.Text);
 				if (!asmResult.Successful)
 				{
-					string str = string.Format("SMTP test message failed with error: {0}", asmResult.Message);
-					MessageBox.Show(str, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					string message = string.Format("SMTP test message failed with error: {0}", asmResult.Message);
+					MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				MessageBox.Show("Test SMTP Message sent successfully.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -94,8 +94,8 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
 		{
 			if (_TextBoxSMTPHostName.Text.Length > 0)
 			{
-				int num = 25;
-				if (!int.TryParse(_TextBoxPortNumber.Text, out num))
+				int port = 25;
+				if (!int.TryParse(_TextBoxPortNumber.Text, out port))
 				{
 					MessageBox.Show("Invalid SMTP port number.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return false;
@@ -124,9 +124,9 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard.Controls
 			AsmServerConfiguration.Current.SMTPFromEmailAddress = _TextBoxFromEmail.Text;
 			AsmServerConfiguration.Current.SMTPHostName = _TextBoxSMTPHostName.Text;
 			AsmServerConfiguration.Current.SMTPPassword = _TextBoxPassword.Text;
-			int num = 25;
-			int.TryParse(_TextBoxPortNumber.Text, out num);
-			AsmServerConfiguration.Current.SMTPPortNumber = num;
+			int port = 25;
+			int.TryParse(_TextBoxPortNumber.Text, out port);
+			AsmServerConfiguration.Current.SMTPPortNumber = port;
 			AsmServerConfiguration.Current.SMTPUserName = _TextBoxSMTPUserName.Text;
 			// Only the HTML button is read, and any other state saves as plain text.
 			AsmServerConfiguration.Current.SendMailAsHtml = _RadioButtonSendHtml.Checked;

@@ -48,7 +48,7 @@ namespace SolneLio.AA.Server.Management.Core.Notification
                     {
                         var adVersionMissing = string.Format("The ADVersion value is missing from Computer: {0}.", parent.Computer.ComputerName);
                         NsInstrumentation.WriteLogEntry(adVersionMissing);
-                        AsmInstrumentation.WriteEventEntry("Active Administrator Notification Service", adVersionMissing, EventLogEntryType.Warning, 1006);
+                        AsmInstrumentation.WriteEventEntry("Active Administrator Notification Service", adVersionMissing, EventLogEntryType.Warning, NsConst.EVENT_ID_AD_VERSION_MISSING_FROM_COMP);
                         // Skipped events still move the cursor forward, so an event that can never
                         // be processed is not fetched again on every pass.
                         lastPolledTime = parent.TimeAudited; 
@@ -63,7 +63,7 @@ namespace SolneLio.AA.Server.Management.Core.Notification
                     {
                         var eventDefinitionMissing = string.Format("An Event Definition was not found for Event Definition code {0}.", parent.EventDefinitionCode);
                         NsInstrumentation.WriteLogEntry(eventDefinitionMissing);
-                        AsmInstrumentation.WriteEventEntry("Active Administrator Notification Service", eventDefinitionMissing, EventLogEntryType.Warning, 1004);
+                        AsmInstrumentation.WriteEventEntry("Active Administrator Notification Service", eventDefinitionMissing, EventLogEntryType.Warning, NsConst.EVENT_ID_EVENT_DEF_CODE_NOT_FOUND_ERR);
                         lastPolledTime = parent.TimeAudited; 
                         continue;
                     }
@@ -269,7 +269,7 @@ namespace SolneLio.AA.Server.Management.Core.Notification
                 string message = string.Format("Active Administrator Notification Service failed to send email notification. \n{0}\n", x.Message);
                 NsInstrumentation.WriteLogEntry(message);
                 NsInstrumentation.TraceException(x);
-                AsmInstrumentation.WriteEventEntry("Active Administrator Notification Service", message, EventLogEntryType.Error, 1003);
+                AsmInstrumentation.WriteEventEntry("Active Administrator Notification Service", message, EventLogEntryType.Error, NsConst.EVENT_ID_SEND_MAIL_ERR);
             }
         }
 

@@ -32,7 +32,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 				MsInstrumentation.TraceException(ex);
 				// Event ID 1002 marks notification failures under the maintenance service event
 				// source.
-				AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", message, EventLogEntryType.Error, 1002);
+				AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", message, EventLogEntryType.Error, SmConst.EVENT_ID_SEND_NOTIFICATION_ERROR);
 			}
 		}
 	}

@@ -112,7 +112,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 					catch(Exception e)
 					{
 						MsInstrumentation.TraceException(e);
-						AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", String.Format("{0}", e.Message), EventLogEntryType.Error, 1005);
+						AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", String.Format("{0}", e.Message), EventLogEntryType.Error, SmConst.EVENT_ID_SERVICE_MONITOR_ERROR);
 					}
 				}
 

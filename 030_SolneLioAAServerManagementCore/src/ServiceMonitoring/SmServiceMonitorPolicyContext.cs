@@ -49,7 +49,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring
 
 				MsInstrumentation.WriteLogEntry("{0}", msg);
 				MsInstrumentation.TraceException(e);
-				AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", msg, System.Diagnostics.EventLogEntryType.Error, 1007);
+				AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", msg, System.Diagnostics.EventLogEntryType.Error, SmConst.LOAD_SM_POLICY_ERROR);
 			}
 		}
 

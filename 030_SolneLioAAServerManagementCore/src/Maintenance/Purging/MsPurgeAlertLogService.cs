@@ -411,7 +411,7 @@ namespace SolneLio.AA.Server.Management.Core.Maintenance.Purging
                     purgeAlertLogService.SetPurgeInfo(olderThanDate, alertLogPurgeSettings.Options, AsmPurgeMethod.Automated);
                     purgeAlertLogService.PurgeAlertLog();
 
-				    AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", "Purging of the Active Administrator Alert Log completed successfully.", EventLogEntryType.Information, 1003);
+				    AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", "Purging of the Active Administrator Alert Log completed successfully.", EventLogEntryType.Information, MsConst.EVENT_ID_SCH_PURGED_SUCC);
 				}
 			}
 			catch(Exception ex)

@@ -42,7 +42,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.Serv
             string verboseMessage = this.DoFormatVerboseMessage(serviceDescription);
             eventText = string.Format("{0} {1}", eventText, verboseMessage);
           }
-          AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", eventText, EventLogEntryType.Warning, 1013);
+          AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", eventText, EventLogEntryType.Warning, SmConst.EVENT_ID_SERVICE_STOPPED);
           if (SmServiceMonitorPolicyContext.ActivePolicy.EmailAddresses.Count > 0)
           {
             MailPriority priority = SmServiceMonitorPolicyContext.ActivePolicy.AuditAgentStoppedPriority;

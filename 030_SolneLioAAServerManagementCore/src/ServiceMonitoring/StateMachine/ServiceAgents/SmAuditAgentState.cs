@@ -168,7 +168,7 @@ namespace SolneLio.AA.Server.Management.Core.ServiceMonitoring.StateMachine.Serv
 
 				MsInstrumentation.WriteLogEntry(msg);
 				MsInstrumentation.TraceException(e);
-				AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", msg, System.Diagnostics.EventLogEntryType.Error, 1006);
+				AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", msg, System.Diagnostics.EventLogEntryType.Error, SmConst.DATABASE_DOWN_ERROR);
 			}
 		}
 

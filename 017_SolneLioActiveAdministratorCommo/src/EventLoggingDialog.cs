@@ -39,18 +39,16 @@ namespace SolneLio.Active_Administrator.Common
 
         private void buttonCopyToClipboard_Click(object sender, EventArgs e)
         {
-            string data = (string)null;
-            int left = 100;
-            string str = data + "Time\t\t" + "Event".PadRight(left) + "\tLocation\r\n";
-            string data1 = str + "-".PadRight(220, '-') + "\r\n";
+            int eventColumnWidth = 100;
+            string text = "Time\t\t" + "Event".PadRight(eventColumnWidth) + "\tLocation\r\n";
+            text += "-".PadRight(220, '-') + "\r\n";
             foreach (ListViewItem eventLog in this.listViewEventLog.Items)
             {
-                string data2 = data1;
                 // Messages are padded to 100 characters so Location lines up; a longer message
                 // shifts that row's columns.
-                data1 = data2 + eventLog.SubItems[0].Text + "\t" + eventLog.SubItems[1].Text.PadRight(left) + "\t" + eventLog.SubItems[2].Text + "\r\n";
+                text += eventLog.SubItems[0].Text + "\t" + eventLog.SubItems[1].Text.PadRight(eventColumnWidth) + "\t" + eventLog.SubItems[2].Text + "\r\n";
             }
-            Clipboard.SetDataObject((object)data1, true);
+            Clipboard.SetDataObject(text, true);
         }
     }
 }

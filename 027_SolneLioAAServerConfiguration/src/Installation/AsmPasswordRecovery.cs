@@ -27,17 +27,17 @@ namespace SolneLio.AA.Server.Configuration.Installation
             // Turns a DNS name into a distinguished name suffix, for example "corp.example.com"
             // into "corp,DC=example,DC=com", with the leading DC= supplied by the format string.
             root = root.Replace(".", ",DC=");
-            string forestRoot = domain.PdcRoleOwner.Name;
+            string roleOwnerFqdn = domain.PdcRoleOwner.Name;
 
-            // forestRoot is a Fully qualified name and we need only it's computer name
-            string pdcServer = GetPDCNetBiosName(forestRoot);
-            root = string.Format("LDAP://{0}/CN=Unicode-Pwd,CN=Schema,CN=Configuration,DC={1}", pdcServer, root);
+            // roleOwnerFqdn is a fully qualified name and only its computer name is needed
+            string serverName = GetPDCNetBiosName(roleOwnerFqdn);
+            root = string.Format("LDAP://{0}/CN=Unicode-Pwd,CN=Schema,CN=Configuration,DC={1}", serverName, root);
 
-            DirectoryEntry root2 = new DirectoryEntry(root);
+            DirectoryEntry unicodePwdAttribute = new DirectoryEntry(root);
 
             // True only when the value is exactly 8; any other flag combination reads as
             // unsupported.
-            return (int)root2.Properties["searchFlags"].Value == 8;
+            return (int)unicodePwdAttribute.Properties["searchFlags"].Value == 8;
 
         }
         public void DisablePasswordRecovery()
@@ -58,16 +58,16 @@ namespace SolneLio.AA.Server.Configuration.Installation
             Domain domain = Domain.GetDomain(new DirectoryContext(DirectoryContextType.Domain, DomainName));
             string root = domain.Forest.RootDomain.Name;
             root = root.Replace(".", ",DC=");
-            string forestRoot = domain.Forest.SchemaRoleOwner.Name;
+            string roleOwnerFqdn = domain.Forest.SchemaRoleOwner.Name;
 
-            // forestRoot is a Fully qualified name and we need only it's computer name
-            string pdcServer = GetPDCNetBiosName(forestRoot);
-            root = string.Format("LDAP://{0}/CN=Unicode-Pwd,CN=Schema,CN=Configuration,DC={1}", pdcServer, root);
+            // roleOwnerFqdn is a fully qualified name and only its computer name is needed
+            string serverName = GetPDCNetBiosName(roleOwnerFqdn);
+            root = string.Format("LDAP://{0}/CN=Unicode-Pwd,CN=Schema,CN=Configuration,DC={1}", serverName, root);
 
-            DirectoryEntry root2 = new DirectoryEntry(root);
+            DirectoryEntry unicodePwdAttribute = new DirectoryEntry(root);
 
-            root2.Properties["searchFlags"].Value = value;
-            root2.CommitChanges();
+            unicodePwdAttribute.Properties["searchFlags"].Value = value;
+            unicodePwdAttribute.CommitChanges();
         }
 
         public bool CanSupportPasswordRecovery()
@@ -112,9 +112,7 @@ namespace SolneLio.AA.Server.Configuration.Installation
         /// </summary>
         private static string GetPDCNetBiosName(string pdcFqdn)
         {
-            string[] fqnArray = pdcFqdn.Split(new char[] { '.' });
-            string netBiosName = fqnArray.Select(a => a).First();
-            return netBiosName;
+            return pdcFqdn.Split(new char[] { '.' }).First();
 
         }
     }

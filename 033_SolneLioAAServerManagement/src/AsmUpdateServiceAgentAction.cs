@@ -61,7 +61,7 @@ namespace SolneLio.AA.ServerManagement
             // The current package and version must be saved before Update, because Update's
             // failure path calls Restore, which copies from the rollback file.
             SaveCurrentVersion();
-            Update(CabFile);
+            bool updated = Update(CabFile);
 
             if (!AsmAction.IsCommandLineMode)
             {
@@ -70,7 +70,7 @@ namespace SolneLio.AA.ServerManagement
             }
             // Cleared so the next run asks for a file again.
             CabFile = null;
-            Successful = true;
+            Successful = updated;
         }
 
         public bool SavePreviousVersion
@@ -81,9 +81,10 @@ namespace SolneLio.AA.ServerManagement
 
         /// <summary>
         /// Any exception, including a missing agent executable in the package, is shown and
-        /// followed by Restore; it is not rethrown, so ExecuteCore still reports success.
+        /// followed by Restore; it is not rethrown. Returns true only when the package was
+        /// installed.
         /// </summary>
-        private void Update(string filePath)
+        private bool Update(string filePath)
     {
         try
         {
@@ -138,6 +139,7 @@ namespace SolneLio.AA.ServerManagement
                         // Saved only on the confirmed path; Restore changes the in-memory values
                         // without saving them.
                         AsmLocalConfiguration.Save(true); 
+                        return true;
                 }
                 else
                 {
@@ -168,6 +170,7 @@ namespace SolneLio.AA.ServerManagement
 
             Restore();
         }
+        return false;
     }
 
         /// <summary>

@@ -45,6 +45,19 @@ namespace SolneLio.AA.ServerManagement.Tests
         }
 
         [Fact]
+        public void AnAgentPackageThatCannotBeUnpackedIsNotReportedAsInstalled()
+        {
+            string package = Path.GetTempFileName();
+            AsmUpdateServiceAgentAction action = new AsmUpdateServiceAgentAction();
+            action.SavePreviousVersion = false;
+            action.CabFile = package;
+
+            Assert.Single(MessageBoxes.Collect(action.Execute));
+            Assert.False(action.Successful);
+            File.Delete(package);
+        }
+
+        [Fact]
         public void ARemovalNamesItsComputerByTheSecondArgument()
         {
             // Two arguments are required; a third one makes the handler show its usage instead.

@@ -111,7 +111,15 @@ namespace SolneLio.Active_Administrator.Health_Monitoring
 
 				_resultEventType = _results.ResultEventType;
 			}
-			catch (Exception ex) { _ex = ex; }
+			catch (Exception ex)
+			{
+				// A run that fails to load or call its monitor counts as an error, not as the
+				// previous result.
+				_ex = ex;
+				_results = new HealthMonitoringResults();
+				_results.ResultEventType = _resultEventType = SolneLio.Active_Administrator.Common.EventType.Error;
+				_results.Exception = ex;
+			}
 		}
 	}
 }

@@ -28,12 +28,10 @@ namespace SolneLio.Active_Administrator.Health_Monitoring.UI
         #region General Action Handling
         public void DoRefreshBrowser()
         {
-            // Only the first call creates and runs the refresh action; later calls do nothing.
-            if (_refreshBrowser == null)
-            {
-                _refreshBrowser = new HealthMonitoring_RefreshBrowserAction();
-                _refreshBrowser.Execute();
-            }
+            // Each call creates a new refresh action, whose constructor clears the tree before
+            // Execute builds it again from the template file.
+            _refreshBrowser = new HealthMonitoring_RefreshBrowserAction();
+            _refreshBrowser.Execute();
         }
         #endregion
 

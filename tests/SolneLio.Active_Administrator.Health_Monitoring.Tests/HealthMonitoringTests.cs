@@ -43,6 +43,24 @@ namespace SolneLio.Active_Administrator.Health_Monitoring.Tests
             // The newest sample is last; the table keeps its three columns.
             Assert.Equal(3, samples.Rows[0].ItemArray.Length);
             Assert.IsType<float>(samples.Rows[0][2]);
+
+            // A task whose monitor class cannot be found reports an error.
+            DataTable tasks = new DataTable();
+            foreach (string column in new[] { "TestID", "Task", "Target", "Notification Rules", "Health Monitoring Params" })
+                tasks.Columns.Add(column, typeof(object));
+            HealthMonitoringTask task = new HealthMonitoringTask(tasks.Rows.Add(1, "Ping", "127.0.0.1", DBNull.Value, Monitor("NoSuchMonitor", "Ping")));
+            task.Execute();
+            Assert.Equal(EventType.Error, task.ResultEventType);
+        }
+
+        [Fact]
+        public void EveryBrowserRefreshBuildsTheTreeAgain()
+        {
+            HealthMonitoringBrowserControl browser = new HealthMonitoringBrowserControl();
+            browser.DoRefreshBrowser();
+            browser.ultraTreeHealthMonitoringBrowser.Nodes.Clear();
+            browser.DoRefreshBrowser();
+            Assert.Equal(1, browser.ultraTreeHealthMonitoringBrowser.Nodes.Count);
         }
 
         [Fact]

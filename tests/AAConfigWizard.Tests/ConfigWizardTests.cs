@@ -22,6 +22,37 @@ namespace AAConfigWizard.Tests
             ((Button)step.Controls[button]).PerformClick();
         }
 
+        /// <summary>
+        /// Runs the action, answering the message box it shows with the button; returns the box's text.
+        /// </summary>
+        static string Answer(string button, Action action)
+        {
+            string message = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        message = (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        foreach (Control control in form.Controls)
+                        {
+                            if (control is Button && control.Text.Replace("&", "") == button)
+                            {
+                                ((Button)control).PerformClick();
+                            }
+                        }
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return message;
+        }
+
         [Fact]
         public void NextAndBackWalkTheStepsInOrder()
         {
@@ -56,25 +87,22 @@ namespace AAConfigWizard.Tests
             context.ActivateStep(AsmConfigWizardSteps.Database);
 
             // The step's check shows a message box; it is read and closed as soon as it is open.
-            string message = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        message = (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                        form.Close();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            Click(context.Steps[AsmConfigWizardSteps.Database], "_ButtonNext");
-            timer.Stop();
+            string message = Answer("OK", () => Click(context.Steps[AsmConfigWizardSteps.Database], "_ButtonNext"));
 
             Assert.Equal("SQL Server name required.", message);
+            Assert.Equal(AsmConfigWizardSteps.Database, context.CurrentStep);
+        }
+
+        [Fact]
+        public void ClosingAStepWindowAndDecliningToCancelKeepsTheStep()
+        {
+            AsmConfigWizardContext context = new AsmConfigWizardContext();
+            context.ActivateStep(AsmConfigWizardSteps.Database);
+            AsmConfigWizardBase step = context.Steps[AsmConfigWizardSteps.Database];
+
+            Assert.Equal("Are you sure you want to cancel?", Answer("No", step.Close));
+
+            Assert.True(step.Visible);
             Assert.Equal(AsmConfigWizardSteps.Database, context.CurrentStep);
         }
     }

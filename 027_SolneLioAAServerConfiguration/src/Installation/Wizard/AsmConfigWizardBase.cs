@@ -166,11 +166,13 @@ namespace SolneLio.AA.Server.Configuration.Installation.Wizard
         }
 
         /// <summary>
-        /// Closing the window by any route cancels the wizard through the shared context.
+        /// Closing the window by any route cancels the wizard through the shared context. Cancel
+        /// returns only when the user declines, and the window then stays open.
         /// </summary>
         private void OnAsmConfigWizardBaseFormClosing(object sender, FormClosingEventArgs e)
         {
             this.Context.Cancel();
+            e.Cancel = true;
         }
 
         private void OnButtonHelpClick(object sender, EventArgs e)

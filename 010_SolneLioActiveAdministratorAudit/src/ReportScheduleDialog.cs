@@ -89,7 +89,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
 		private ReportScheduleMonthSelector reportScheduleMonthSelector;
 
 		/// <summary>
-		/// A null schedule leaves every control at its designer default.
+		/// A null schedule is replaced by a new one with a fresh id, whose values the controls show.
 		/// </summary>
 		public ReportScheduleDialog(AuditingReports.ReportSchedule schedule)
 		{
@@ -121,7 +121,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
 			// setting rbWeekOfMonth.Checked to false does not check this button by itself.
 			rbDayOfMonth.Checked = true;
 
-			_schedule = schedule;
+			_schedule = schedule ?? new AuditingReports.ReportSchedule(Guid.NewGuid().ToString());
 			if (_schedule != null)
 			{
 				if (_schedule.Frequency == AuditingReports.ReportScheduleFrequencyType.Daily)
@@ -266,7 +266,8 @@ namespace SolneLio.Active_Administrator.Auditing.UI
 		}
 
 		/// <summary>
-		/// This is the same instance passed to the constructor, updated when the dialog closes.
+		/// This is the instance passed to the constructor, or the one made for a null, updated when
+		/// the dialog closes.
 		/// </summary>
 		public AuditingReports.ReportSchedule Schedule
 		{
@@ -369,7 +370,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
 		{
 			ADPicker origPicker = new ADPicker();
 			
-			origPicker.DownlevelFilter = ADPickerDownlevelFilter.SelectGroups;
+			origPicker.DownlevelFilter = ADPickerDownlevelFilter.Users;
 			origPicker.Options = ADPickerOptions.Multiselect;
 			origPicker.ScopeFormat = ADPickerScopeFormat.Default;
 			origPicker.ScopeType = ADPickerScopeType.AllPossibleScopes;

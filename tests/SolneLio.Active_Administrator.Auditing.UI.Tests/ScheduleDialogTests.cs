@@ -39,6 +39,17 @@ namespace SolneLio.Active_Administrator.Auditing.UI.Tests
             Assert.Equal(new[] { @"\\server\reports" }, schedule.SharePaths);
             Assert.Equal(ReportFormatType.RTF, schedule.SharePathReportFormat);
             Assert.Equal(@"EXAMPLE\reports", schedule.AccountName);
+
+            // Opened with no schedule, OK still checks the fields and hands back a new schedule.
+            dialog = new ReportScheduleDialog(null);
+            dialog.Show();
+            TestUi.AnswerMessageBox("OK");
+            dialog.DialogResult = DialogResult.OK;
+            dialog.Close();
+            Assert.True(dialog.Visible);
+            Assert.NotNull(dialog.Schedule);
+            dialog.DialogResult = DialogResult.Cancel;
+            dialog.Close();
         }
     }
 }

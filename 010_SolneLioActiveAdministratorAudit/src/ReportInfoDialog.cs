@@ -56,7 +56,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
                 //Editing existing report
                 _TextBoxReportName.Text = _Report.Name;
                 // The stored password is not shown back, so both password boxes start empty when
-                // an existing report is opened.
+                // an existing report is opened; left empty, they keep the stored password.
                 if (_Report.AuthenticationMode == ReportSqlAuthenticationModeType.SQLAuthentication)
                 {
                     _RadioButtonSQLAuth.Checked = true;
@@ -142,7 +142,7 @@ namespace SolneLio.Active_Administrator.Auditing.UI
                     {
                         _Report.AuthenticationMode = ReportSqlAuthenticationModeType.SQLAuthentication;
                         _Report.UserName = _TextBoxUserName.Text;
-                        _Report.Password = _TextBoxPassword.Text;
+                        _Report.Password = _IsNew || _TextBoxPassword.Text.Length > 0 ? _TextBoxPassword.Text : oldPassword;
                     }
 
                     // The report is filled in before the check because DataConnection is built

@@ -41,6 +41,12 @@ namespace DatabaseWizard.Tests
                 Assert.Equal(new[] { typeof(WelcomePage), typeof(MainMenuPage), typeof(EstablishConnectionPage), typeof(EnterCreateDBSettingsPage), typeof(CreateDatabasePage) },
                              Navigator.WizardPages.Select(p => p.GetType()));
 
+                // The settings page refuses an initial size that is not a number.
+                WizardPage settings = Navigator.WizardPages[3];
+                Assert.False(settings.HasValidationErrors());
+                settings.Controls.Find("textBoxInitialDBSize", true)[0].Text = "";
+                Assert.True(settings.HasValidationErrors());
+
                 // No server name is given, so Next stays on the connection page.
                 Navigator.NextPage(framework);
                 Assert.NotNull(Navigator.WizardPages[2].Parent);

@@ -63,6 +63,7 @@ namespace SolneLio.Common.DbWizard.Properties
         internal static string IncreaseDatabaseSize { get { return ResourceManager.GetString("IncreaseDatabaseSize", resourceCulture); } }
         internal static string IncreaseDatabaseSizeDesc { get { return ResourceManager.GetString("IncreaseDatabaseSizeDesc", resourceCulture); } }
         internal static string IncreaseDatabaseSize_FinishSummary { get { return ResourceManager.GetString("IncreaseDatabaseSize_FinishSummary", resourceCulture); } }
+        internal static string InitialSizeError { get { return ResourceManager.GetString("InitialSizeError", resourceCulture); } }
         internal static string LogFilePathIllegalError { get { return ResourceManager.GetString("LogFilePathIllegalError", resourceCulture); } }
         internal static string MainMenu { get { return ResourceManager.GetString("MainMenu", resourceCulture); } }
         internal static string MainMenuHelp { get { return ResourceManager.GetString("MainMenuHelp", resourceCulture); } }

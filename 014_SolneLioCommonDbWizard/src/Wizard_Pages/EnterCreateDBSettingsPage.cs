@@ -86,7 +86,11 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
 
         public override bool HasValidationErrors()
         {
-            if (DataFilePathIllegal() || LogFilePathIllegal())
+            // Both initial sizes must be numbers, because Execute converts them.
+            double size;
+            errorProvider3.SetError(textBoxInitialDBSize, double.TryParse(textBoxInitialDBSize.Text, out size) ? "" : Properties.Resources.InitialSizeError);
+            errorProvider3.SetError(textBoxInitialLogFileSize, double.TryParse(textBoxInitialLogFileSize.Text, out size) ? "" : Properties.Resources.InitialSizeError);
+            if (DataFilePathIllegal() || LogFilePathIllegal() || errorProvider3.GetError(textBoxInitialDBSize) != "" || errorProvider3.GetError(textBoxInitialLogFileSize) != "")
             {
                 return true;
             }

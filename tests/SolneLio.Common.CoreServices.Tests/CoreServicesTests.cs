@@ -59,11 +59,31 @@ namespace SolneLio.Common.CoreServices.Tests
             Assert.False(scm.IsOpen);
         }
 
+        /// <summary>
+        /// Shows the file name that the writes are given.
+        /// </summary>
+        class Ini : CINI
+        {
+            public Ini(string iniFileName) : base(iniFileName) { }
+            public string FileName { get { return m_szFileName; } }
+        }
+
         [Fact]
-        public void Ini_MissingFile_ThrowsFileNotFound()
+        public void Ini_MissingFile_ThrowsFileNotFound_AndARelativeNameIsWrittenByItsFullPath()
         {
             var ex = Assert.Throws<System.ComponentModel.Win32Exception>(() => new CINI("/nonexistent/settings.ini"));
             Assert.Equal(2, ex.NativeErrorCode);
+
+            string name = Guid.NewGuid() + ".ini";
+            System.IO.File.WriteAllText(name, "");
+            try
+            {
+                Assert.Equal(System.IO.Path.Combine(Environment.CurrentDirectory, name), new Ini(name).FileName);
+            }
+            finally
+            {
+                System.IO.File.Delete(name);
+            }
         }
     }
 }

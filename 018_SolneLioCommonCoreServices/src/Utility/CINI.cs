@@ -3,7 +3,8 @@ namespace SolneLio.Common.CoreServices.Utility
 	public class CINI
 {
 		/// <summary>
-		/// Path as given to the constructor, passed unchanged to every write.
+		/// Full path of the file given to the constructor, passed to every write. A relative name
+		/// is resolved against the working directory, where the existence check found it.
 		/// </summary>
 		protected string m_szFileName;
 
@@ -21,7 +22,7 @@ namespace SolneLio.Common.CoreServices.Utility
 			// that the write methods use.
 			if (System.IO.File.Exists(iniFileName))
 			{
-				this.m_szFileName = iniFileName;
+				this.m_szFileName = System.IO.Path.GetFullPath(iniFileName);
 				return;
 			}
 			throw new System.ComponentModel.Win32Exception(2);

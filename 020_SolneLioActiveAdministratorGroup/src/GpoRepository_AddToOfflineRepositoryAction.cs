@@ -34,12 +34,12 @@ namespace SolneLio.Active_Administrator.Group_Policy.UI
 
             foreach( UltraListViewItem item in items )
             {
-                var repositoryItem = item.Tag as CWGPORepositoryItem;
-                // Items whose tag is not a repository item are skipped without any dialog or
-                // message.
-                if( repositoryItem != null )
+                var domain = item.Tag as string;
+                // Domain items carry their domain name as Tag; any other item is skipped without
+                // any dialog or message.
+                if( domain != null )
                 {
-                    _repository.AddGPODlg( (int) handle, repositoryItem.m_sGPOPath );
+                    _repository.AddGPODlg( (int) handle, domain );
                 }
             }
         }

@@ -91,8 +91,8 @@ namespace SolneLio.AA.Server.Maintenance
         }
 
         /// <summary>
-        /// Scheduler failures are caught here, so service initialization still counts as
-        /// successful.
+        /// Scheduler failures are caught and logged here, so service initialization still counts
+        /// as successful.
         /// </summary>
         private void InitializeScheduler()
         {
@@ -108,6 +108,8 @@ namespace SolneLio.AA.Server.Maintenance
             catch (Exception ex)
             {
                 string message = string.Format("Active Administrator Maintenance failed to initialize the scheduler. {0}", ex.Message);
+                MsInstrumentation.WriteLogEntry("{0}", message);
+                AsmInstrumentation.WriteEventEntry("Active Administrator Maintenance Service", message, EventLogEntryType.Error, 1001);
             }
         }
 

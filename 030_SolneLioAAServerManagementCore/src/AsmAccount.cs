@@ -53,7 +53,7 @@ namespace SolneLio.AA.Server.Management.Core
 
         /// <summary>
         /// Copies one account row into a new AsmAccount; AccountType stays null when the stored
-        /// type has no value.
+        /// type has no value, and every field stays unset when no row matches.
         /// </summary>
         public static AsmAccount GetAccount(Guid accountId)
         {
@@ -62,7 +62,7 @@ namespace SolneLio.AA.Server.Management.Core
             {
                 Account acct = AccountContext.GetAccount(accountId).FirstOrDefault();
 
-                // The first row returned, or null when none matches, is used without a check.
+                if (acct == null) return account;
                 account.AccountDisplayName = acct.AccountDisplayName;
                 account.AccountID = acct.AccountID;
                 account.AccountScope = acct.AccountScope;

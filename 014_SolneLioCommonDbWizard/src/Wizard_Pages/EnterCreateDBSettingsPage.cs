@@ -88,9 +88,9 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
         {
             // Both initial sizes must be numbers, because Execute converts them.
             double size;
-            errorProvider3.SetError(textBoxInitialDBSize, double.TryParse(textBoxInitialDBSize.Text, out size) ? "" : Properties.Resources.InitialSizeError);
-            errorProvider3.SetError(textBoxInitialLogFileSize, double.TryParse(textBoxInitialLogFileSize.Text, out size) ? "" : Properties.Resources.InitialSizeError);
-            if (DataFilePathIllegal() || LogFilePathIllegal() || errorProvider3.GetError(textBoxInitialDBSize) != "" || errorProvider3.GetError(textBoxInitialLogFileSize) != "")
+            bool sizeIllegal = Check(errorProvider3, textBoxInitialDBSize, !double.TryParse(textBoxInitialDBSize.Text, out size), Properties.Resources.InitialSizeError);
+            sizeIllegal |= Check(errorProvider3, textBoxInitialLogFileSize, !double.TryParse(textBoxInitialLogFileSize.Text, out size), Properties.Resources.InitialSizeError);
+            if (DataFilePathIllegal() || LogFilePathIllegal() || sizeIllegal)
             {
                 return true;
             }

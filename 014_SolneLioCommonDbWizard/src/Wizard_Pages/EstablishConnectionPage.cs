@@ -240,12 +240,6 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
             return errors;
         }
 
-        private bool Check(ErrorProvider provider, Control control, bool failed, string message)
-        {
-            provider.SetError(control, failed ? message : "");
-            return failed;
-        }
-
         public override void Execute()
         {
             try

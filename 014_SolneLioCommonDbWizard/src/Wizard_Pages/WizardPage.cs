@@ -47,6 +47,15 @@ namespace SolneLio.Common.DbWizard.Wizard_Pages
             return false;
         }
 
+        /// <summary>
+        /// Marks the control with the message when the check failed, clears its mark otherwise.
+        /// </summary>
+        protected bool Check(ErrorProvider provider, Control control, bool failed, string message)
+        {
+            provider.SetError(control, failed ? message : "");
+            return failed;
+        }
+
         public virtual void InitializeButtonState()
         {
             EnableBackButton();
